@@ -1,0 +1,25 @@
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.UI.Common.Presenters;
+using IS.DaldeNia.UI.Common.ViewServices;
+using IS.DaldeNia.UI.Common.WinForms;
+using IS.DaldeNia.UI.Common.RepositoryHelpers;
+
+namespace IS.DaldeNia.UI.Operation.USMT
+{
+    /// <summary>
+    /// Form type for USMTCheckupOperationView records; all data-form behaviour comes from
+    /// AbstractDataWinForm, nothing is overridden here.
+    /// </summary>
+    public class FakeUSMTCheckupOperationDataWinForm : AbstractDataWinForm<USMTCheckupOperationView>
+    {
+
+        /// <summary>
+        /// Parameterless constructor lets the form be created without arguments; setup is left to
+        /// the base.
+        /// </summary>
+        public FakeUSMTCheckupOperationDataWinForm()
+        {
+        }
+
+    }
+}

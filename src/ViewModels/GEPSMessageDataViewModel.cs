@@ -1,0 +1,66 @@
+using System;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.DAL.SMEV;
+using IS.DaldeNia.UI.Common.ViewModels.Controls;
+using System.ComponentModel;
+using IS.DaldeNia.UI.Common.ViewModels.Commands.TableCommands;
+using IS.DaldeNia.Core.Data;
+using System.Windows;
+using IS.DaldeNia.Platform.Core.Data.Enum;
+
+namespace IS.DaldeNia.UI.Operation.ViewModels
+{
+    /// <summary>
+    /// List of portal messages filtered by date range, sorted by message date.
+    /// </summary>
+    public class GEPSMessageDataViewModel : AbstractDataViewModel<GEPSMessageView, GEPSMessageViewDAO, IDataView<GEPSMessageView>>
+    {
+        private bool initialized
+        {
+            get;
+            set;
+        }
+
+        public DateTime? StartDate
+        {
+            get;
+            set;
+        }
+
+        public DateTime? EndDate
+        {
+            get;
+            set;
+        }
+
+        public GEPSMessageDataViewModel(IDataView<GEPSMessageView> view) : base(view)
+        {
+            // The default range runs from 1 January of the current year through the end of today.
+            StartDate = new DateTime(DateTime.Today.Year, 1, 1);
+            EndDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59, 59);    //EndDate по умолчанию ищем до 23:59
+            this.DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName<DateTime?>(x => x.MessageDate), ListSortDirection.Ascending));
+
+            // Set last, so refreshes triggered during base construction are skipped until the
+            // dates are set.
+            initialized = true;
+        }
+
+        protected override void CreateToolBar()
+        {
+            this.Bars.Clear();
+
+            var bar = new BarModel ();
+            this.Bars.Add(bar);
+        }
+
+        protected override void RefreshCollection(GEPSMessageView item)
+        {
+            if (initialized)
+            {
+                // The first argument to Client.Get is passed as null, and the filter is by date
+                // only.
+                CollectionHelper.Refresh(this.DataCollection, Client.Get(null, StartDate, EndDate), item);
+            }
+        }
+    }
+}
