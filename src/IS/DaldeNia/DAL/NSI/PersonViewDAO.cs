@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
+
+namespace IS.DaldeNia.DAL.NSI
+{
+    /// <summary>
+    /// Rows of the person register (view dbo.PersonView) and the register's changes to persons.
+    /// </summary>
+    public class PersonViewDAO : GenericDAO<PersonView>
+    {
+        public PersonViewDAO(UnitOfWork unitOfWork)
+            : base(unitOfWork)
+        {
+        }
+
+        /// <summary>
+        /// Persons of an inspectorate (all when null), only the active versions when <paramref name="onlyActive"/>.
+        /// </summary>
+        public List<PersonView> Get(bool onlyActive, long? inspectorateId)
+        {
+            return Set.SqlQuery("select * from dbo.PersonView where (IsActive or not {0})"
+                                + (inspectorateId.HasValue ? " and Inspectorate_Id = {1}" : ""), onlyActive, inspectorateId);
+        }
+
+        /// <summary>
+        /// The person for the person card.
+        /// </summary>
+        public PersonView GetByIdForOperationPersonForm(long id)
+        {
+            return GetById(id);
+        }
+
+        /// <summary>
+        /// Turns a physical person (<paramref name="isPhysical"/>) into a juridical one or back. True when it was changed.
+        /// </summary>
+        public bool ChangePersonGroup(long id, bool isPhysical)
+        {
+            return _unitOfWork.ExecuteCommand("update dbo.PersonSet set PersonGroup_Id = {1} where Id = {0} and PersonGroup_Id = {2}",
+                                              id, isPhysical ? 2L : 1L, isPhysical ? 1L : 2L) == 1;
+        }
+
+        /// <summary>
+        /// Gives the person another number and version (merging persons).
+        /// </summary>
+        public void ChangePersonNumberVersion(long id, long number, int version, bool isActive)
+        {
+            _unitOfWork.ExecuteCommand("update dbo.PersonSet set Number = {1}, Version = {2}, IsActive = {3} where Id = {0}",
+                                       id, number, version, isActive);
+        }
+    }
+}
