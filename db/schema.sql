@@ -191,3 +191,9 @@ from dbo.PersonSet p
 left join dbo.InspectorateSet i on i.Id = p.Inspectorate_Id
 left join dbo.InspectorateSet ci on ci.Id = p.CreatedInspectorate_Id
 left join dbo.RegionSet r on r.Id = p.Region_Id;
+
+create table dbo.SubmittedDocumentTypeSet
+(
+    Id bigserial primary key,
+    Name text not null
+);
