@@ -1,0 +1,29 @@
+// Stand-in for DevExpress DevExpress.XtraGrid.Columns.ColumnFilterInfo (commercial, not served): the filter of a grid
+// column, a criteria string such as "[Field] = '1'" or "Contains([Name], 'text')"; {0} in it stands for the value
+// given with it. An empty filter lets every row through.
+using DevExpress.Data.Filtering;
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class ColumnFilterInfo
+    {
+        public ColumnFilterInfo()
+        {
+        }
+
+        public ColumnFilterInfo(string filterString)
+            : this(filterString, null)
+        {
+        }
+
+        public ColumnFilterInfo(string filterString, object value)
+        {
+            FilterString = filterString;
+            Criteria = CriteriaOperator.Parse(filterString, value);
+        }
+
+        public string FilterString { get; }
+
+        internal CriteriaOperator Criteria { get; }
+    }
+}
