@@ -31,3 +31,48 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (189, '0'),                             -- engine power checked on deregistration
     (200, '1'),                             -- RegionOption.IsEpgu: portal statements are made from the person register
     (313, '0');                             -- warn when the person has no INN
+
+-- Person register (issue 8): the group tree (Id = PersonGroupType), kinds of activity, identity document types
+-- (1 is IdentityDocumentTypeConsts.PassportRF).
+insert into dbo.PersonGroupSet (Id, Name, PersonGroupType, ParentPersonGroupType) values
+    (0, 'Все лица', 0, null),
+    (1, 'Физические лица', 1, 0),
+    (2, 'Юридические лица', 2, 0);
+
+insert into dbo.ActivityTypeSet (Id, Name) values
+    (1, 'Сельское хозяйство'),
+    (2, 'Строительство'),
+    (3, 'Дорожное хозяйство'),
+    (4, 'Лесное хозяйство'),
+    (5, 'Торговая организация'),
+    (6, 'Прочее');
+select setval('dbo.activitytypeset_id_seq', 6);
+
+insert into dbo.IdentityDocumentTypeSet (Id, Name) values
+    (1, 'Паспорт гражданина Российской Федерации'),
+    (2, 'Временное удостоверение личности гражданина РФ'),
+    (3, 'Паспорт иностранного гражданина'),
+    (4, 'Вид на жительство');
+select setval('dbo.identitydocumenttypeset_id_seq', 4);
+
+-- Notifications, portal (GEPS) message templates (issue 18): the notification types and the templates with the
+-- parameters each may use.
+insert into dbo.NotificationTypeSet (Id, Name) values
+    (1, 'Информационное'),
+    (2, 'Важное'),
+    (3, 'Срочное');
+select setval('dbo.notificationtypeset_id_seq', 3);
+
+insert into dbo.GEPSTemplateSet (Id, Name, TemplateText) values
+    (1, 'Напоминание о техническом осмотре',
+     'Уважаемый(ая) [ФИО]! Срок технического осмотра машины [Машина] истекает [Дата]. Просим представить машину на осмотр.'),
+    (2, 'Регистрация машины',
+     'Уважаемый(ая) [ФИО]! Машина [Машина] зарегистрирована [Дата], государственный регистрационный знак [Номер].'),
+    (3, 'Отказ в предоставлении услуги',
+     'Уважаемый(ая) [ФИО]! По заявлению от [Дата] отказано в предоставлении услуги. Причина: [Причина].');
+select setval('dbo.gepstemplateset_id_seq', 3);
+
+insert into dbo.GEPSTemplateParamSet (GEPSTemplate_Id, ParamName) values
+    (1, 'ФИО'), (1, 'Машина'), (1, 'Дата'),
+    (2, 'ФИО'), (2, 'Машина'), (2, 'Дата'), (2, 'Номер'),
+    (3, 'ФИО'), (3, 'Дата'), (3, 'Причина');

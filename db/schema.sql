@@ -197,3 +197,167 @@ create table dbo.SubmittedDocumentTypeSet
     Id bigserial primary key,
     Name text not null
 );
+
+-- Person register (issue 8): the group tree, kinds of activity, identity document types, guard control.
+-- PersonGroupType is the key of a node of the group tree (0 all persons, 1 physical, 2 juridical, as PersonGroup_Id).
+create table dbo.PersonGroupSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    PersonGroupType integer not null,
+    ParentPersonGroupType integer
+);
+
+create table dbo.ActivityTypeSet
+(
+    Id bigserial primary key,
+    Name text not null
+);
+
+create table dbo.IdentityDocumentTypeSet
+(
+    Id bigserial primary key,
+    Name text not null
+);
+
+create table dbo.GuardControlSet
+(
+    Id bigserial primary key,
+    IsPhysicalPerson boolean not null default false,
+    Name text,
+    INN text,
+    BirthDate timestamp,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Note text
+);
+
+alter table dbo.PersonSet
+    add foreign key (PersonGroup_Id) references dbo.PersonGroupSet,
+    add foreign key (ActivityType_Id) references dbo.ActivityTypeSet,
+    add foreign key (IdentityDocumentType_Id) references dbo.IdentityDocumentTypeSet;
+
+-- Notifications, portal (GEPS) messages and templates, SMS messages (issue 18).
+-- A notification is written as one row for each addressee (Inspector_Id) and one row without an addressee: the
+-- sender's copy, whose Id is the Group_Id of the addressees' rows. The register (dbo.NotificationView) shows an
+-- inspector (Owner_Id) the rows addressed to them and their copies of those they sent (IsSent).
+create table dbo.NotificationTypeSet
+(
+    Id bigserial primary key,
+    Name text not null
+);
+
+create table dbo.NotificationSet
+(
+    Id bigserial primary key,
+    Text text,
+    NotificationType_Id bigint references dbo.NotificationTypeSet,
+    NotificationTypeForGrouping integer,
+    NotificationDate timestamp,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    FromInspector_Id bigint references dbo.InspectorSet,
+    Group_Id bigint references dbo.NotificationSet,
+    IsRead boolean not null default false
+);
+
+create view dbo.NotificationView as
+select n.Id,
+       n.Text,
+       n.NotificationType_Id,
+       n.NotificationTypeForGrouping,
+       n.NotificationDate,
+       n.Inspectorate_Id,
+       n.Inspector_Id,
+       n.FromInspector_Id,
+       n.Group_Id,
+       n.IsRead,
+       n.Inspector_Id is null as IsSent,
+       coalesce(n.Inspector_Id, n.FromInspector_Id) as Owner_Id,
+       t.Name as NotificationTypeName,
+       f.InitialsName as FromInspectorName,
+       case when n.Inspector_Id is null
+            then (select 'Инспекции: ' || string_agg(distinct gi.Code::text, ', ')
+                  from dbo.NotificationSet g
+                  join dbo.InspectorateSet gi on gi.Id = g.Inspectorate_Id
+                  where g.Group_Id = n.Id)
+            else a.InitialsName
+       end as Addressee
+from dbo.NotificationSet n
+left join dbo.NotificationTypeSet t on t.Id = n.NotificationType_Id
+left join dbo.InspectorSet f on f.Id = n.FromInspector_Id
+left join dbo.InspectorSet a on a.Id = n.Inspector_Id;
+
+-- Templates of portal messages: text with parameters written as [ParamName], and the parameters each may use.
+create table dbo.GEPSTemplateSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    TemplateText text
+);
+
+create table dbo.GEPSTemplateParamSet
+(
+    Id bigserial primary key,
+    GEPSTemplate_Id bigint not null references dbo.GEPSTemplateSet,
+    ParamName text not null
+);
+
+-- Messages to persons through the portal's state e-mail system (GEPS) and by SMS. They are written by the exchange
+-- with the portal and the SMS gateway, outside this program; SMEVQuestion_Id is the SMEV query a portal message went by.
+create table dbo.GEPSMessageSet
+(
+    Id bigserial primary key,
+    MessageDate timestamp,
+    Person_Id bigint references dbo.PersonSet,
+    GEPSTemplate_Id bigint references dbo.GEPSTemplateSet,
+    Subject text,
+    MessageText text,
+    Status text,
+    SMEVQuestion_Id bigint
+);
+
+create view dbo.GEPSMessageView as
+select m.Id,
+       m.MessageDate,
+       m.Person_Id,
+       case when p.PersonGroup_Id = 1 then concat_ws(' ', p.Surname, p.Firstname, p.Middlename) else p.Fullname end as PersonName,
+       t.Name as TemplateName,
+       m.Subject,
+       m.MessageText,
+       m.Status,
+       m.SMEVQuestion_Id
+from dbo.GEPSMessageSet m
+left join dbo.PersonSet p on p.Id = m.Person_Id
+left join dbo.GEPSTemplateSet t on t.Id = m.GEPSTemplate_Id;
+
+create table dbo.SmsMessageSet
+(
+    Id bigserial primary key,
+    MessageDate timestamp,
+    Person_Id bigint references dbo.PersonSet,
+    PhoneNumber text,
+    MessageText text,
+    Status text
+);
+
+create view dbo.SmsMessageView as
+select m.Id,
+       m.MessageDate,
+       m.Person_Id,
+       case when p.PersonGroup_Id = 1 then concat_ws(' ', p.Surname, p.Firstname, p.Middlename) else p.Fullname end as PersonName,
+       m.PhoneNumber,
+       m.MessageText,
+       m.Status
+from dbo.SmsMessageSet m
+left join dbo.PersonSet p on p.Id = m.Person_Id;
+
+-- Portal (EPGU) services offered per region (ServiceGroup is a ServiceGroupType), for the register's statement menu.
+create table dbo.EPGUServiceTypeSet
+(
+    Id bigserial primary key,
+    ServiceGroup bigint not null,
+    RegionCode integer not null,
+    IsPhysical boolean not null default false,
+    IsJuridical boolean not null default false,
+    ShortDescription text
+);

@@ -3,6 +3,8 @@ using System.Configuration;
 using System.Windows.Forms;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
+using IS.DaldeNia.UI.Operation.WinControls;
+using IS.DaldeNia.UI.Operation.WinForms;
 
 namespace IS.DaldeNia.UI.Operation
 {
@@ -20,6 +22,18 @@ namespace IS.DaldeNia.UI.Operation
             Current.SignIn(long.Parse(ConfigurationManager.AppSettings["InspectorId"]));
 
             Form mainForm = MdiManager.CreateMainForm(string.Format("Операции — {0}, {1}", Current.Inspectorate.Name, Current.Inspector.InitialsName));
+            MdiManager.AddMenuItem("Справочники", "Типы представляемых документов", () => MdiManager.ShowChild(new SubmittedDocumentTypeDataWinForm()));
+            // The register only hides when closed, so the one instance is shown again; the 41 forms of other modules it
+            // could hand on are not in this build (null).
+            PersonDataWinForm personDataForm = null;
+            MdiManager.AddMenuItem("Справочники", "Справочник лиц", () => MdiManager.ShowChild(personDataForm ?? (personDataForm = new PersonDataWinForm(
+                null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+                null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null))));
+            MdiManager.AddMenuItem("Сообщения", "Уведомления", () => MdiManager.ShowChild(new RegisterNotificationWinForm()));
+            MdiManager.AddMenuItem("Сообщения", "Сообщения ГЕПС", () => MdiManager.ShowChild(new GEPSMessageDataWinForm()));
+            MdiManager.AddMenuItem("Сообщения", "Шаблоны сообщений ГЕПС", () => MdiManager.ShowChild(new GEPSTemplateDataWinForm()));
+            MdiManager.AddMenuItem("Сообщения", "SMS-сообщения", () => MdiManager.ShowChild(new SmsMessageDataWinForm()));
+            MdiManager.NotificationIcon(null);
             Application.Run(mainForm);
         }
     }

@@ -861,7 +861,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
     {
         if (SelectedItem != null)
         {
-            _view.PrintPaymentPP.Execute(ExecuteType.New, null, null, SelectedItem.Id, false);
+            _view.PrintPaymentKV.Execute(ExecuteType.New, null, null, SelectedItem.Id, false);
         }
     }
 

@@ -65,7 +65,7 @@ namespace DevExpress.XtraBars
         /// <summary>A new tool strip item showing this command: a menu item in popup menus, a button in bars.</summary>
         internal ToolStripItem CreateLink(bool inMenu)
         {
-            ToolStripItem link = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
+            ToolStripItem link = NewLink(inMenu);
             link.Text = _caption;
             link.Image = _glyph;
             link.Enabled = _enabled;
@@ -73,6 +73,12 @@ namespace DevExpress.XtraBars
             link.Disposed += (sender, e) => _links.Remove(link);
             _links.Add(link);
             return link;
+        }
+
+        /// <summary>The bare tool strip item of a link (CreateLink fills it).</summary>
+        internal virtual ToolStripItem NewLink(bool inMenu)
+        {
+            return inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
         }
     }
 }

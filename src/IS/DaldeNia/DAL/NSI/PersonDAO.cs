@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
@@ -36,6 +37,14 @@ namespace IS.DaldeNia.DAL.NSI
         public long GetNumber(long personId)
         {
             return _unitOfWork.ExecuteQuery<long?>("select Number from dbo.PersonSet where Id = {0}", personId).FirstOrDefault() ?? 0;
+        }
+
+        /// <summary>
+        /// The tree of person groups: the root (all persons) and the physical and juridical groups.
+        /// </summary>
+        public List<PersonGroup> GetPersonGroupList()
+        {
+            return _unitOfWork.ExecuteQuery<PersonGroup>("select * from dbo.PersonGroupSet order by Id");
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
@@ -32,12 +33,18 @@ namespace IS.DaldeNia.DAL.NSI
         }
 
         /// <summary>
-        /// Turns a physical person (<paramref name="isPhysical"/>) into a juridical one or back. True when it was changed.
+        /// Turns a physical person (<paramref name="isPhysical"/>) into a juridical one or back, keeping its name
+        /// (the full name of a physical person becomes the organisation's name, and back as the surname).
+        /// True when it was changed.
         /// </summary>
         public bool ChangePersonGroup(long id, bool isPhysical)
         {
-            return _unitOfWork.ExecuteCommand("update dbo.PersonSet set PersonGroup_Id = {1} where Id = {0} and PersonGroup_Id = {2}",
-                                              id, isPhysical ? 2L : 1L, isPhysical ? 1L : 2L) == 1;
+            return _unitOfWork.ExecuteCommand(
+                "update dbo.PersonSet set PersonGroup_Id = {1}, "
+                + "Fullname = case when {3} then coalesce(Fullname, concat_ws(' ', Surname, Firstname, Middlename)) else Fullname end, "
+                + "Surname = case when {3} then Surname else coalesce(Surname, Fullname) end "
+                + "where Id = {0} and PersonGroup_Id = {2}",
+                id, isPhysical ? 2L : 1L, isPhysical ? 1L : 2L, isPhysical) == 1;
         }
 
         /// <summary>
@@ -47,6 +54,19 @@ namespace IS.DaldeNia.DAL.NSI
         {
             _unitOfWork.ExecuteCommand("update dbo.PersonSet set Number = {1}, Version = {2}, IsActive = {3} where Id = {0}",
                                        id, number, version, isActive);
+        }
+
+        /// <summary>
+        /// Recounts the person's machine statistics after a merge. The counts (registered, archived, temporarily
+        /// registered machines and attractions) are computed by dbo.PersonView from the rows they count, so nothing
+        /// stored needs recounting; a person that does not exist is an error.
+        /// </summary>
+        public void ChangePersonCarStatistics(long id)
+        {
+            if (GetById(id) == null)
+            {
+                throw new ApplicationException(string.Format("Лицо с кодом {0} не найдено.", id));
+            }
         }
     }
 }

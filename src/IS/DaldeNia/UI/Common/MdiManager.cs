@@ -1,6 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.DAL.Common;
 
 namespace IS.DaldeNia.UI.Common
 {
@@ -13,6 +17,7 @@ namespace IS.DaldeNia.UI.Common
         private static MenuStrip _menu;
         private static StatusStrip _statusStrip;
         private static ToolStripProgressBar _progressBar;
+        private static ToolStripMenuItem _notificationIcon;
 
         /// <summary>
         /// The main MDI window; null until <see cref="CreateMainForm"/>.
@@ -126,6 +131,72 @@ namespace IS.DaldeNia.UI.Common
         public static void SetMandatory(Control control)
         {
             control.BackColor = Color.LightYellow;
+        }
+
+        /// <summary>
+        /// Writes a notification to the inspector <paramref name="toInspectorId"/> of the inspectorate. Without a
+        /// <paramref name="groupId"/> it first writes the sender's copy, whose Id becomes the group of the
+        /// notifications sent together. Returns the group.
+        /// </summary>
+        public static long? AddNotification(long inspectorateId, string text, long notificationTypeId, int typeForGrouping,
+            DateTime date, long toInspectorId, long fromInspectorId, long? groupId)
+        {
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var dao = new NotificationDAO(unitOfWork);
+                if (!groupId.HasValue)
+                {
+                    Notification sent = NewNotification(dao, text, notificationTypeId, typeForGrouping, date, fromInspectorId);
+                    unitOfWork.SaveChangesWithoutCheck();
+                    groupId = sent.Id;
+                }
+                Notification notification = NewNotification(dao, text, notificationTypeId, typeForGrouping, date, fromInspectorId);
+                notification.Inspectorate_Id = inspectorateId;
+                notification.Inspector_Id = toInspectorId;
+                notification.Group_Id = groupId;
+                unitOfWork.SaveChangesWithoutCheck();
+            }
+            return groupId;
+        }
+
+        /// <summary>
+        /// Shows the number of unread notifications of the signed-in inspector on the main window's notification
+        /// icon (at the right of the menu) and, when given, on the bar item.
+        /// </summary>
+        public static void NotificationIcon(BarButtonItem item)
+        {
+            int count;
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                count = new RegisterNotificationViewDAO(unitOfWork).GetUnreadRegisterNotification().Count;
+            }
+            string caption = count > 0 ? "Непрочитанных уведомлений: " + count : "Непрочитанных уведомлений нет";
+            if (item != null)
+            {
+                item.Caption = caption;
+            }
+            if (_notificationIcon == null && _menu != null)
+            {
+                _notificationIcon = new ToolStripMenuItem { Alignment = ToolStripItemAlignment.Right };
+                _menu.Items.Add(_notificationIcon);
+            }
+            if (_notificationIcon != null)
+            {
+                _notificationIcon.Text = caption;
+                _notificationIcon.ForeColor = count > 0 ? Color.Firebrick : SystemColors.ControlText;
+            }
+        }
+
+        private static Notification NewNotification(NotificationDAO dao, string text, long notificationTypeId, int typeForGrouping,
+            DateTime date, long fromInspectorId)
+        {
+            Notification notification = dao.Create();
+            notification.Text = text;
+            notification.NotificationType_Id = notificationTypeId;
+            notification.NotificationTypeForGrouping = typeForGrouping;
+            notification.NotificationDate = date;
+            notification.FromInspector_Id = fromInspectorId;
+            return notification;
         }
     }
 }

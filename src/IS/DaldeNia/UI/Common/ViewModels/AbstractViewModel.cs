@@ -1,21 +1,26 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.DAL.Common;
-using DependencyObject = System.Windows.DependencyObject;
+using DependencyProperty = System.Windows.DependencyProperty;
 
 namespace IS.DaldeNia.UI.Common.ViewModels
 {
     /// <summary>
     /// Base of the view models: change notification, and a unit of work the view model's DAOs
-    /// share. It is a dependency object, so subclasses may register dependency properties on it.
+    /// share. Subclasses may keep values of registered dependency properties on it
+    /// (<see cref="GetValue"/>, <see cref="SetValue"/>). It is not a WPF DependencyObject: Mono's
+    /// one throws from GetHashCode, which WinForms data binding calls on the bound view model.
     /// </summary>
-    public abstract class AbstractViewModel : DependencyObject, INotifyPropertyChanged, IDisposable
+    public abstract class AbstractViewModel : INotifyPropertyChanged, IDisposable
     {
         /// <summary>The unit of work of this view model; disposed with it.</summary>
         protected UnitOfWork _context;
+
+        private readonly Dictionary<DependencyProperty, object> _values = new Dictionary<DependencyProperty, object>();
 
         protected AbstractViewModel()
         {
@@ -67,6 +72,19 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             PropertyDescriptor property = item == null ? null : TypeDescriptor.GetProperties(item)["Inspectorate_Id"];
             object value = property == null ? null : property.GetValue(item);
             return value != null && Convert.ToInt64(value) != Current.Inspectorate_Id;
+        }
+
+        /// <summary>The value of a dependency property on this view model, or its default value.</summary>
+        public object GetValue(DependencyProperty property)
+        {
+            object value;
+            return _values.TryGetValue(property, out value) ? value
+                : property.DefaultMetadata == null ? null : property.DefaultMetadata.DefaultValue;
+        }
+
+        public void SetValue(DependencyProperty property, object value)
+        {
+            _values[property] = value;
         }
 
         public virtual void Dispose()

@@ -1,0 +1,11 @@
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// A portal (EPGU) statement; its rights stand for the rights on all statements.
+    /// </summary>
+    public class EPGUCarRegistrationStatement : DomainObject
+    {
+    }
+}
