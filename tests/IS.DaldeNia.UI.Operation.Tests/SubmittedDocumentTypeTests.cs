@@ -161,6 +161,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
                     Assert.Equal(2, view.Messages.Count);
                     Assert.Contains("23503", view.Messages[1]);
                     Assert.NotNull(Row(list, "ТЕСТ-2 Свидетельство"));
+                    list.RefreshCommand.Execute(null);
+                    Assert.NotNull(Row(list, "ТЕСТ-2 Свидетельство"));
                 }
                 finally
                 {

@@ -69,12 +69,20 @@ namespace IS.DaldeNia.DAL.Common
         }
 
         /// <summary>
-        /// Deletes the object's row at once.
+        /// Deletes the object's row at once; a delete the database refuses is taken back, so the object stays.
         /// </summary>
         public virtual void DeleteAndCommit(T item)
         {
             Delete(item);
-            _unitOfWork.SaveChanges();
+            try
+            {
+                _unitOfWork.SaveChanges();
+            }
+            catch
+            {
+                Set.Add(item);
+                throw;
+            }
         }
 
         /// <summary>
