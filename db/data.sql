@@ -76,3 +76,15 @@ insert into dbo.GEPSTemplateParamSet (GEPSTemplate_Id, ParamName) values
     (1, 'ФИО'), (1, 'Машина'), (1, 'Дата'),
     (2, 'ФИО'), (2, 'Машина'), (2, 'Дата'), (2, 'Номер'),
     (3, 'ФИО'), (3, 'Дата'), (3, 'Причина');
+
+-- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
+do $$
+declare t record;
+begin
+    for t in select table_name from information_schema.columns
+             where table_schema = 'dbo' and column_name = 'id' and column_default like 'nextval%'
+    loop
+        execute format('select setval(pg_get_serial_sequence(%L, ''id''), coalesce((select max(Id) from dbo.%I), 0) + 1, false)',
+                       'dbo.' || t.table_name, t.table_name);
+    end loop;
+end $$;

@@ -1,9 +1,13 @@
+using System;
 using System.Linq;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
+using IS.DaldeNia.UI.Common;
+using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Operation.ViewModels;
+using IS.DaldeNia.UI.Operation.Views;
 using Xunit;
 
 namespace IS.DaldeNia.UI.Operation.Tests
@@ -54,6 +58,34 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Equal(1, Count("Group_Id = {0} and Inspector_Id = 1 and not IsRead", group));
             Assert.Equal(1, Count("Group_Id = {0} and Inspector_Id = {1}", group, colleague));
             Assert.Equal(0, Count("Inspector_Id = {0}", leaver));
+        }
+
+        [Fact]
+        public void TickedNotificationIsMarkedReadAndTheSentCopyStaysAsItWas()
+        {
+            long group = MdiManager.AddNotification(2, "ТЕСТ РЕЕСТР", 1, 1, DateTime.Now, 1, 1, null).Value;
+            var register = new RegisterNotificationViewModel(new FakeRegisterView());
+            var rows = ((IAbstractDataViewModel)register).DataCollection.OfType<NotificationView>().ToList();
+            NotificationView received = rows.Single(x => x.Group_Id == group);
+            Assert.False(received.IsRead);
+            Assert.True(rows.Single(x => x.Id == group).IsSent);
+            int unread = register.CheckingUnreadNotification();
+
+            received.IsSelection = true;
+            register.ReadSelectionNotification();
+
+            Assert.Equal(unread - 1, register.CheckingUnreadNotification());
+            Assert.Equal(1, Count("Id = {0} and IsRead", received.Id));
+            Assert.Equal(0, Count("Id = {0} and IsRead", group));
+        }
+
+        /// <summary>The register's view: its forms are the fake's recording form.</summary>
+        private class FakeRegisterView : FakeMessageView<Notification>, IRegisterNotificationDataView
+        {
+            public IExecutableForm<Notification> AddNotificationEditForm
+            {
+                get { return this; }
+            }
         }
     }
 }
