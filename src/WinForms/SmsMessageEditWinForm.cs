@@ -33,13 +33,6 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             return viewModel;
         }
 
-        /// <summary>Lays the text editor out again once shown: the multi-line editor of the DevExpress stand-in takes
-        /// its height only from a layout after its window exists.</summary>
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            meMessageText.PerformLayout();
-        }
 
         private void AddField(string caption, string field, int top, TextEdit edit, int height = 20)
         {

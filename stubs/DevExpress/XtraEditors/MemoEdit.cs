@@ -16,9 +16,14 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemMemoEdit();
         }
 
+        /// <summary>
+        /// Mono's multi-line text box takes its docked height only from a layout after its window exists.
+        /// </summary>
         protected override Control CreateEditor()
         {
-            return new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
+            var editor = new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
+            editor.HandleCreated += (sender, e) => BeginInvoke(new MethodInvoker(PerformLayout));
+            return editor;
         }
     }
 }
