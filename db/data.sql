@@ -32,6 +32,15 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (200, '1'),                             -- RegionOption.IsEpgu: portal statements are made from the person register
     (313, '0');                             -- warn when the person has no INN
 
+-- Person register (issue 8): an inspector of the regional inspectorate (code 0), for whom the register keeps the chosen
+-- inspectorate across starts (App.config InspectorId = 2 signs in as him).
+insert into dbo.InspectorSet (Id, Inspectorate_Id, InitialsName, Post, IsUserDeleted, IsSA) values
+    (2, 1, 'Смирнов С.С.', 'Главный государственный инженер-инспектор', false, false);
+insert into dbo.InspectorRightSet (Inspector_Id, Code) values
+    (2, 'IN'),
+    (2, 'UP'),
+    (2, 'DL');
+
 -- Person register (issue 8): the group tree (Id = PersonGroupType), kinds of activity, identity document types
 -- (1 is IdentityDocumentTypeConsts.PassportRF).
 insert into dbo.PersonGroupSet (Id, Name, PersonGroupType, ParentPersonGroupType) values
@@ -46,14 +55,12 @@ insert into dbo.ActivityTypeSet (Id, Name) values
     (4, 'Лесное хозяйство'),
     (5, 'Торговая организация'),
     (6, 'Прочее');
-select setval('dbo.activitytypeset_id_seq', 6);
 
 insert into dbo.IdentityDocumentTypeSet (Id, Name) values
     (1, 'Паспорт гражданина Российской Федерации'),
     (2, 'Временное удостоверение личности гражданина РФ'),
     (3, 'Паспорт иностранного гражданина'),
     (4, 'Вид на жительство');
-select setval('dbo.identitydocumenttypeset_id_seq', 4);
 
 -- Notifications, portal (GEPS) message templates (issue 18): the notification types and the templates with the
 -- parameters each may use.

@@ -1,8 +1,10 @@
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Windows.Forms;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
+using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Operation.WinControls;
 using IS.DaldeNia.UI.Operation.WinForms;
 
@@ -29,6 +31,16 @@ namespace IS.DaldeNia.UI.Operation
             MdiManager.AddMenuItem("Справочники", "Справочник лиц", () => MdiManager.ShowChild(personDataForm ?? (personDataForm = new PersonDataWinForm(
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null))));
+            // Lists that only hide when closed (the person register) cancel their closing, which would keep the main window
+            // open: it closes anyway, after the lists have kept their settings.
+            mainForm.FormClosing += (sender, e) =>
+            {
+                foreach (ISaveForm form in mainForm.MdiChildren.OfType<ISaveForm>())
+                {
+                    form.SaveForm();
+                }
+                e.Cancel = false;
+            };
             MdiManager.AddMenuItem("Сообщения", "Уведомления", () => MdiManager.ShowChild(new RegisterNotificationWinForm()));
             MdiManager.AddMenuItem("Сообщения", "Сообщения ГЕПС", () => MdiManager.ShowChild(new GEPSMessageDataWinForm()));
             MdiManager.AddMenuItem("Сообщения", "Шаблоны сообщений ГЕПС", () => MdiManager.ShowChild(new GEPSTemplateDataWinForm()));

@@ -170,5 +170,41 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Equal(new object[] { id, true }, _view.PaymentOrder.Properties);
             Assert.Equal(new object[] { id, false }, _view.Receipt.Properties);
         }
+
+        [Fact]
+        public void ChangeOfGroupTurnsAPhysicalPersonIntoAJuridicalOneAndOffersItsEditForm()
+        {
+            long id = NewPhysical("ФЕРМЕР", OwnInspectorate);
+            OpenOn(id).ChangePersonGroup();
+            Assert.Equal(2L, new UnitOfWork().ExecuteQuery<long>("select PersonGroup_Id from dbo.PersonSet where Id = {0}", id).Single());
+            Assert.Equal("ФЕРМЕР ИВАН", new UnitOfWork().ExecuteQuery<string>("select Fullname from dbo.PersonSet where Id = {0}", id).Single());
+            Assert.Equal(ExecuteType.PartialEdit, _view.Juridical.Type);
+            Assert.Equal(id, _view.Juridical.Item.Id);
+        }
+
+        [Fact]
+        public void MergeGivesTheCheckedPersonsTheMainPersonsNumberOnlyWithinTheUsersInspectorate()
+        {
+            long main = NewPhysical("ОБЪЕДИНЯЕМЫЙ", OwnInspectorate);
+            long merged = NewPhysical("ОБЪЕДИНЯЕМЫЙ", OwnInspectorate);
+            long other = NewPhysical("ОБЪЕДИНЯЕМЫЙ ЧУЖОЙ", OtherInspectorate);
+            long number = new UnitOfWork().ExecuteQuery<long>("select max(Number) + 1 from dbo.PersonSet").Single();
+            new UnitOfWork().ExecuteCommand("update dbo.PersonSet set Number = {1} where Id = {0}", main, number);
+
+            var vm = OpenOn(main);
+            foreach (var row in vm.DataCollection.OfType<PersonView>().Where(x => x.Id == merged || x.Id == other))
+            {
+                row.IsChecked = true;
+            }
+            vm.MergePeople();
+            Assert.Contains("Объединяемые лица должны принадлежать текущей инспекции.", _view.Messages.Last());
+
+            vm.DataCollection.OfType<PersonView>().Single(x => x.Id == other).IsChecked = false;
+            vm.MergePeople();
+            var rows = new UnitOfWork().ExecuteQuery<PersonView>("select * from dbo.PersonView where Id in ({0}, {1}) order by Version", main, merged);
+            Assert.Equal(new long?[] { number, number }, rows.Select(x => x.Number));
+            Assert.Equal(new[] { merged, main }, rows.Select(x => x.Id));
+            Assert.Equal(new[] { false, true }, rows.Select(x => x.IsActive));
+        }
     }
 }

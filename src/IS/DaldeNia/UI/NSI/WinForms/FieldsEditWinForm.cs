@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IS.DaldeNia.Platform.Core.Data;
@@ -65,6 +67,22 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             return Add(caption, new TextEdit(), member);
         }
 
+        /// <summary>
+        /// A number typed as text; text that is not a number leaves the field empty (the record's check then tells
+        /// the user), as Mono's binding would otherwise throw on it.
+        /// </summary>
+        protected TextEdit AddNumber(string caption, string member)
+        {
+            TextEdit editor = AddText(caption, member);
+            editor.DataBindings[0].Parse += (sender, e) =>
+            {
+                decimal value;
+                e.Value = decimal.TryParse(Convert.ToString(e.Value), NumberStyles.Number, CultureInfo.CurrentCulture, out value)
+                    ? (object)value : null;
+            };
+            return editor;
+        }
+
         protected DateEdit AddDate(string caption, string member)
         {
             return Add(caption, new DateEdit(), member);
@@ -93,7 +111,7 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             editor.DataBindings.Add(new Binding("EditValue", _modelBindingSource, member, true, DataSourceUpdateMode.OnPropertyChanged));
             Controls.Add(editor);
             _row++;
-            _rows = System.Math.Max(_rows, _row);
+            _rows = Math.Max(_rows, _row);
             return editor;
         }
     }

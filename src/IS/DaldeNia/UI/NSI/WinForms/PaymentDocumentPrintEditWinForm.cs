@@ -24,7 +24,7 @@ namespace IS.DaldeNia.UI.NSI.WinForms
             AddText("Плательщик", "PayerName");
             AddText("ИНН плательщика", "PayerInn");
             AddText("Адрес плательщика", "PayerAddress");
-            AddText("Сумма", "Sum");
+            AddNumber("Сумма", "Sum");
             AddText("Назначение платежа", "Purpose");
             NextColumn();
             AddText("Получатель", "RecipientName");
