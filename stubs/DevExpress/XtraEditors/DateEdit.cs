@@ -1,7 +1,8 @@
-// Stand-in for DevExpress DevExpress.XtraEditors.DateEdit (commercial, not served): a date editor hosting a
-// DateTimePicker. EditValue is the DateTime shown, or null, shown blank; picking or typing a date sets it and Delete
-// clears it unless AllowNullInput is False.
+// Stand-in for DevExpress DevExpress.XtraEditors.DateEdit (commercial, not served): a date editor. EditValue is the
+// DateTime shown as dd.MM.yyyy, or null, shown blank. A date typed in full (dd.MM.yyyy or ddMMyyyy) or picked in the
+// calendar its button opens becomes the EditValue; clearing the text clears it unless AllowNullInput is False.
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -12,17 +13,16 @@ namespace DevExpress.XtraEditors
     {
         private const string DateFormat = "dd.MM.yyyy";
 
+        private readonly Button _calendarButton = new Button { Width = 18, Dock = DockStyle.Right, TabStop = false };
+        private ToolStripDropDown _popup;
+        private MonthCalendar _calendar;
+
         public DateEdit()
         {
-            Picker.ValueChanged += (sender, e) => TakeDate();
-            Picker.CloseUp += (sender, e) => TakeDate();
-            Picker.KeyDown += (sender, e) =>
-            {
-                if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && Properties.AllowNullInput != DefaultBoolean.False && !Properties.ReadOnly)
-                {
-                    EditValue = null;
-                }
-            };
+            _calendarButton.Click += (sender, e) => ShowCalendar();
+            _calendarButton.Paint += (sender, e) => ControlPaint.DrawComboButton(e.Graphics, _calendarButton.ClientRectangle,
+                _calendarButton.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            Controls.Add(_calendarButton);
         }
 
         public new RepositoryItemDateEdit Properties
@@ -35,49 +35,63 @@ namespace DevExpress.XtraEditors
             get { return true; }
         }
 
-        private DateTimePicker Picker
-        {
-            get { return (DateTimePicker)Editor; }
-        }
-
         protected override RepositoryItem CreateProperties()
         {
             return new RepositoryItemDateEdit();
         }
 
-        protected override Control CreateEditor()
-        {
-            return new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = " " };
-        }
-
+        /// <summary>Takes the text as the value once it is a whole date (or empty).</summary>
         protected override void OnEditorTextChanged()
         {
+            DateTime date;
+            if (string.IsNullOrWhiteSpace(Editor.Text) && Properties.AllowNullInput != DefaultBoolean.False)
+            {
+                SetValueFromEditor(null);
+            }
+            else if (DateTime.TryParseExact(Editor.Text.Trim(), new[] { "d.M.yyyy", "ddMMyyyy" }, CultureInfo.InvariantCulture,
+                DateTimeStyles.None, out date) && date >= Properties.MinValue)
+            {
+                SetValueFromEditor(date);
+            }
         }
 
         protected override void ShowValue(object value)
         {
-            if (value is DateTime date)
-            {
-                Picker.CustomFormat = DateFormat;
-                Picker.Value = date < Picker.MinDate ? Picker.MinDate : date > Picker.MaxDate ? Picker.MaxDate : date;
-            }
-            else
-            {
-                Picker.CustomFormat = " ";
-            }
+            Editor.Text = value is DateTime date ? date.ToString(DateFormat, CultureInfo.InvariantCulture) : string.Empty;
         }
 
         protected override void OnPropertiesChanged()
         {
-            Picker.MinDate = Properties.MinValue > DateTimePicker.MinimumDateTime ? Properties.MinValue : DateTimePicker.MinimumDateTime;
-            Picker.Enabled = !Properties.ReadOnly;
             base.OnPropertiesChanged();
+            _calendarButton.Enabled = !Properties.ReadOnly;
         }
 
-        private void TakeDate()
+        /// <summary>A text left unfinished gives way to the value.</summary>
+        protected override void OnLeave(EventArgs e)
         {
-            Picker.CustomFormat = DateFormat;
-            SetValueFromEditor(Picker.Value);
+            ShowEditValue();
+            base.OnLeave(e);
+        }
+
+        private void ShowCalendar()
+        {
+            if (_popup == null)
+            {
+                _calendar = new MonthCalendar { MaxSelectionCount = 1 };
+                _popup = new ToolStripDropDown { Padding = Padding.Empty };
+                _popup.Items.Add(new ToolStripControlHost(_calendar) { Padding = Padding.Empty });
+                _calendar.DateSelected += (sender, e) =>
+                {
+                    _popup.Close();
+                    EditValue = e.Start.Date;
+                };
+            }
+            _calendar.MinDate = Properties.MinValue > DateTimePicker.MinimumDateTime ? Properties.MinValue : DateTimePicker.MinimumDateTime;
+            if (EditValue is DateTime date && date >= _calendar.MinDate)
+            {
+                _calendar.SetDate(date);
+            }
+            _popup.Show(this, 0, Height);
         }
     }
 }

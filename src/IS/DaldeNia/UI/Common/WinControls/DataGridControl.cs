@@ -30,6 +30,17 @@ namespace IS.DaldeNia.UI.Common.WinControls
         {
             ContextMenuStrip = new ContextMenuStrip();
             ContextMenuStrip.Items.Add("Выгрузка в Excel", Properties.Resources.excel_16, (sender, e) => ExportRows());
+            // An item added to contextMenu leaves ContextMenuStrip, as WinForms moves an item between strips (Mono keeps
+            // it in both); the item is added anew once gone, since taking it out of the old strip clears its owner.
+            contextMenu.ItemAdded += (sender, e) =>
+            {
+                if (ContextMenuStrip.Items.Contains(e.Item))
+                {
+                    ContextMenuStrip.Items.Remove(e.Item);
+                    contextMenu.Items.Remove(e.Item);
+                    contextMenu.Items.Add(e.Item);
+                }
+            };
             DoubleClick += DataGridControl_DoubleClick;
             Load += DataGridControl_Load;
         }
