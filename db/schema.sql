@@ -104,6 +104,76 @@ create table dbo.PersonSet
     Kpp text
 );
 
+-- Person register's context actions (issue 9): deprivations on GIBDD materials and bans on using machines by the
+-- FSSP (in force from BeginDate until EndDate or with no EndDate), guard control, portal (EPGU) statements,
+-- territory codes (OKTMO) of the inspectorates.
+create table dbo.GibddDeprivationSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    DecisionNumber text,
+    DecisionDate timestamp,
+    BeginDate timestamp,
+    EndDate timestamp,
+    Note text,
+    Inspectorate_Id bigint references dbo.InspectorateSet
+);
+
+create table dbo.UTMLimitationByFSSPSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    DocumentNumber text,
+    BeginDate timestamp,
+    EndDate timestamp,
+    Note text,
+    Inspectorate_Id bigint references dbo.InspectorateSet
+);
+
+-- A guard control record names a physical person by full name and birth date, a juridical one by INN.
+create table dbo.GuardControlSet
+(
+    Id bigserial primary key,
+    IsPhysicalPerson boolean not null default false,
+    Name text,
+    INN text,
+    BirthDate timestamp,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Note text
+);
+
+-- The persons each guard control record names.
+create view dbo.GuardControlPerson as
+select g.Id as GuardControl_Id,
+       p.Id as Person_Id,
+       g.Note
+from dbo.GuardControlSet g
+join dbo.PersonSet p on case when p.PersonGroup_Id = 1
+    then g.IsPhysicalPerson and upper(g.Name) = upper(concat_ws(' ', p.Surname, p.Firstname, p.Middlename))
+         and g.BirthDate is not distinct from p.BirthDate
+    else not g.IsPhysicalPerson and g.INN = p.Inn end;
+
+create table dbo.EPGUStatementSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    EPGUServiceType_Id bigint not null,
+    IsPhysical boolean not null default false,
+    Number text,
+    StatementDate timestamp,
+    Note text,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet
+);
+
+create table dbo.OKATOSet
+(
+    Id bigserial primary key,
+    Code text not null,
+    Name text,
+    Inspectorate_Id bigint references dbo.InspectorateSet
+);
+
 -- The person register. Columns whose data is not kept in dbo.PersonSet (cars, certificates, restrictions,
 -- representatives ...) are empty, zero or false here.
 create view dbo.PersonView as
@@ -175,12 +245,14 @@ select p.Id,
        false as IsInConstraint,
        false as IsInMortgage,
        false as IsInLeasing,
-       false as IsDeprivation,
+       exists(select 1 from dbo.GibddDeprivationSet x where x.Person_Id = p.Id and x.BeginDate <= current_date
+                                                     and (x.EndDate is null or x.EndDate >= current_date)) as IsDeprivation,
        false as IsInvalidDeprivation,
-       false as UTMLimitationByFSSP,
+       exists(select 1 from dbo.UTMLimitationByFSSPSet x where x.Person_Id = p.Id and x.BeginDate <= current_date
+                                                     and (x.EndDate is null or x.EndDate >= current_date)) as UTMLimitationByFSSP,
        false as IsReceivership,
        null::timestamp as ReceivershipRemovingDate,
-       false as GuardControl,
+       exists(select 1 from dbo.GuardControlPerson g where g.Person_Id = p.Id) as GuardControl,
        false as IsLiquidated,
        false as IsPausedUTM,
        false as HasNoGostax,
@@ -198,7 +270,7 @@ create table dbo.SubmittedDocumentTypeSet
     Name text not null
 );
 
--- Person register (issue 8): the group tree, kinds of activity, identity document types, guard control.
+-- Person register (issue 8): the group tree, kinds of activity, identity document types.
 -- PersonGroupType is the key of a node of the group tree (0 all persons, 1 physical, 2 juridical, as PersonGroup_Id).
 create table dbo.PersonGroupSet
 (
@@ -217,18 +289,8 @@ create table dbo.ActivityTypeSet
 create table dbo.IdentityDocumentTypeSet
 (
     Id bigserial primary key,
-    Name text not null
-);
-
-create table dbo.GuardControlSet
-(
-    Id bigserial primary key,
-    IsPhysicalPerson boolean not null default false,
-    Name text,
-    INN text,
-    BirthDate timestamp,
-    Inspectorate_Id bigint references dbo.InspectorateSet,
-    Note text
+    Name text not null,
+    Code integer
 );
 
 alter table dbo.PersonSet
@@ -361,3 +423,350 @@ create table dbo.EPGUServiceTypeSet
     IsJuridical boolean not null default false,
     ShortDescription text
 );
+
+-- Import of physical persons from Excel (issue 19): countries, matched by FullName (citizenship column), 643 the default.
+create table dbo.CountrySet
+(
+    Id bigserial primary key,
+    FullName text,
+    CountryCode integer not null
+);
+
+-- SMEV queries (issue 16): Type is SMEVQuestionTypeEnum; the SMEV service (stubs/SmevService stands in) records the
+-- queries its contract has operations for and writes ResultText when the answer comes; the program records the others.
+create table dbo.SMEVQuestionSet
+(
+    Id bigserial primary key,
+    Type integer not null,
+    IsUL boolean,
+    Person_Id bigint,
+    Inspector_Id bigint not null,
+    QuestionDate timestamp not null,
+    QueryText text,
+    ResultText text,
+    IsShowed boolean not null default false
+);
+
+-- KLADR address classifier (issue 16, the Rosreestr request dialog): places have 13-digit codes SS RRR GGG PPP AA,
+-- streets 17 digits (the place's first 11, UUUU, AA); houses belong to a street or a locality (Kladr_Code).
+create table dbo.KladrSet
+(
+    Id bigserial primary key,
+    Code text not null unique,
+    Name text not null,
+    Abbreviation text not null,
+    PostIndex text
+);
+
+create table dbo.HouseSet
+(
+    Id bigserial primary key,
+    Kladr_Code text not null,
+    HouseNumber text not null,
+    Housing text,
+    PostIndex text
+);
+
+-- Person card (issue 10): the audit log of looking at data, images of records, organisational forms of juridical persons,
+-- and the lists of other modules shown on the card's tabs (a row per person's record, keyed by Person_Id).
+create table dbo.LogSelectSet
+(
+    Id bigserial primary key,
+    Inspector_Id bigint,
+    Kind text not null,
+    Description text,
+    LogDate timestamp not null
+);
+
+create table dbo.ImageSet
+(
+    Id bigserial primary key,
+    ObjectType text not null,
+    Object_Id bigint not null,
+    Data bytea not null
+);
+
+create table dbo.JuridicalPersonOrganizationTypeSet
+(
+    Id bigserial primary key,
+    Name text not null
+);
+
+create table dbo.CarSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Mark text,
+    FactoryNumber text,
+    RegistrationNumber text,
+    RegistrationDate timestamp,
+    IsActive boolean not null default false
+);
+
+create view dbo.CarView as
+select * from dbo.CarSet;
+
+create table dbo.TempRegistrationOperationSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Mark text,
+    FactoryNumber text,
+    BeginDate timestamp,
+    EndDate timestamp,
+    Inspectorate_Id bigint
+);
+
+create table dbo.TransitIssuanceSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Mark text,
+    FactoryNumber text,
+    TransitNumber text,
+    IssueDate timestamp
+);
+
+create table dbo.AttractionRegistrationOperationSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Name text,
+    FactoryNumber text,
+    RegistrationNumber text,
+    RegistrationDate timestamp
+);
+
+create table dbo.AdministrativeViolationSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    ViolationDate timestamp,
+    Article text,
+    Fine numeric(12,2),
+    IsPaid boolean not null default false
+);
+
+create view dbo.AdministrativeViolationView as
+select * from dbo.AdministrativeViolationSet;
+
+create table dbo.AdministrativePrescriptionSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Number text,
+    PrescriptionDate timestamp,
+    Content text,
+    ExecutionDate timestamp
+);
+
+create table dbo.PresentmentSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Number text,
+    PresentmentDate timestamp,
+    Note text
+);
+
+create table dbo.AdministrativeAdmonishmentSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    AdmonishmentDate timestamp,
+    Note text
+);
+
+create table dbo.PersonPaymentSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Number text,
+    DocumentDate timestamp,
+    Amount numeric(12,2),
+    Purpose text
+);
+
+create view dbo.PersonPaymentView as
+select * from dbo.PersonPaymentSet;
+
+create table dbo.GISGMPPaymentSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Uin text,
+    PaymentDate timestamp,
+    Amount numeric(12,2),
+    Purpose text
+);
+
+create table dbo.GISGMPChargeSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Uin text,
+    ChargeDate timestamp,
+    Amount numeric(12,2),
+    Purpose text
+);
+
+create table dbo.GISGMPQuittanceSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Uin text,
+    QuittanceDate timestamp,
+    Status text
+);
+
+create table dbo.GISGMPRefundSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    RefundDate timestamp,
+    Amount numeric(12,2),
+    Reason text
+);
+
+create table dbo.TimeResolutionIssueOperationSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Serie text,
+    Number text,
+    IssueDate timestamp,
+    ValidDate timestamp
+);
+
+create table dbo.EducationDocumentSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Serie text,
+    Number text,
+    IssueDate timestamp,
+    Organization text
+);
+
+create table dbo.CommonCertificateOperationSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Serie text,
+    Number text,
+    Categories text,
+    IssueDate timestamp,
+    ValidDate timestamp,
+    IsTemp boolean not null default false
+);
+
+create table dbo.TaxiSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    PermitNumber text,
+    CarNumber text,
+    IssueDate timestamp,
+    ValidDate timestamp
+);
+
+create table dbo.EquipmentSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Name text,
+    SerialNumber text,
+    CheckDate timestamp
+);
+
+create table dbo.RevisionSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    RevisionDate timestamp,
+    IsScheduled boolean not null default false,
+    Result text
+);
+
+create table dbo.PersonRestrictionSet
+(
+    Id bigserial primary key,
+    Person_Id bigint not null references dbo.PersonSet,
+    Kind text,
+    RestrictionDate timestamp,
+    RemovingDate timestamp,
+    Note text
+);
+
+-- The person's operation journal (issue 10): operation types, operations and their paid actions (what is to be paid
+-- and what of it is paid); the journal's view (dbo.OperationView: the sums, HasRest / IsFullPaid colour the rows) and
+-- the report "Операции по лицу" (dbo.fnReportPersonOperation). PaidActionType_Id names a paid action type of the
+-- operation forms (issue 11).
+create table dbo.OperationTypeSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    ModuleName text
+);
+
+create table dbo.OperationSet
+(
+    Id bigserial primary key,
+    OperationType_Id bigint not null references dbo.OperationTypeSet,
+    Person_Id bigint not null references dbo.PersonSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    OperationDate timestamp not null,
+    Note text
+);
+
+create table dbo.PaidActionSet
+(
+    Id bigserial primary key,
+    Operation_Id bigint not null references dbo.OperationSet on delete cascade,
+    PaidActionType_Id bigint,
+    Price numeric(18, 2) not null default 0,
+    Paid numeric(18, 2) not null default 0,
+    KBK text
+);
+
+create view dbo.OperationView as
+select o.Id,
+       o.OperationType_Id,
+       t.Name as OperationTypeName,
+       t.ModuleName as OperationTypeModuleName,
+       o.OperationDate,
+       o.Person_Id,
+       p.Number as PersonNumber,
+       p.Name,
+       p.Address,
+       i.Code as InspectorateCode,
+       ins.InitialsName as InspectorName,
+       s.Price,
+       s.Paid,
+       s.Price - s.Paid as Rest,
+       o.Note,
+       s.Price > s.Paid as HasRest,
+       s.Price > 0 and s.Paid >= s.Price as IsFullPaid
+from dbo.OperationSet o
+join dbo.OperationTypeSet t on t.Id = o.OperationType_Id
+join dbo.PersonView p on p.Id = o.Person_Id
+left join dbo.InspectorateSet i on i.Id = o.Inspectorate_Id
+left join dbo.InspectorSet ins on ins.Id = o.Inspector_Id
+cross join lateral (select coalesce(sum(a.Price), 0) as Price, coalesce(sum(a.Paid), 0) as Paid
+                    from dbo.PaidActionSet a where a.Operation_Id = o.Id) s;
+
+-- The operations of a person (all versions: $1 is the person's number) from $2 to $3 (either may be null: no bound).
+-- The machine, blank and payment-document columns belong to the registration, blank and payment modules, which are not
+-- in this build, so they stay empty.
+create function dbo.fnReportPersonOperation(bigint, timestamp, timestamp)
+returns table (Id bigint, OperationName text, OperationDate timestamp, Price numeric, Paid numeric, PaymentDocumentText text,
+               InspectorateCode integer, PSM text, SVR text, GRZ text, AggregateText text, Certificate text, Checkup text,
+               OtherDocument text, PrevGRZ text, Mark text, CarName text, WorkNumber text, EngineNumber text)
+language sql stable as $$
+    select v.Id, v.OperationTypeName, v.OperationDate, v.Price, v.Paid, null::text, v.InspectorateCode,
+           null::text, null::text, null::text, null::text, null::text, null::text, null::text, null::text, null::text,
+           null::text, null::text, null::text
+    from dbo.OperationView v
+    where v.PersonNumber = $1 and ($2 is null or v.OperationDate >= $2) and ($3 is null or v.OperationDate <= $3)
+$$;

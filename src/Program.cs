@@ -36,6 +36,10 @@ namespace IS.DaldeNia.UI.Operation
             MdiManager.AddMenuItem("Справочники", "Справочник лиц", () => MdiManager.ShowChild(personDataForm ?? (personDataForm = new PersonDataWinForm(
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
                 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null))));
+            // The mass OKTMO fill only hides when closed too, so the one instance is shown again.
+            PersonFillOkatoWinForm personFillOkatoForm = null;
+            MdiManager.AddMenuItem("Справочники", "Массовое заполнение ОКТМО",
+                () => MdiManager.ShowChild(personFillOkatoForm ?? (personFillOkatoForm = new PersonFillOkatoWinForm())));
             // Lists that only hide when closed (the person register) cancel their closing, which would keep the main window
             // open: it closes anyway, after the lists have kept their settings.
             mainForm.FormClosing += (sender, e) =>

@@ -5,6 +5,11 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 bash "$root/scripts/setup.sh" daldenia_test fresh
 dotnet build "$root/tests/IS.DaldeNia.UI.Operation.Tests/IS.DaldeNia.UI.Operation.Tests.csproj" -c Release -v q -nologo
+# The SMEV service stand-in, on the test database, for the time of the tests.
+dotnet build "$root/stubs/SmevService/SmevService.csproj" -c Release -v q -nologo
+mono "$root/stubs/SmevService/bin/Release/net48/SmevService.exe" "Host=127.0.0.1;Port=5432;Database=daldenia_test;Username=daldenia;Password=daldenia" >/dev/null 2>&1 &
+smev=$!
+trap 'kill $smev 2>/dev/null' EXIT
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 out=$(mktemp -d)
 export MONO_IOMAP=all

@@ -294,8 +294,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     case 5: controlType = PersonOperationPage.GuardControl; break;
                     case 6: controlType = PersonOperationPage.GuardControlByGibdd; break;
                     case 7: controlType = PersonOperationPage.UTMLimitationByFSSPControl; break;
-                    case 8: controlType = PersonOperationPage.AdministrativeViolation; break;
-                    case 9: controlType = PersonOperationPage.Certificate; break;
+                    case 8: controlType = PersonOperationPage.AttractionOperation; break;
+                    case 9: controlType = PersonOperationPage.TaxiOperation; break;
                     default: throw new NotSupportedException("Неизвестный номер TabNumber.");
                 }
                 //93 – опция, которая вызывает сообщение о заполнении полей об удостоверении личности

@@ -68,6 +68,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // Only group 2 counts as non-physical for IsPhysicalPerson. Other checks in this class
             // use Model.IsPhysical instead.
             IsPhysicalPerson = Model.PersonGroup_Id != 2;
+            OperationDataViewModel = new OperationDataControlViewModel(_view.OperationDataView, Model);
             // With no properties the form opens on the owner tab, which is index 2. Otherwise
             // properties[0] must be a PersonOperationPage.
             if (properties == null)
@@ -414,6 +415,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     {
                         return 12;
                     }
+                case PersonOperationPage.Certificate:
+                    {
+                        return 13;
+                    }
                 default:
                     {
                         // Pages without an index here, such as the certificate pages, throw
@@ -516,13 +521,13 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     }
                 case PersonOperationPage.TempCertificateIssueDate:
                     {
-                        if (_view.CertificateIssueDataView != null && TemptCertificateIssueDataViewModel == null)
+                        if (_view.TempCertificateIssueDataView != null && TemptCertificateIssueDataViewModel == null)
                         {
-                            TemptCertificateIssueDataViewModel = new CommonCertificateIssueDataViewModel(_view.CertificateIssueDataView, this, Model, false);
+                            TemptCertificateIssueDataViewModel = new CommonCertificateIssueDataViewModel(_view.TempCertificateIssueDataView, this, Model, false);
                         }
                         else
                         {
-                            CertificateIssueDataViewModel.RefreshSmev(false, false);
+                            TemptCertificateIssueDataViewModel.RefreshSmev(false, false);
                         }
                         break;
                     }

@@ -31,12 +31,11 @@ namespace IS.DaldeNia.UI.Operation.WinForms
         }
 
         /// <summary>
-        /// Opens the view of the SMEV query. That view comes with the SMEV queries screen, which this build does not
-        /// hold yet; until then the user is told so (through the view model's error).
+        /// Opens the card of the SMEV query (the one the SMEV queries screen shows).
         /// </summary>
         public void ShowSmevQuestionForm(SMEVQuestion smev)
         {
-            throw new NotImplementedException("Просмотр запроса СМЭВ пока недоступен.");
+            using (var form = new SMEV.SMEVQuestionWinForm(smev)) form.ShowDialog(this);
         }
 
         protected override IAbstractEditViewModel<GEPSMessageView> CreateEditViewModel(ExecuteType executeType, GEPSMessageView item, object[] properties)

@@ -280,7 +280,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
                     var isErrorOccured = false;
 
                     var personList = personExcelProvider.PrepareListPersonForImport(textLogger, countries, regions,
-                        identityDocumentTypes, Current.Region.Id, Current.Region.Name, Current.Inspectorate_Id, out isErrorOccured);
+                        identityDocumentTypes, Current.Region.Id, Current.Region.Name, Current.Inspectorate_Id, ref isErrorOccured);
                     // If preparation reports any error, the whole file is refused and nothing is
                     // saved, not even the rows that were valid.
                     if (isErrorOccured)

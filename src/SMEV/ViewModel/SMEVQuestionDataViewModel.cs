@@ -140,7 +140,8 @@ namespace IS.DaldeNia.UI.Operation.SMEV.ViewModel
         {
             get
             {
-                if(!Current.IsNotValidCertificateDate)
+                // Only a certificate whose date has passed (IsNotValidCertificateDate) is reported as expired.
+                if(Current.IsNotValidCertificateDate)
                 return string.Format("{0:dd.MM.yyyy} истек",Current.CertDate);
                 return string.Format("{0:dd.MM.yyyy}", Current.CertDate);
             }

@@ -66,6 +66,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
 
             // The per-person tab is hidden, leaving only the address tab visible.
             xtraTabPage1.PageVisible = false;
+
+            // OK takes the address entered (the addres setter builds it from the controls) and closes the form with OK.
+            btnOk.Click += (sender, e) => { addres = null; DialogResult = System.Windows.Forms.DialogResult.OK; };
         }
 
         /// <summary>
@@ -977,15 +980,12 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// <returns>Возвращает адрес</returns>
         public object Execute()
         {
-            // DialogResult is checked after ShowDialog returns; btnOk is given no DialogResult in
-            // the designer and has no Click handler here, so an OK result has to be set elsewhere.
+            // DialogResult is checked after ShowDialog returns; btnOk's handler (constructor) sets OK.
             this.ShowDialog();
 
             if (this.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                // The addres getter only returns rosAddres; nothing in this class assigns the
-                // property, so the value returned here is whatever the setter last built, or null
-                // if the setter never ran.
+                // The addres getter only returns rosAddres, which btnOk's handler has just built.
                 return addres;
             }
 

@@ -20,5 +20,10 @@ namespace IS.DaldeNia.Core.Data
         public long? Inspectorate_Id { get; set; }
 
         public string Note { get; set; }
+
+        public override string Error
+        {
+            get { return string.IsNullOrWhiteSpace(Name) && string.IsNullOrWhiteSpace(INN) ? "Не указано наименование лица." : null; }
+        }
     }
 }

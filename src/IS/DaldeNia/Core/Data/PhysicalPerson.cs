@@ -29,7 +29,13 @@ namespace IS.DaldeNia.Core.Data
 
         public long? Citizenship_Id { get; set; }
 
+        /// <summary>The country of citizenship, when the caller has loaded it (not a column).</summary>
+        public Country Citizenship { get; set; }
+
         public long? IdentityDocumentType_Id { get; set; }
+
+        /// <summary>The type of the identity document, when the caller has loaded it (not a column).</summary>
+        public IdentityDocumentType IdentityDocumentType { get; set; }
 
         /// <summary>Series and number of the identity document.</summary>
         public string IdentityDocumentNumber { get; set; }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Domain.NSI.Person.Views;
 using IS.DaldeNia.DAL.Common;
 
 namespace IS.DaldeNia.DAL.NSI
@@ -67,6 +68,39 @@ namespace IS.DaldeNia.DAL.NSI
             {
                 throw new ApplicationException(string.Format("Лицо с кодом {0} не найдено.", id));
             }
+        }
+
+        /// <summary>
+        /// The summary of the person with this number (all versions) on the date: machines registered and temporarily
+        /// registered, and the unspent money (<see cref="GetSummuryPayment"/>).
+        /// </summary>
+        public PersonSummuryView GetSummury(long number, DateTime date)
+        {
+            PersonSummuryView summury = _unitOfWork.ExecuteQuery<PersonSummuryView>(
+                "select (select count(*) from dbo.CarView c where c.IsActive and c.RegistrationDate <= {1} and c.Person_Id in (select Id from dbo.PersonSet where Number = {0}))::int as Count, "
+                + "(select count(*) from dbo.CarView c where c.IsActive and c.RegistrationDate <= {1} and coalesce(c.RegistrationNumber, '') = '' "
+                + "and c.Person_Id in (select Id from dbo.PersonSet where Number = {0}))::int as WithoutGRZ, "
+                + "(select count(*) from dbo.TempRegistrationOperationSet t where t.BeginDate <= {1} and (t.EndDate is null or t.EndDate >= {1}) "
+                + "and t.Person_Id in (select Id from dbo.PersonSet where Number = {0}))::int as TempRegistration",
+                number, date)[0];
+            PersonSummuryView payment = GetSummuryPayment(number, date);
+            summury.GovernmentDutyResidue = payment.GovernmentDutyResidue;
+            summury.DutyResidue = payment.DutyResidue;
+            return summury;
+        }
+
+        /// <summary>
+        /// The unspent money of the person with this number on the date: the GIS GMP payments less the charges, state duty
+        /// (a purpose that names a duty, "пошлина") apart from the other fees.
+        /// </summary>
+        public PersonSummuryView GetSummuryPayment(long number, DateTime date)
+        {
+            return _unitOfWork.ExecuteQuery<PersonSummuryView>(
+                "select coalesce(sum(case when Purpose ilike '%пошлин%' then Amount end), 0) as GovernmentDutyResidue, "
+                + "coalesce(sum(case when Purpose ilike '%пошлин%' then 0 else Amount end), 0) as DutyResidue "
+                + "from (select Amount, Purpose from dbo.GISGMPPaymentSet where PaymentDate <= {1} and Person_Id in (select Id from dbo.PersonSet where Number = {0}) "
+                + "union all select -Amount, Purpose from dbo.GISGMPChargeSet where ChargeDate <= {1} and Person_Id in (select Id from dbo.PersonSet where Number = {0})) m",
+                number, date)[0];
         }
     }
 }

@@ -52,6 +52,19 @@ namespace IS.DaldeNia.Platform.Core.Data
 
         public string ApartmentNumber { get; set; }
 
+        /// <summary>The address parts joined into one line (not a column).</summary>
+        public Address Address
+        {
+            get
+            {
+                return new Address
+                {
+                    FullAddress = string.Join(", ", new[] { ZipCode, RegionDistrict, City, CityDistrict, RuralSettlement, Village, Street,
+                        HouseNumber, Building, ApartmentNumber }.Where(x => !string.IsNullOrEmpty(x)))
+                };
+            }
+        }
+
         /// <summary>Payer type of the person for payment exports: its group number (1 physical, 2 juridical).</summary>
         public int GetPersonType()
         {

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
+using IS.DaldeNia.DAL.Stealing;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
@@ -348,12 +350,25 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         }
 
         /// <summary>
-        /// Whether an action on the person must stop because the person is under guard control
-        /// (the user is then told). Guard control is not kept in this build, so no person is under it.
+        /// Whether an action on the person must stop because the person is under guard control; the user is then
+        /// told so, with the notes of the guard control records.
         /// </summary>
         protected virtual bool CheckGuardControlByPerson(long person_Id)
         {
-            return false;
+            using (var unitOfWork = new UnitOfWork(false))
+            {
+                var person = new PersonViewDAO(unitOfWork).GetById(person_Id);
+                var guardControlDAO = new GuardControlDAO(unitOfWork);
+                if (person == null || !guardControlDAO.CheckPerson(person))
+                {
+                    return false;
+                }
+                var notes = guardControlDAO.GetNote(person).Where(x => !string.IsNullOrEmpty(x)).ToList();
+                _view.ShowMessage("Лицо «" + person.Name + "» находится на сторожевом контроле. Действие запрещено."
+                    + (notes.Count == 0 ? "" : Environment.NewLine + "Примечание: " + string.Join(Environment.NewLine, notes)),
+                    MessageBoxButton.OK, MessageBoxImage.Warning);
+                return true;
+            }
         }
 
         ObservableCollection<BarModel> IAbstractDataViewModel.Bars

@@ -1,25 +1,20 @@
-using System.Windows.Forms;
 using IS.DaldeNia.Platform.Common.Delegates;
-using IS.DaldeNia.Platform.Core.Data.Enum;
 
 namespace IS.DaldeNia.UI.EPGU.WinForms
 {
     /// <summary>
-    /// Edit form of a portal statement "Техосмотр" for a person. Not written yet (issue 9): opening it says so.
+    /// Edit form of a portal statement "Техосмотр" for a person. The forms of other modules
+    /// the constructor takes (may be null) are not used by this plain form.
     /// </summary>
-    public class EPGUCarCheckupStatementEditWinForm
+    public class EPGUCarCheckupStatementEditWinForm : EPGUStatementEditWinForm
     {
         public EPGUCarCheckupStatementEditWinForm(OpenInsuranceCompanyFormDelegate insuranceCompany, OpenPrintDeclarationOnMoreCarWinFormDelegate printDeclaration,
             OpenCheckupRegisteredCarOperationEditWinFormDelegate checkupRegistered, OpenCheckupOnGroupCarDataWinFormDelegate checkupOnGroup,
             OpenCheckupOtherInspectorateEditWinFormDelegate checkupOther, OpenActCheckupOnMoreCarEditWinFormDelegate actCheckup,
             OpenCarInfoFormDelegate carInfo, OpenStealingFormDelegate stealing, OpenStealingSpecialDocumentFormDelegate stealingSpecialDocument,
             OpenRegisterCheckupOperationDataWinFormDelegate registerCheckup, OpenRegisterCheckupOtherInspectorateDataWinFormDelegate registerCheckupOther)
+            : base("Техосмотр")
         {
-        }
-
-        public void Execute(ExecuteType executeType, object item, object after, params object[] properties)
-        {
-            MessageBox.Show("Форма заявления «Техосмотр» ещё не подключена.", "Техосмотр");
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Windows.Forms;
-using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.AdministrativeViolation.WinForms;
 using IS.DaldeNia.UI.Certificate.WinForms;
 using IS.DaldeNia.UI.Stealing.WinForms;
@@ -8,18 +6,15 @@ using IS.DaldeNia.UI.Stealing.WinForms;
 namespace IS.DaldeNia.UI.EPGU.WinForms
 {
     /// <summary>
-    /// Edit form of a portal statement "Удостоверения" for a person. Not written yet (issue 9): opening it says so.
+    /// Edit form of a portal statement "Удостоверения" for a person. The forms of other modules
+    /// the constructor takes (may be null) are not used by this plain form.
     /// </summary>
-    public class EPGUCertificateIssueStatementEditWinForm
+    public class EPGUCertificateIssueStatementEditWinForm : EPGUStatementEditWinForm
     {
         public EPGUCertificateIssueStatementEditWinForm(Func<AdministrativeViolationEditWinForm> administrativeViolationForm, Func<CommonCertificateIssueEditWinForm> certificateForm,
             Func<GibddDeprivationEditWinForm> gibddDeprivationForm)
+            : base("Удостоверения")
         {
-        }
-
-        public void Execute(ExecuteType executeType, object item, object after, params object[] properties)
-        {
-            MessageBox.Show("Форма заявления «Удостоверения» ещё не подключена.", "Удостоверения");
         }
     }
 }

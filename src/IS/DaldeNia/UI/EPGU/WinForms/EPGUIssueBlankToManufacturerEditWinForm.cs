@@ -1,20 +1,13 @@
-using System.Windows.Forms;
-using IS.DaldeNia.Platform.Core.Data.Enum;
-
 namespace IS.DaldeNia.UI.EPGU.WinForms
 {
     /// <summary>
-    /// Edit form of a portal statement "Выдача бланков ПСМ изготовителям техники" for a person. Not written yet (issue 9): opening it says so.
+    /// Edit form of a portal statement "Выдача бланков ПСМ изготовителям техники" for a person.
     /// </summary>
-    public class EPGUIssueBlankToManufacturerEditWinForm
+    public class EPGUIssueBlankToManufacturerEditWinForm : EPGUStatementEditWinForm
     {
         public EPGUIssueBlankToManufacturerEditWinForm()
+            : base("Выдача бланков ПСМ изготовителям техники")
         {
-        }
-
-        public void Execute(ExecuteType executeType, object item, object after, params object[] properties)
-        {
-            MessageBox.Show("Форма заявления «Выдача бланков ПСМ изготовителям техники» ещё не подключена.", "Выдача бланков ПСМ изготовителям техники");
         }
     }
 }

@@ -1,21 +1,16 @@
-using System.Windows.Forms;
 using IS.DaldeNia.Platform.Common.Delegates;
-using IS.DaldeNia.Platform.Core.Data.Enum;
 
 namespace IS.DaldeNia.UI.EPGU.WinForms
 {
     /// <summary>
-    /// Edit form of a portal statement "Залог" for a person. Not written yet (issue 9): opening it says so.
+    /// Edit form of a portal statement "Залог" for a person. The forms of other modules
+    /// the constructor takes (may be null) are not used by this plain form.
     /// </summary>
-    public class EPGUMortgageStatementEditWinForm
+    public class EPGUMortgageStatementEditWinForm : EPGUStatementEditWinForm
     {
         public EPGUMortgageStatementEditWinForm(OpenMortgageCompanyFormDelegate mortgageCompany)
+            : base("Залог")
         {
-        }
-
-        public void Execute(ExecuteType executeType, object item, object after, params object[] properties)
-        {
-            MessageBox.Show("Форма заявления «Залог» ещё не подключена.", "Залог");
         }
     }
 }

@@ -1,20 +1,13 @@
-using System.Windows.Forms;
-using IS.DaldeNia.Platform.Core.Data.Enum;
-
 namespace IS.DaldeNia.UI.EPGU.WinForms
 {
     /// <summary>
-    /// Edit form of a portal statement "Временные разрешения" for a person. Not written yet (issue 9): opening it says so.
+    /// Edit form of a portal statement "Временные разрешения" for a person.
     /// </summary>
-    public class EPGUTimeResolutionIssueStatementEditWinForm
+    public class EPGUTimeResolutionIssueStatementEditWinForm : EPGUStatementEditWinForm
     {
         public EPGUTimeResolutionIssueStatementEditWinForm()
+            : base("Временные разрешения")
         {
-        }
-
-        public void Execute(ExecuteType executeType, object item, object after, params object[] properties)
-        {
-            MessageBox.Show("Форма заявления «Временные разрешения» ещё не подключена.", "Временные разрешения");
         }
     }
 }

@@ -1,14 +1,18 @@
-using System.Windows.Forms;
+using System;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.NSI.ViewModels;
+using IS.DaldeNia.UI.NSI.WinForms;
 
 namespace IS.DaldeNia.UI.Registration.WinForms
 {
     /// <summary>
-    /// Edit form of a ban on a person's use of machines by the FSSP. Not written yet (issue 9): opening it says so.
+    /// Edit form of a ban on a person's use of machines by the FSSP: decision, dates and note, saved for the person in
+    /// the user's inspectorate.
     /// </summary>
-    public class UTMLimitationByFSSPEditWinForm : IExecutableForm<UTMLimitationByFSSP>
+    public class UTMLimitationByFSSPEditWinForm : FieldsEditWinForm<UTMLimitationByFSSP>
     {
         private readonly PersonView _person;
 
@@ -17,14 +21,23 @@ namespace IS.DaldeNia.UI.Registration.WinForms
             _person = person;
         }
 
-        public void Execute(ExecuteType executeType, UTMLimitationByFSSP item = null, AfterExecuteAction<UTMLimitationByFSSP> after = null, params object[] properties)
+        protected override IAbstractEditViewModel<UTMLimitationByFSSP> CreateViewModel(ExecuteType executeType, UTMLimitationByFSSP item, object[] properties)
         {
-            Execute();
+            Text = "Запрет пользования УТМ — " + _person.Name;
+            return new FieldsEditViewModel<UTMLimitationByFSSP>(executeType, item, this, x =>
+            {
+                x.Person_Id = _person.Id;
+                x.BeginDate = DateTime.Today;
+                x.Inspectorate_Id = Current.Inspectorate_Id;
+            });
         }
 
-        public void Execute()
+        protected override void AddEditors(IAbstractEditViewModel<UTMLimitationByFSSP> viewModel)
         {
-            MessageBox.Show("Форма «Запрет пользования УТМ» ещё не подключена.", "Запрет пользования УТМ");
+            AddText("Постановление ФССП", "DocumentNumber");
+            AddDate("Дата начала", "BeginDate");
+            AddDate("Дата окончания", "EndDate");
+            AddText("Примечание", "Note");
         }
     }
 }

@@ -1,14 +1,17 @@
-using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
+using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.NSI.ViewModels;
+using IS.DaldeNia.UI.NSI.WinForms;
 
 namespace IS.DaldeNia.UI.Stealing.WinForms
 {
     /// <summary>
-    /// Edit form that puts a person under guard control. Not written yet (issue 9): opening it says so.
+    /// Edit form that puts a person under guard control: the person's name, INN and birth date (as the register
+    /// fills them) with a note, saved in the user's inspectorate.
     /// </summary>
-    public class GuardControlEditWinForm : IExecutableForm<GuardControl>
+    public class GuardControlEditWinForm : FieldsEditWinForm<GuardControl>
     {
         private readonly PersonView _person;
 
@@ -17,14 +20,25 @@ namespace IS.DaldeNia.UI.Stealing.WinForms
             _person = person;
         }
 
-        public void Execute(ExecuteType executeType, GuardControl item = null, AfterExecuteAction<GuardControl> after = null, params object[] properties)
+        protected override IAbstractEditViewModel<GuardControl> CreateViewModel(ExecuteType executeType, GuardControl item, object[] properties)
         {
-            Execute();
+            Text = "Сторожевой контроль";
+            return new FieldsEditViewModel<GuardControl>(executeType, item, this, x =>
+            {
+                x.IsPhysicalPerson = _person.IsPhysical;
+                x.Name = _person.Name;
+                x.INN = _person.IsPhysical ? null : _person.Inn;
+                x.BirthDate = _person.BirthDate;
+                x.Inspectorate_Id = Current.Inspectorate_Id;
+            });
         }
 
-        public void Execute()
+        protected override void AddEditors(IAbstractEditViewModel<GuardControl> viewModel)
         {
-            MessageBox.Show("Форма «Сторожевой контроль» ещё не подключена.", "Сторожевой контроль");
+            AddText("Наименование", "Name").Properties.ReadOnly = true;
+            AddText("ИНН", "INN").Properties.ReadOnly = true;
+            AddDate("Дата рождения", "BirthDate").Properties.ReadOnly = true;
+            AddText("Примечание", "Note");
         }
     }
 }

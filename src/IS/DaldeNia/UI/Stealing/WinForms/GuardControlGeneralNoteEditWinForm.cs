@@ -1,23 +1,36 @@
-using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.NSI.ViewModels;
+using IS.DaldeNia.UI.NSI.WinForms;
 
 namespace IS.DaldeNia.UI.Stealing.WinForms
 {
     /// <summary>
-    /// Dialog of the note shared by several persons put under guard control. Not written yet (issue 9): opening it
-    /// says so and hands back nothing, which cancels the batch.
+    /// Dialog of the note shared by several persons put under guard control: OK hands back a record holding the note
+    /// (not saved), Cancel hands back null, which cancels the batch.
     /// </summary>
-    public class GuardControlGeneralNoteEditWinForm : IExecutableDataForm<GuardControl>
+    public class GuardControlGeneralNoteEditWinForm : FieldsEditWinForm<GuardControl>, IExecutableDataForm<GuardControl>
     {
         public void Execute(DataFormExecuteType executeType, AfterExecuteAction<GuardControl> after, params object[] properties)
         {
-            MessageBox.Show("Форма общего примечания сторожевого контроля ещё не подключена.", "Сторожевой контроль");
+            GuardControl result = null;
+            Execute(ExecuteType.Create, null, x => result = x);
             if (after != null)
             {
-                after(null);
+                after(result);
             }
+        }
+
+        protected override IAbstractEditViewModel<GuardControl> CreateViewModel(ExecuteType executeType, GuardControl item, object[] properties)
+        {
+            Text = "Общее примечание сторожевого контроля";
+            return new FieldsEditViewModel<GuardControl>(executeType, item, this, null, false);
+        }
+
+        protected override void AddEditors(IAbstractEditViewModel<GuardControl> viewModel)
+        {
+            AddText("Примечание", "Note");
         }
     }
 }

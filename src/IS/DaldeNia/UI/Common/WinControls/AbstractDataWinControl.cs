@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.Common.ViewModels;
 
-namespace IS.DaldeNia.UI.Common.WinForms
+namespace IS.DaldeNia.UI.Common.WinControls
 {
     /// <summary>
     /// A list of rows of type T placed inside another form (a tab of a card, say); the hosting form

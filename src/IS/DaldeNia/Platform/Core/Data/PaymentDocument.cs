@@ -1,7 +1,6 @@
 using System;
-using IS.DaldeNia.Platform.Core.Data;
 
-namespace IS.DaldeNia.Core.Data
+namespace IS.DaldeNia.Platform.Core.Data
 {
     /// <summary>
     /// A payment document of a person for the inspectorate's fees, as printed on a payment order or a receipt.

@@ -1,0 +1,23 @@
+using System;
+using IS.DaldeNia.Platform.Core.Data;
+
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// A machine registered to a person (view dbo.CarView over dbo.CarSet).
+    /// </summary>
+    public class CarView : DomainObject
+    {
+        public long? Person_Id { get; set; }
+
+        public string Mark { get; set; }
+
+        public string FactoryNumber { get; set; }
+
+        public string RegistrationNumber { get; set; }
+
+        public DateTime? RegistrationDate { get; set; }
+
+        public bool IsActive { get; set; }
+    }
+}

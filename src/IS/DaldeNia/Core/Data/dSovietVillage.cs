@@ -1,0 +1,11 @@
+namespace IS.DaldeNia.Core.Data
+{
+    /// <summary>
+    /// Rosreestr code of a rural settlement type.
+    /// </summary>
+    public enum dSovietVillage
+    {
+        Item1,
+        Item2
+    }
+}

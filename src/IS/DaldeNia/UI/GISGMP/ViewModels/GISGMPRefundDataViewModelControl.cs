@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.GISGMP;
+using IS.DaldeNia.UI.Common.ViewModels;
+
+namespace IS.DaldeNia.UI.GISGMP.ViewModels
+{
+    /// <summary>
+    /// The person card's list of the rows of GISGMPRefund for the card's person.
+    /// </summary>
+    public class GISGMPRefundDataViewModelControl : AbstractOperationDataViewModel<GISGMPRefund, GISGMPRefundDAO, IOperationDataView<GISGMPRefund>>
+    {
+        public GISGMPRefundDataViewModelControl(IOperationDataView<GISGMPRefund> view, PersonView currentPerson)
+            : base(view, currentPerson)
+        {
+        }
+
+        protected override void RefreshCollection(GISGMPRefund item)
+        {
+            CollectionHelper.Refresh(DataCollection, _person_Id.HasValue ? Client.GetByPerson(_person_Id.Value) : new List<GISGMPRefund>(), item);
+            OnCollectionRefreshed();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Revision;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Revision.Views;
+
+namespace IS.DaldeNia.UI.Revision.ViewModels
+{
+    /// <summary>
+    /// The person card's list of the person's unscheduled revisions.
+    /// </summary>
+    public class RevisionUnscheduledDataViewModel : AbstractOperationDataViewModel<Core.Data.Revision, RevisionDAO, IRevisionUnscheduledDataView>
+    {
+        public RevisionUnscheduledDataViewModel(IRevisionUnscheduledDataView view, PersonView currentPerson)
+            : base(view, currentPerson)
+        {
+        }
+
+        protected override void RefreshCollection(Core.Data.Revision item)
+        {
+            CollectionHelper.Refresh(DataCollection, Client.GetByPerson(_person_Id.Value, false), item);
+            OnCollectionRefreshed();
+        }
+    }
+}
