@@ -14,8 +14,8 @@ namespace IS.DaldeNia.UI.Common.WinForms
     /// </summary>
     public class SelectDateWinForm : AbstractWinForm
     {
-        private readonly DateEdit _dateFrom = new DateEdit { Location = new Point(100, 12), Size = new Size(130, 20) };
-        private readonly DateEdit _dateTo = new DateEdit { Location = new Point(100, 40), Size = new Size(130, 20) };
+        private readonly DateEdit _dateFrom = new DateEdit { Location = new Point(110, 12), Size = new Size(130, 20) };
+        private readonly DateEdit _dateTo = new DateEdit { Location = new Point(110, 40), Size = new Size(130, 20) };
         private readonly CheckBox _withoutStart = new CheckBox { Text = "Без начальной даты", Location = new Point(12, 68), AutoSize = true };
 
         public SelectDateWinForm()
@@ -25,13 +25,13 @@ namespace IS.DaldeNia.UI.Common.WinForms
             StartPosition = FormStartPosition.CenterParent;
             MaximizeBox = false;
             MinimizeBox = false;
-            ClientSize = new Size(250, 130);
+            ClientSize = new Size(260, 130);
             _dateFrom.EditValue = DateTime.Today;
             _dateTo.EditValue = DateTime.Today;
             _withoutStart.CheckedChanged += (sender, e) => _dateFrom.Enabled = !_withoutStart.Checked;
 
-            var ok = new Button { Text = "ОК", Location = new Point(74, 96), Size = new Size(75, 23) };
-            var cancel = new Button { Text = "Отмена", Location = new Point(155, 96), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
+            var ok = new Button { Text = "ОК", Location = new Point(84, 96), Size = new Size(75, 23) };
+            var cancel = new Button { Text = "Отмена", Location = new Point(165, 96), Size = new Size(75, 23), DialogResult = DialogResult.Cancel };
             ok.Click += (sender, e) => Accept();
             Controls.AddRange(new Control[]
             {
