@@ -196,14 +196,16 @@ namespace IS.DaldeNia.UI.Operation.Tests
             var vm = OpenOn(first);
             Row(vm, first).IsChecked = true;
             Row(vm, second).IsChecked = true;
+            string note = "Общее примечание " + Guid.NewGuid();
             ModalForms.WhenShown<GuardControlGeneralNoteEditWinForm>(form =>
             {
-                ModalForms.Type(form, "Note", "Общее примечание");
+                ModalForms.Type(form, "Note", note);
                 ModalForms.ClickOk(form);
             });
             vm.SetGuard();
 
-            Assert.Equal(2L, Read<long>("select count(*) from dbo.GuardControlPerson where Person_Id in ({0}, {1}) and Note = 'Общее примечание'", first, second));
+            Assert.Equal(2L, Read<long>("select count(*) from dbo.GuardControlSet where Note = {0}", note));
+            Assert.Equal(2L, Read<long>("select count(*) from dbo.GuardControlPerson where Person_Id in ({0}, {1}) and Note = {2}", first, second, note));
             Assert.True(Row(vm, first).GuardControl);
             Assert.True(Row(vm, second).GuardControl);
         }
