@@ -222,6 +222,62 @@ insert into dbo.OKATOSet (Id, Code, Name, Inspectorate_Id) values
     (3, '68640000', 'Тамбовский муниципальный округ', 1),
     (4, '68704000', 'город Мичуринск', 1);
 
+-- Fees of the operation forms (issue 11): a state duty and a Gostekhnadzor fee per technical test and inspection, a fee
+-- per exam, a state duty per engine power unit for the estimation fees, the exam flags' fees (ActionType_Id 1 ПДД,
+-- 2 вождение, 3 устройство, 4 безопасность), and the notice of refusal's tax and state duty entered by hand.
+insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationType_Id, ActionType_Id, PaymentGroup_Id)
+select 1000 + Id, 'Госпошлина: ' || Name, 'Госпошлина', 400, '00010807142011000110', Id, null::bigint, 2
+from dbo.OperationTypeSet where Id between 101 and 129 and Id <> 107
+union all
+select 1100 + Id, 'Сбор Гостехнадзора: ' || Name, 'Сбор ГТН', 300, '83211301990020000130', Id, null::bigint, 3
+from dbo.OperationTypeSet where Id between 101 and 129 and Id <> 107
+union all
+select 1200 + Id, 'Сбор за экзамен: ' || Name, 'Сбор за экзамен', 500, '83211301990020000130', Id, null::bigint, 3
+from dbo.OperationTypeSet where Id between 130 and 140
+union all
+select 1300 + Id, 'Госпошлина за оценку (на 1 кВт): ' || Name, 'Госпошлина за оценку', 150, '00010807142011000110', Id, null::bigint, 2
+from dbo.OperationTypeSet where Id between 141 and 144;
+
+insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationType_Id, ActionType_Id, PaymentGroup_Id) values
+    (1, 'Сбор за экзамен по ПДД', 'Экзамен ПДД', 500, '83211301990020000130', null, 1, 3),
+    (2, 'Сбор за проверку навыков вождения', 'Вождение', 600, '83211301990020000130', null, 2, 3),
+    (3, 'Сбор за экзамен по устройству машин', 'Устройство машин', 500, '83211301990020000130', null, 3, 3),
+    (4, 'Сбор за экзамен по безопасности эксплуатации', 'Безопасность', 500, '83211301990020000130', null, 4, 3),
+    (901, 'Налог (уведомление об отказе)', 'Налог', 0, '18210604011021000110', null, null, 2),
+    (902, 'Госпошлина (уведомление об отказе)', 'Госпошлина', 0, '00010807142011000110', null, null, 2);
+
+-- USMT exchange (issue 14): checkups done in other regions (I01) with their incoming messages, for a try.
+insert into dbo.USMTCheckupOperationCarSet (Id, Inspectorate_Id, CreatedOn, Note, VIN, EngineNumber, CertificateSeries, CertificateNumber,
+    InspectionDate, IsPassedTechnicalInspection, InspectionCertificateSeries, InspectionCertificateNumber, InspectionAgency,
+    InspectionRegionCode, InspectionActNumber, HasOperation) values
+    (1, 2, now() - interval '2 days', null, 'ЗВ-1001', 'Д-245', 'ВЕ', '100001', now() - interval '3 days', true, 'ТО', '5001',
+     'Гостехнадзор Липецкой области', '48', 'А-17', false),
+    (2, 2, now() - interval '1 day', 'Найдено более одной машины', 'ЗВ-1002', 'Д-260', 'ВЕ', '100002', now() - interval '2 days', true,
+     'ТО', '5002', 'Гостехнадзор Воронежской области', '36', 'А-18', true);
+insert into dbo.USMTInformationMessageSet (MessageId, MessageType, ObjectType, USMTObject_Id, CreatedOn, Text, ResultXml) values
+    ('00000000-0000-0000-0000-000000000101', 'I01', 8, null, now() - interval '2 days', 'Техосмотр ЗВ-1001 в Липецкой области',
+     '<Response><ObjectId>1</ObjectId><ResponseText>Техосмотр ЗВ-1001 в Липецкой области</ResponseText></Response>'),
+    ('00000000-0000-0000-0000-000000000102', 'I01', 8, null, now() - interval '1 day', 'Техосмотр ЗВ-1002 в Воронежской области',
+     '<Response><ObjectId>2</ObjectId><ResponseText>Техосмотр ЗВ-1002 в Воронежской области</ResponseText></Response>');
+-- Certificates issued in other regions (I03) with their incoming message.
+insert into dbo.USMTCommonCertificateOperationSet (Id, CreatedOn, LastName, FirstName, MiddleName, Birthday, DocumentType, DocumentSeries,
+    DocumentNumber, CertificateSeries, CertificateNumber, CertificateDate, CertificateValidity, CertificateAgency, CertificateRegionName,
+    CertificateRegionCode, IsCategoryB, IsCategoryC) values
+    (1, now() - interval '1 day', 'Трактористов', 'Иван', 'Петрович', '1980-05-01', 'Паспорт гражданина РФ', '6801', '123456',
+     'СА', '654321', now() - interval '5 days', now() + interval '10 years', 'Гостехнадзор Рязанской области', 'Рязанская область',
+     '62', true, true);
+insert into dbo.USMTInformationMessageSet (MessageId, MessageType, ObjectType, USMTObject_Id, CreatedOn, Text, ResultXml) values
+    ('00000000-0000-0000-0000-000000000301', 'I03', 10, null, now() - interval '1 day', 'Удостоверение СА 654321 выдано в Рязанской области',
+     '<Response><ObjectId>1</ObjectId><ResponseText>Удостоверение СА 654321 выдано в Рязанской области</ResponseText></Response>');
+
+-- SMEV service check (issue 17): addresses of the agencies' SMEV services (SMEVAgent.GetGisGmpInfo); nothing listens there
+-- in this build, so the check shows them as not available.
+insert into dbo.RegionOptionSet (Id, ValueData) values
+    (69, 'http://127.0.0.1:8791/mvd'),
+    (70, 'http://127.0.0.1:8792/fns'),
+    (71, 'http://127.0.0.1:8793/rosobrnadzor'),
+    (72, 'http://127.0.0.1:8794/rosaccreditation');
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

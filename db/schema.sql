@@ -500,7 +500,9 @@ create table dbo.CarSet
     FactoryNumber text,
     RegistrationNumber text,
     RegistrationDate timestamp,
-    IsActive boolean not null default false
+    IsActive boolean not null default false,
+    IsStolen boolean not null default false,
+    IsPsmSvrDiscarded boolean not null default false
 );
 
 create view dbo.CarView as
@@ -770,3 +772,141 @@ language sql stable as $$
     from dbo.OperationView v
     where v.PersonNumber = $1 and ($2 is null or v.OperationDate >= $2) and ($3 is null or v.OperationDate <= $3)
 $$;
+
+-- Operation forms (issue 11): the portal statement an operation was made from, the fee waiver, and the kinds of fees
+-- with their prices: seeded for a new operation of a type (OperationType_Id) or added by an exam flag (ActionType_Id);
+-- PaymentGroup_Id 2 is the state duty, 3 the Gostekhnadzor fee.
+alter table dbo.OperationSet add column EPGUStatement_Id text;
+alter table dbo.OperationSet add column IsNotPayment boolean;
+
+create table dbo.PaidActionTypeSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    ShortName text,
+    Price numeric(18, 2),
+    KBK text,
+    IsActive boolean not null default true,
+    OperationType_Id bigint references dbo.OperationTypeSet,
+    ActionType_Id bigint,
+    PaymentGroup_Id bigint not null
+);
+
+-- USMT exchange (issue 14): messages I01/I02/I03 and the lists built from them.
+create table dbo.USMTInformationMessageSet
+(
+    Id bigserial primary key,
+    MessageId uuid,
+    MessageType text,
+    ObjectType integer,
+    USMTObject_Id bigint,
+    CreatedOn timestamp,
+    Text text,
+    ResultXml text
+);
+
+create table dbo.USMTCheckupOperationCarSet
+(
+    Id bigserial primary key,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    CreatedOn timestamp,
+    Note text,
+    VIN text,
+    EngineNumber text,
+    CertificateSeries text,
+    CertificateNumber text,
+    CertificateDate timestamp,
+    CertificateAgency text,
+    InspectionDate timestamp,
+    IsPassedTechnicalInspection boolean,
+    InspectionCertificateSeries text,
+    InspectionCertificateNumber text,
+    InspectionCertificateValidity timestamp,
+    InspectionAgency text,
+    InspectionRegionCode text,
+    InspectionActDate timestamp,
+    InspectionActNumber text,
+    HasOperation boolean,
+    Person_Id bigint
+);
+
+create view dbo.USMTCheckupOperationView as
+select c.*, i.Code as InspectorateCode, i.Name as InspectorateName
+from dbo.USMTCheckupOperationCarSet c left join dbo.InspectorateSet i on i.Id = c.Inspectorate_Id;
+
+create table dbo.USMTCommonCertificateOperationSet
+(
+    Id bigserial primary key,
+    CreatedOn timestamp,
+    LastName text,
+    FirstName text,
+    MiddleName text,
+    Birthday timestamp,
+    FullAddress text,
+    Snils text,
+    Inn text,
+    DocumentType text,
+    DocumentSeries text,
+    DocumentNumber text,
+    DocumentDate timestamp,
+    DocumentAgency text,
+    CertificateSeries text,
+    CertificateNumber text,
+    CertificateDate timestamp,
+    CertificateValidity timestamp,
+    CertificateAgency text,
+    CertificateRegionName text,
+    CertificateRegionCode text,
+    IsOldCategoryA boolean not null default false,
+    IsCategoryA1 boolean not null default false,
+    IsCategoryA2 boolean not null default false,
+    IsCategoryA3 boolean not null default false,
+    IsCategoryA4 boolean not null default false,
+    IsCategoryB boolean not null default false,
+    IsCategoryC boolean not null default false,
+    IsCategoryD boolean not null default false,
+    IsCategoryE boolean not null default false,
+    IsCategoryF boolean not null default false,
+    SpecialNotes text
+);
+
+create view dbo.USMTCommonCertificateOperationView as
+select * from dbo.USMTCommonCertificateOperationSet;
+
+-- SMEV persons and query register (issue 17). The register names the FNS kinds by the registry asked (ЕГРЮЛ for a legal
+-- entity, ЕГРИП for a sole proprietor; "Полные" for the full extract); the query's SMEV identifier is the number the
+-- SMEV service gave it (its Id).
+create view dbo.SMEVQueryView as
+select q.Id,
+       case q.Type
+           when 1 then case when q.IsUL then 'ФНС/ЕГРЮЛ' else 'ФНС/ЕГРИП' end
+           when 2 then case when q.IsUL then 'ФНС/ЕГРЮЛПолные' else 'ФНС/ЕГРИППолные' end
+           when 3 then 'Административные правонарушения'
+           when 4 then 'Росаккредитация: сертификат'
+           when 5 then 'Росаккредитация: декларация'
+           when 6 then 'Рособрнадзор: лицензия'
+           when 7 then 'Росреестр'
+           when 8 then 'Платежи'
+           when 9 then 'ФНС: постановка на учёт подразделения'
+           else 'ФНС: снятие с учёта подразделения'
+       end as Type,
+       q.ResultText is not null as IsGotResult,
+       q.Inspector_Id,
+       ins.InitialsName as InspectorName,
+       ins.Inspectorate_Id,
+       q.Person_Id,
+       p.Name as PersonName,
+       q.Id::text as SMEVIdentifire,
+       q.QuestionDate,
+       q.QueryText,
+       q.ResultText
+from dbo.SMEVQuestionSet q
+left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id
+left join dbo.PersonView p on p.Id = q.Person_Id;
+
+-- A row a query about a person, with the person and the inspectorate of the inspector who asked.
+create view dbo.PersonSmevView as
+select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.QuestionDate
+from dbo.SMEVQuestionSet q
+join dbo.PersonView p on p.Id = q.Person_Id
+left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Operation.SMEV;
+using IS.DaldeNia.UI.Operation.SMEV.WinForm;
 using IS.DaldeNia.UI.Operation.WinControls;
 using IS.DaldeNia.UI.Operation.WinForms;
 
@@ -54,6 +56,17 @@ namespace IS.DaldeNia.UI.Operation
             MdiManager.AddMenuItem("Сообщения", "Сообщения ГЕПС", () => MdiManager.ShowChild(new GEPSMessageDataWinForm()));
             MdiManager.AddMenuItem("Сообщения", "Шаблоны сообщений ГЕПС", () => MdiManager.ShowChild(new GEPSTemplateDataWinForm()));
             MdiManager.AddMenuItem("Сообщения", "SMS-сообщения", () => MdiManager.ShowChild(new SmsMessageDataWinForm()));
+            MdiManager.AddMenuItem("СМЭВ", "Запросы СМЭВ по лицам", () => MdiManager.ShowChild(new PersonSmevViewDataWinForm()));
+            MdiManager.AddMenuItem("СМЭВ", "Проверка сервисов СМЭВ", () => new TestSMEVServicesWinForm().ShowMdi(MdiManager.MainForm));
+            MdiManager.AddMenuItem("Обмен с УСМТ", "Техосмотры в других регионах (I01)", () => MdiManager.ShowChild(new USMT.USMTCheckupOperationDataWinForm()));
+            MdiManager.AddMenuItem("Обмен с УСМТ", "Удостоверения, выданные в других регионах (I03)", () => MdiManager.ShowChild(new USMT.USMTCommonCertificateOperationDataWinForm()));
+            // Each list is kept and shown again with its load dialog; cancelling the dialog leaves its rows as they were.
+            StealingRegisterDataWinForm stealingForm = null;
+            MdiManager.AddMenuItem("Реестры", "Реестр угнанных ТС",
+                () => stealingForm = StealingRegisterDataWinForm.ShowAndLoad(stealingForm, false));
+            StealingRegisterDataWinForm discardPsmSvrForm = null;
+            MdiManager.AddMenuItem("Реестры", "Выбракованные ПСМ/СВР",
+                () => discardPsmSvrForm = StealingRegisterDataWinForm.ShowAndLoad(discardPsmSvrForm, true));
             MdiManager.NotificationIcon(null);
             Application.Run(mainForm);
         }

@@ -159,8 +159,8 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
                   {
                     list = _viewModel.GetPsmStealing();
                   }
-                  // The loader aborts itself, so its final state is Stopped, which is the state
-                  // the watcher waits for.
+                  // The loader aborts itself, so its final state has the Stopped flag (Mono keeps
+                  // AbortRequested beside it), which the watcher waits for.
                   Thread.CurrentThread.Abort();
                 });
                 thread2 = new Thread(new ThreadStart(() =>
@@ -170,7 +170,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
                   // Busy-wait with no sleep: this keeps one core busy for the whole load.
                   while (search)
                   {
-                    if (thread.ThreadState == ThreadState.Stopped)
+                    if ((thread.ThreadState & ThreadState.Stopped) != 0)
                     {
                       // Progress-bar and grid changes are marshalled through Invoke because
                       // controls may only be touched from the UI thread.

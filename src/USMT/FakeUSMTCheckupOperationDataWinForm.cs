@@ -1,8 +1,5 @@
 using IS.DaldeNia.Platform.Core.Data;
-using IS.DaldeNia.UI.Common.Presenters;
-using IS.DaldeNia.UI.Common.ViewServices;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.UI.Common.RepositoryHelpers;
 
 namespace IS.DaldeNia.UI.Operation.USMT
 {

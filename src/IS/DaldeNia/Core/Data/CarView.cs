@@ -19,5 +19,11 @@ namespace IS.DaldeNia.Core.Data
         public DateTime? RegistrationDate { get; set; }
 
         public bool IsActive { get; set; }
+
+        /// <summary>The machine is wanted as stolen.</summary>
+        public bool IsStolen { get; set; }
+
+        /// <summary>Its passport (PSM) or registration certificate (SVR) is discarded.</summary>
+        public bool IsPsmSvrDiscarded { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace IS.DaldeNia.Core.Data
         }
 
         /// <summary>Full name of the organisation.</summary>
-        public string Fullname { get; set; }
+        public new string Fullname { get; set; }
 
         public string Ogrn { get; set; }
 

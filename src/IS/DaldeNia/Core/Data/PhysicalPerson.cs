@@ -50,7 +50,7 @@ namespace IS.DaldeNia.Core.Data
         public string Ogrnip { get; set; }
 
         /// <summary>Surname, first name and middle name.</summary>
-        public string Fullname
+        public new string Fullname
         {
             get { return string.Join(" ", new[] { Surname, Firstname, Middlename }.Where(x => !string.IsNullOrEmpty(x))); }
         }

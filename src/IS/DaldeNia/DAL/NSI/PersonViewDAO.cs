@@ -34,6 +34,14 @@ namespace IS.DaldeNia.DAL.NSI
         }
 
         /// <summary>
+        /// The person's row; <paramref name="version"/> 0, the one value callers pass, takes the row as it stands.
+        /// </summary>
+        public PersonView GetById(long id, int version)
+        {
+            return GetById(id);
+        }
+
+        /// <summary>
         /// Turns a physical person (<paramref name="isPhysical"/>) into a juridical one or back, keeping its name
         /// (the full name of a physical person becomes the organisation's name, and back as the surname).
         /// True when it was changed.

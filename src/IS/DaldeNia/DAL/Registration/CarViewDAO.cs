@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
@@ -18,6 +20,31 @@ namespace IS.DaldeNia.DAL.Registration
         public List<CarView> GetByPerson(long personId)
         {
             return Set.SqlQuery("select * from dbo.CarView where Person_Id = {0} order by RegistrationDate desc", personId);
+        }
+
+        /// <summary>The stolen machines.</summary>
+        public IList GetStealingRegisterCar()
+        {
+            return Set.SqlQuery("select * from dbo.CarView where IsStolen order by RegistrationNumber, Id");
+        }
+
+        /// <summary>The machines whose PSM or SVR is discarded.</summary>
+        public IList GetStealingRegisterDiscardPsmSvrCar()
+        {
+            return Set.SqlQuery("select * from dbo.CarView where IsPsmSvrDiscarded order by RegistrationNumber, Id");
+        }
+
+        /// <summary>Machines with the work (factory) number (the search of a USMT message; the list keeps no certificates).</summary>
+        public List<CarView> GetCarByWorkNumberAndSvr(long operationType, string workNumber, string series, string number)
+        {
+            return Set.SqlQuery("select * from dbo.CarView where FactoryNumber = {0} order by Id", workNumber);
+        }
+
+        /// <summary>As above, of the machines registered by the inspection date.</summary>
+        public List<CarView> GetCarByWorkNumberAndSvr(long operationType, string workNumber, string series, string number, DateTime date, bool isShortFound)
+        {
+            return Set.SqlQuery("select * from dbo.CarView where FactoryNumber = {0} and (RegistrationDate is null or RegistrationDate <= {1}) order by Id",
+                                workNumber, date);
         }
     }
 }

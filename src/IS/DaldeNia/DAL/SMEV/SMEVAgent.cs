@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts.SMEV;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.DAL.Common.SMEVServiceReference;
 using IS.DaldeNia.UI.Operation.SMEVServiceReference;
 
 namespace IS.DaldeNia.DAL.SMEV
@@ -94,6 +95,43 @@ namespace IS.DaldeNia.DAL.SMEV
             return Record(SMEVQuestionTypeEnum.RosRegister, null, personId, inspectorId, "Адрес: " + address);
         }
 
+        /// <summary>
+        /// Asks the SMEV service for the FNS answer to an earlier extract query (<paramref name="queryId"/>, known to the
+        /// service as <paramref name="querySmevId"/>); the service writes the answer into the query's row. True when the
+        /// service took the request for that query.
+        /// </summary>
+        public bool FNSResponseSMEV(bool isUL, long inspectorId, long? personId, string querySmevId, long queryId)
+        {
+            return Call(s => s.GetFNSResponse(isUL, inspectorId, personId, querySmevId, queryId)) == queryId;
+        }
+
+        /// <summary>As <see cref="FNSResponseSMEV"/>, for a query of the full extract.</summary>
+        public bool FNSFullResponseSMEV(bool isUL, long inspectorId, long? personId, string querySmevId, long queryId)
+        {
+            return FNSResponseSMEV(isUL, inspectorId, personId, querySmevId, queryId);
+        }
+
+        /// <summary>
+        /// Addresses of the agencies' SMEV services, from the region options 69 (MVD), 70 (FNS), 71 (Rosobrnadzor) and
+        /// 72 (Rosaccreditation); an option not set gives null.
+        /// </summary>
+        public GisGmpInfo GetGisGmpInfo()
+        {
+            var options = new RegionOptionDAO(new UnitOfWork(false));
+            Func<long, string> uri = id =>
+            {
+                var option = options.GetById(id);
+                return option == null ? null : option.ValueData;
+            };
+            return new GisGmpInfo
+            {
+                MvdServiceUri = uri(69),
+                FnsServiceUri = uri(70),
+                EducationalSupervisionServiceUri = uri(71),
+                AccreditationServiceUri = uri(72)
+            };
+        }
+
         private static string ServiceAddress()
         {
             return new RegionOptionDAO(new UnitOfWork(false)).Get(ServiceAddressOption).ValueData;
@@ -106,12 +144,18 @@ namespace IS.DaldeNia.DAL.SMEV
         /// </summary>
         private static SMEVQuestion Send(Func<IEducationalSupervisionService, long> operation)
         {
+            return new SMEVQuestionDAO(new UnitOfWork()).GetById(Call(operation));
+        }
+
+        /// <summary>Calls an operation of the service and returns its answer.</summary>
+        private static long Call(Func<IEducationalSupervisionService, long> operation)
+        {
             var client = new EducationalSupervisionServiceClient(new BasicHttpBinding(), new EndpointAddress(ServiceAddress().Trim()));
             try
             {
                 long id = Task.Run(() => operation(client)).GetAwaiter().GetResult();
                 client.Close();
-                return new SMEVQuestionDAO(new UnitOfWork()).GetById(id);
+                return id;
             }
             catch
             {

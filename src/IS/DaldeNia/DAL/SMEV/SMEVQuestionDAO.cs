@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts.SMEV;
+using IS.DaldeNia.Core.Data.Domain.SMEV;
 using IS.DaldeNia.DAL.Common;
 
 namespace IS.DaldeNia.DAL.SMEV
@@ -42,6 +44,26 @@ namespace IS.DaldeNia.DAL.SMEV
         public void SetShowedById(long id)
         {
             _unitOfWork.ExecuteCommand("update dbo.SMEVQuestionSet set IsShowed = true where Id = {0}", id);
+        }
+
+        /// <summary>
+        /// The register of queries: asked from <paramref name="begin"/> to <paramref name="end"/> by an inspectorate's
+        /// inspectors (any when null), only by <paramref name="inspectorId"/> when <paramref name="onlyMine"/>; latest first.
+        /// </summary>
+        public List<SMEVQueryView> GetAll(long? inspectorateId, DateTime begin, DateTime end, bool onlyMine, long inspectorId)
+        {
+            return _unitOfWork.ExecuteQuery<SMEVQueryView>(
+                "select * from dbo.SMEVQueryView where QuestionDate between {0} and {1}"
+                + " and ({2}::bigint is null or Inspectorate_Id = {2}::bigint) and (not {3} or Inspector_Id = {4})"
+                + " order by QuestionDate desc, Id desc", begin, end, inspectorateId, onlyMine, inspectorId);
+        }
+
+        /// <summary>
+        /// The query's row of the register.
+        /// </summary>
+        public SMEVQueryView GetByIdView(long id)
+        {
+            return _unitOfWork.ExecuteQuery<SMEVQueryView>("select * from dbo.SMEVQueryView where Id = {0}", id).FirstOrDefault();
         }
     }
 }

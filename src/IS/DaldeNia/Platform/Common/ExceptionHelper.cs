@@ -11,7 +11,7 @@ namespace IS.DaldeNia.Platform.Common
         /// <summary>
         /// The message of the exception and of each inner exception, one a line.
         /// </summary>
-        public static string GetFullMessage(Exception ex)
+        public static string GetFullMessage(this Exception ex)
         {
             var messages = new List<string>();
             for (var e = ex; e != null; e = e.InnerException)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace IS.DaldeNia.Platform.Core.Data
 {
@@ -14,5 +15,23 @@ namespace IS.DaldeNia.Platform.Core.Data
         public long? Inspectorate_Id { get; set; }
         public DateTime? OperationDate { get; set; }
         public string Note { get; set; }
+
+        /// <summary>The portal statement the operation was made from (its number on the portal); null for none.</summary>
+        public string EPGUStatement_Id { get; set; }
+
+        /// <summary>The fees are not charged.</summary>
+        public bool? IsNotPayment { get; set; }
+
+        public Inspector Inspector { get; set; }
+
+        public OperationType OperationType { get; set; }
+
+        /// <summary>The fees of the operation (not a column: OperationDAO reads and writes them).</summary>
+        public List<PaidAction> PaidAction { get; } = new List<PaidAction>();
+
+        public override string Error
+        {
+            get { return OperationDate.HasValue ? null : "Не указана дата операции."; }
+        }
     }
 }

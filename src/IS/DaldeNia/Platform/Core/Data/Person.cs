@@ -65,6 +65,12 @@ namespace IS.DaldeNia.Platform.Core.Data
             }
         }
 
+        /// <summary>The full name: of a physical person the name's parts, of a juridical one the stored name (not a column).</summary>
+        public string Fullname
+        {
+            get { return (this as IS.DaldeNia.Core.Data.PhysicalPerson)?.Fullname ?? (this as IS.DaldeNia.Core.Data.JuridicalPerson)?.Fullname; }
+        }
+
         /// <summary>Payer type of the person for payment exports: its group number (1 physical, 2 juridical).</summary>
         public int GetPersonType()
         {

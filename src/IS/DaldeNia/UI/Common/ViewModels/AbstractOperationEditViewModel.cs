@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Data;
+using IS.DaldeNia.DAL.Operation;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 
@@ -5,7 +9,8 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 {
     /// <summary>
     /// Edits an operation of a person: the person's number and the payment the operation is
-    /// saved with (payment document, charge, the sums of the fees).
+    /// saved with (payment document, charge, the sums of the fees). An operation (Operation) has its
+    /// fees (PaidAction): they are listed in <see cref="PaidActionCollection"/> and summed by payment group.
     /// </summary>
     public abstract class AbstractOperationEditViewModel<TItem, TDAO, TView> : AbstractEditViewModel<TItem, TDAO, TView>
         where TItem : DomainObject, new()
@@ -22,6 +27,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         private bool _allowPrint;
         private decimal _sumMoneyOperationSB;
         private decimal _sumMoneyOperationGT;
+        private string _paidActions1;
+        private string _paidActions2;
+        private string _paidActions3;
+        private ListCollectionView _paidActionCollection = new ListCollectionView(new List<PaidAction>());
 
         protected AbstractOperationEditViewModel(ExecuteType executeType, TItem item, TView view)
             : base(executeType, item, view)
@@ -61,6 +70,90 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 _sumMoneyOperationGT = value;
                 OnPropertyChanged(() => SumMoneyOperationGT);
             }
+        }
+        /// <summary>The fees of the operation.</summary>
+        public CollectionView PaidActionCollection
+        {
+            get { return _paidActionCollection; }
+        }
+
+        /// <summary>The list of the fees with their prices.</summary>
+        public string PaidActions1
+        {
+            get { return _paidActions1; }
+            set
+            {
+                _paidActions1 = value;
+                OnPropertyChanged(() => PaidActions1);
+            }
+        }
+
+        /// <summary>The state duty tariff caption.</summary>
+        public string PaidActions2
+        {
+            get { return _paidActions2; }
+            set
+            {
+                _paidActions2 = value;
+                OnPropertyChanged(() => PaidActions2);
+            }
+        }
+
+        /// <summary>The Gostekhnadzor fee tariff caption.</summary>
+        public string PaidActions3
+        {
+            get { return _paidActions3; }
+            set
+            {
+                _paidActions3 = value;
+                OnPropertyChanged(() => PaidActions3);
+            }
+        }
+
+        /// <summary>
+        /// The money the person has left over on the state duty and the Gostekhnadzor fee. Payment documents belong
+        /// to the payment module, which is not in this build, so nothing is left over.
+        /// </summary>
+        public decimal ResidueMoneyOnPersonSB { get; private set; }
+        public decimal ResidueMoneyOnPersonGT { get; private set; }
+
+        /// <summary>Adds a fee to the operation; <paramref name="refresh"/> lists it at once.</summary>
+        protected void AddPaidAction(PaidAction paidAction, bool refresh)
+        {
+            paidAction.Operation = Model as IS.DaldeNia.Platform.Core.Data.Operation;
+            if (refresh)
+            {
+                RefreshPaidActionCollection();
+            }
+        }
+
+        /// <summary>Lists the fees of the operation again and sums them.</summary>
+        protected void RefreshPaidActionCollection()
+        {
+            var operation = Model as IS.DaldeNia.Platform.Core.Data.Operation;
+            _paidActionCollection = new ListCollectionView(operation == null ? new List<PaidAction>() : operation.PaidAction.ToList());
+            OnPropertyChanged(() => PaidActionCollection);
+            PaidActionCollection_ListCollectionChanged();
+        }
+
+        /// <summary>Sums the listed fees by payment group and describes them.</summary>
+        protected void PaidActionCollection_ListCollectionChanged()
+        {
+            var paidActions = _paidActionCollection.Cast<PaidAction>().ToList();
+            var types = GetDAO<PaidActionTypeDAO>().GetAll().ToDictionary(x => x.Id);
+            System.Func<PaidAction, long> group = x => x.PaidActionType_Id != null && types.ContainsKey(x.PaidActionType_Id.Value)
+                ? types[x.PaidActionType_Id.Value].PaymentGroup_Id : 0;
+            SumMoneyOperationSB = paidActions.Where(x => group(x) == 2).Sum(x => x.Price ?? 0);
+            SumMoneyOperationGT = paidActions.Where(x => group(x) == 3).Sum(x => x.Price ?? 0);
+            PaidActions1 = string.Join("; ", paidActions.Select(x => (x.PaidActionType_Id != null && types.ContainsKey(x.PaidActionType_Id.Value)
+                ? types[x.PaidActionType_Id.Value].ShortName : "?") + " - " + (x.Price ?? 0).ToString("0.00")));
+        }
+
+        /// <summary>Reads what the person has left over (see <see cref="ResidueMoneyOnPersonSB"/>).</summary>
+        protected void RefreshResidueMoney()
+        {
+            ResidueMoneyOnPersonSB = 0;
+            ResidueMoneyOnPersonGT = 0;
         }
     }
 }

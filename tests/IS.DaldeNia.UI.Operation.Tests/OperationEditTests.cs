@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.Core.Data.Consts;
+using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.DAL.NSI;
+using IS.DaldeNia.Platform.DAL.Common;
+using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Operation.ViewModels;
+using IS.DaldeNia.UI.Operation.WinControls;
+using IS.DaldeNia.UI.Operation.WinForms;
+using Xunit;
+
+namespace IS.DaldeNia.UI.Operation.Tests
+{
+    /// <summary>
+    /// Operations made, edited, shown and deleted from a person's journal through the real OperationEditWinForm.
+    /// </summary>
+    public class OperationEditTests
+    {
+        private readonly long _personId;
+        private readonly OperationDataControlViewModel _journal;
+
+        public OperationEditTests()
+        {
+            Current.SignIn(1);
+            using (var uow = new UnitOfWork())
+            {
+                var person = uow.DbSet<PhysicalPerson>().Add(new PhysicalPerson
+                {
+                    Surname = "ОПЕРАЦИЕВ", Firstname = "ПЁТР", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
+                });
+                uow.SaveChanges();
+                _personId = person.Id;
+                uow.ExecuteCommand("update dbo.PersonSet set Number = Id where Id = {0}", _personId);
+            }
+            var control = new OperationDataWinControl();
+            _journal = new OperationDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(_personId));
+            control.ViewModel = _journal;
+        }
+
+        private MyCommand Command(string caption)
+        {
+            var all = new List<MyCommand>();
+            var next = ((IAbstractDataViewModel)_journal).Bars.SelectMany(b => b.Commands).ToList();
+            while (next.Count > 0)
+            {
+                all.AddRange(next);
+                next = next.OfType<MyGroupInMenuCommand>().SelectMany(g => g.Commands)
+                    .Concat(next.OfType<MyGroupCommand>().SelectMany(g => g.Commands)).ToList();
+            }
+            return all.First(c => c.Caption == caption);
+        }
+
+        /// <summary>Runs the command; the operation form it opens is given to <paramref name="fill"/>, then OK is clicked.</summary>
+        private void Run(string caption, Action<OperationEditWinForm> fill)
+        {
+            ModalForms.WhenShown<OperationEditWinForm>(form =>
+            {
+                fill(form);
+                ModalForms.ClickOk(form);
+            });
+            Command(caption).Execute(null);
+        }
+
+        private static string Caption(Form form, string caption)
+        {
+            var label = form.Controls.OfType<LabelControl>().First(x => x.Text == caption);
+            return form.Controls.OfType<Label>().Single(x => x.Top == label.Top && x.Left > label.Left).Text;
+        }
+
+        private List<decimal> Prices(long typeId)
+        {
+            return new UnitOfWork().ExecuteQuery<decimal>("select a.Price from dbo.PaidActionSet a join dbo.OperationSet o on o.Id = a.Operation_Id "
+                + "where o.Person_Id = {0} and o.OperationType_Id = {1} order by a.Id", _personId, typeId);
+        }
+
+        [Fact]
+        public void ATechnicalTestForThreeMachinesMakesThreeOperationsWithTheirFees()
+        {
+            string sums = null;
+            Run("Оценка технического состояния и определение остаточного ресурса самоходных с/х машин", form =>
+            {
+                ModalForms.Type(form, "NumberOperations", 3);
+                sums = Caption(form, "Сумма пошлины") + "/" + Caption(form, "Сумма сбора ГТН");
+            });
+
+            Assert.Equal("1200.00/900.00", sums.Replace(',', '.'));
+            Assert.Equal(new[] { 400m, 300m, 400m, 300m, 400m, 300m }, Prices(PlatformOperationTypeConsts.CarTechnicalTest));
+            Assert.Equal(3, _journal.DataCollection.OfType<OperationView>().Count());
+        }
+
+        [Fact]
+        public void AnExamFeeIsNotChargedWhenTheUserSaysSo()
+        {
+            string paidActions = null;
+            Run("Приём теоретического экзамена", form =>
+            {
+                paidActions = Caption(form, "Платные действия");
+                ModalForms.Type(form, "IsNotPayment", true);
+            });
+
+            Assert.Equal("Сбор за экзамен - 500.00", paidActions.Replace(',', '.'));
+            Assert.Equal(new[] { 0m }, Prices(PlatformOperationTypeConsts.TheoryExam));
+        }
+
+        [Fact]
+        public void AnEstimationFeeIsTheTariffTimesTheEnginePower()
+        {
+            Run("Тракторов и смонтированного на них оборудования – за одну л.с. мощности двигателя",
+                form => ModalForms.Type(form, "EnginePower", 2.5m));
+
+            Assert.Equal(new[] { 375m }, Prices(PlatformOperationTypeConsts.SBOnEstimationResourseTractor));
+        }
+
+        [Fact]
+        public void AnOperationIsEditedShownReadOnlyAndDeleted()
+        {
+            Run("Выдача справки владельцу машины о совершённых регистрационных действиях", form => ModalForms.Type(form, "Note", "первая"));
+            _journal.DataCollection.MoveCurrentTo(_journal.DataCollection.OfType<OperationView>().Single());
+
+            ModalForms.WhenShown<OperationEditWinForm>(form =>
+            {
+                ModalForms.Type(form, "Note", "исправлена");
+                ModalForms.ClickOk(form);
+            });
+            _journal.EditCommand.Execute(null);
+            Assert.Equal("исправлена", new UnitOfWork().ExecuteQuery<string>("select Note from dbo.OperationSet where Person_Id = {0}", _personId).Single());
+
+            bool readOnly = false;
+            ModalForms.WhenShown<OperationEditWinForm>(form =>
+            {
+                readOnly = form.Controls.OfType<BaseEdit>().All(x => x.Properties.ReadOnly);
+                form.Close();
+            });
+            _journal.ShowCommand.Execute(null);
+            Assert.True(readOnly);
+
+            _journal.DataCollection.MoveCurrentTo(_journal.DataCollection.OfType<OperationView>().Single());
+            using (var yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
+                    box?.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Yes" || x.Text == "Да")?.PerformClick();
+                };
+                yes.Start();
+                _journal.DeleteCommand.Execute(null);
+            }
+            Assert.Empty(_journal.DataCollection.OfType<OperationView>());
+            Assert.Equal(0L, new UnitOfWork().ExecuteQuery<long>("select count(*) from dbo.OperationSet where Person_Id = {0}", _personId).Single());
+        }
+
+        [Fact]
+        public void AnOperationWithoutADateIsNotSaved()
+        {
+            int messages = 0;
+            ModalForms.WhenShown<OperationEditWinForm>(form =>
+            {
+                ModalForms.Type(form, "OperationDate", null);
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x != form).ToList())
+                        {
+                            box.Close();
+                            messages++;
+                        }
+                    };
+                    timer.Start();
+                    ModalForms.ClickOk(form);
+                }
+                form.Close();
+            });
+            Command("Рассмотрение претензий").Execute(null);
+
+            Assert.Equal(1, messages);
+            Assert.Empty(_journal.DataCollection.OfType<OperationView>());
+        }
+    }
+}
