@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ClosedXML.Excel;
+using DevExpress.XtraEditors;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data.Enum;
@@ -34,6 +36,28 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public void Dispose()
         {
             _register.Dispose();
+        }
+
+        private static IEnumerable<Control> AllControls(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+        }
+
+        /// <summary>
+        /// The inspectorate box shows what the view model chooses ("Все" clears it).
+        /// </summary>
+        [Fact]
+        public void AllInspectoratesClearsTheInspectorateBox()
+        {
+            _register.Show();
+            Application.DoEvents();
+            BaseEdit box = AllControls(_register).OfType<BaseEdit>()
+                .Single(x => x.DataBindings.Count > 0 && x.DataBindings[0].BindingMemberInfo.BindingField == "SelectedInspectorate");
+            Assert.NotNull(box.EditValue);
+
+            box.Controls.OfType<Button>().Single(x => x.Text == "Все").PerformClick();
+
+            Assert.Null(box.EditValue);
         }
 
         private static long NewPhysical(string surname, long inspectorateId, bool isActive)
