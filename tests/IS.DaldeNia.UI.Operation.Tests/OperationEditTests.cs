@@ -9,6 +9,7 @@ using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.EPGU.WinForms;
 using IS.DaldeNia.UI.Operation.ViewModels;
 using IS.DaldeNia.UI.Operation.WinControls;
 using IS.DaldeNia.UI.Operation.WinForms;
@@ -152,6 +153,31 @@ namespace IS.DaldeNia.UI.Operation.Tests
             }
             Assert.Empty(_journal.DataCollection.OfType<OperationView>());
             Assert.Equal(0L, new UnitOfWork().ExecuteQuery<long>("select count(*) from dbo.OperationSet where Person_Id = {0}", _personId).Single());
+        }
+
+        [Fact]
+        public void AnOperationMadeFromAPortalStatementOpensTheStatement()
+        {
+            Run("Оценка технического состояния и определение остаточного ресурса самоходных с/х машин", form => { });
+            var uow = new UnitOfWork();
+            uow.ExecuteCommand("insert into dbo.EPGUStatementSet (Person_Id, EPGUServiceType_Id, Number, StatementDate) values ({0}, 3, {1}, {2})",
+                _personId, "ТО-" + _personId, DateTime.Today);
+            uow.ExecuteCommand("update dbo.OperationSet set EPGUStatement_Id = {0} where Person_Id = {1}", "ТО-" + _personId, _personId);
+            _journal.DataCollection.MoveCurrentTo(_journal.DataCollection.OfType<OperationView>().Single());
+
+            string number = null;
+            ModalForms.WhenShown<OperationEditWinForm>(form =>
+            {
+                ModalForms.WhenShown<EPGUTechnicalEstimationEditWinForm>(statement =>
+                {
+                    number = statement.Controls.OfType<TextEdit>().First().Text;
+                    statement.Close();
+                });
+                form.Controls.OfType<SimpleButton>().Single(x => x.Text == "Заявление ЕПГУ").PerformClick();
+                form.Close();
+            });
+            _journal.EditCommand.Execute(null);
+            Assert.Equal("ТО-" + _personId, number);
         }
 
         [Fact]

@@ -1,11 +1,9 @@
-using IS.DaldeNia.Platform.Core.Data;
-
 namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
     /// A portal (EPGU) statement; its rights stand for the rights on all statements.
     /// </summary>
-    public class EPGUCarRegistrationStatement : DomainObject
+    public class EPGUCarRegistrationStatement : EPGUStatement
     {
     }
 }

@@ -19,7 +19,7 @@ namespace IS.DaldeNia.DAL.EPGU
         /// <summary>The statement with this number on the portal; null when there is none.</summary>
         public EPGUTechnicalEstimation GetByPguId(string pguId)
         {
-            return _unitOfWork.ExecuteQuery<EPGUTechnicalEstimation>("select Id, Number from dbo.EPGUStatementSet where Number = {0}", pguId).FirstOrDefault();
+            return _unitOfWork.ExecuteQuery<EPGUTechnicalEstimation>("select * from dbo.EPGUStatementSet where Number = {0}", pguId).FirstOrDefault();
         }
     }
 }

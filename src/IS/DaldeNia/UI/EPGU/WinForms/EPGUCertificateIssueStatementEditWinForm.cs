@@ -1,3 +1,4 @@
+using IS.DaldeNia.Core.Data;
 using System;
 using IS.DaldeNia.UI.AdministrativeViolation.WinForms;
 using IS.DaldeNia.UI.Certificate.WinForms;
@@ -9,7 +10,7 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
     /// Edit form of a portal statement "Удостоверения" for a person. The forms of other modules
     /// the constructor takes (may be null) are not used by this plain form.
     /// </summary>
-    public class EPGUCertificateIssueStatementEditWinForm : EPGUStatementEditWinForm
+    public class EPGUCertificateIssueStatementEditWinForm : EPGUStatementEditWinForm<EPGUStatement>
     {
         public EPGUCertificateIssueStatementEditWinForm(Func<AdministrativeViolationEditWinForm> administrativeViolationForm, Func<CommonCertificateIssueEditWinForm> certificateForm,
             Func<GibddDeprivationEditWinForm> gibddDeprivationForm)

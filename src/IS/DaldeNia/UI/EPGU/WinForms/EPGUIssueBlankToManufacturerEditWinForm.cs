@@ -1,9 +1,10 @@
+using IS.DaldeNia.Core.Data;
 namespace IS.DaldeNia.UI.EPGU.WinForms
 {
     /// <summary>
     /// Edit form of a portal statement "Выдача бланков ПСМ изготовителям техники" for a person.
     /// </summary>
-    public class EPGUIssueBlankToManufacturerEditWinForm : EPGUStatementEditWinForm
+    public class EPGUIssueBlankToManufacturerEditWinForm : EPGUStatementEditWinForm<EPGUStatement>
     {
         public EPGUIssueBlankToManufacturerEditWinForm()
             : base("Выдача бланков ПСМ изготовителям техники")

@@ -14,9 +14,11 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
     /// <summary>
     /// Edit form of a portal statement of a person, as the person register opens it: properties are the service
     /// type's Id, whether the person is physical, [a flag,] and the person (last). The statement is saved for the
-    /// person and the service type in the user's inspectorate.
+    /// person and the service type in the user's inspectorate. An operation's form opens its statement (T of the kind) without
+    /// properties.
     /// </summary>
-    public class EPGUStatementEditWinForm : FieldsEditWinForm<EPGUStatement>
+    public class EPGUStatementEditWinForm<T> : FieldsEditWinForm<T>
+        where T : EPGUStatement, new()
     {
         private readonly string _caption;
 
@@ -25,11 +27,11 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             _caption = caption;
         }
 
-        protected override IAbstractEditViewModel<EPGUStatement> CreateViewModel(ExecuteType executeType, EPGUStatement item, object[] properties)
+        protected override IAbstractEditViewModel<T> CreateViewModel(ExecuteType executeType, T item, object[] properties)
         {
-            long serviceTypeId = (long)properties[0];
-            PersonView person = properties.OfType<PersonView>().Last();
-            var viewModel = new FieldsEditViewModel<EPGUStatement>(executeType, item, this, x =>
+            long serviceTypeId = item != null ? item.EPGUServiceType_Id : (long)properties[0];
+            PersonView person = properties.OfType<PersonView>().LastOrDefault();
+            var viewModel = new FieldsEditViewModel<T>(executeType, item, this, x =>
             {
                 x.Person_Id = person.Id;
                 x.EPGUServiceType_Id = serviceTypeId;
@@ -41,12 +43,12 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
             using (var unitOfWork = new UnitOfWork(false))
             {
                 Text = string.Format("Заявление ЕПГУ «{0}»: {1} — {2}", _caption,
-                    new EPGUServiceTypeDAO(unitOfWork).GetById(serviceTypeId).ShortDescription, person.Name);
+                    new EPGUServiceTypeDAO(unitOfWork).GetById(serviceTypeId).ShortDescription, person != null ? person.Name : item.Number);
             }
             return viewModel;
         }
 
-        protected override void AddEditors(IAbstractEditViewModel<EPGUStatement> viewModel)
+        protected override void AddEditors(IAbstractEditViewModel<T> viewModel)
         {
             AddText("Номер заявления", "Number");
             AddDate("Дата заявления", "StatementDate");

@@ -1,3 +1,4 @@
+using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Common.Delegates;
 
 namespace IS.DaldeNia.UI.EPGU.WinForms
@@ -6,7 +7,7 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
     /// Edit form of a portal statement "Оценка технического состояния" for a person. The forms of other modules
     /// the constructor takes (may be null) are not used by this plain form.
     /// </summary>
-    public class EPGUTechnicalEstimationEditWinForm : EPGUStatementEditWinForm
+    public class EPGUTechnicalEstimationEditWinForm : EPGUStatementEditWinForm<EPGUTechnicalEstimation>
     {
         public EPGUTechnicalEstimationEditWinForm(OpenCarInfoFormDelegate carInfo, OpenStealingFormDelegate stealing,
             OpenInsuranceCompanyFormDelegate insuranceCompany)

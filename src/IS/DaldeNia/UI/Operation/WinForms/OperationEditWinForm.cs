@@ -5,6 +5,7 @@ using DevExpress.XtraLayout.Utils;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.EPGU.WinForms;
 using IS.DaldeNia.UI.NSI.WinForms;
 using IS.DaldeNia.UI.Operation.ViewModels;
 using IS.DaldeNia.UI.Operation.Views;
@@ -13,7 +14,8 @@ namespace IS.DaldeNia.UI.Operation.WinForms
 {
     /// <summary>
     /// The edit form of an ordinary operation of the journal: date and note of the operation, then what the view model
-    /// shows of its fees (the list, the sums, the count of identical operations, "не взимать плату", the exam flags).
+    /// shows of its fees (the list, the sums, the count of identical operations, "не взимать плату", the exam flags), and the
+    /// button that opens the portal statement the operation was made from.
     /// </summary>
     public class OperationEditWinForm : FieldsEditWinForm<Platform.Core.Data.Operation>, IOperationEditViewForEPGU
     {
@@ -21,13 +23,13 @@ namespace IS.DaldeNia.UI.Operation.WinForms
         private readonly BindingSource _viewModelBindingSource = new BindingSource();
         private int _top;
 
-        public IExecutableForm<EPGUEducationLicenseStatement> EPGUEducationLicenseStatementEditForm { get { return null; } }
+        public IExecutableForm<EPGUEducationLicenseStatement> EPGUEducationLicenseStatementEditForm { get { return new EPGUEducationLicenseStatementEditWinForm(); } }
 
-        public IExecutableForm<EPGUPretentionComission> EPGUPretentionComissionEditForm { get { return null; } }
+        public IExecutableForm<EPGUPretentionComission> EPGUPretentionComissionEditForm { get { return new EPGUPretentionComissionEditWinForm(null); } }
 
-        public IExecutableForm<EPGUTechnicalEstimation> EPGUTechnicalEstimationEditForm { get { return null; } }
+        public IExecutableForm<EPGUTechnicalEstimation> EPGUTechnicalEstimationEditForm { get { return new EPGUTechnicalEstimationEditWinForm(null, null, null); } }
 
-        public IExecutableForm<EPGUCarRegistrationStatement> EPGUCarRegistrationStatementEditForm { get { return null; } }
+        public IExecutableForm<EPGUCarRegistrationStatement> EPGUCarRegistrationStatementEditForm { get { return new EPGUCarRegistrationStatementEditWinForm(null, null, null, null, null); } }
 
         protected override IAbstractEditViewModel<Platform.Core.Data.Operation> CreateViewModel(ExecuteType executeType,
             Platform.Core.Data.Operation item, object[] properties)
@@ -71,6 +73,13 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             AddLabel("Сбор ГТН", null, "PaidActions3");
             AddLabel("Сумма пошлины", null, "SumMoneyOperationSB");
             AddLabel("Сумма сбора ГТН", null, "SumMoneyOperationGT");
+            if (_operationViewModel.HasEPGUStatement)
+            {
+                var statement = new SimpleButton { Text = "Заявление ЕПГУ", Location = new Point(140, _top + 4), Size = new Size(150, 24) };
+                statement.Click += (sender, e) => _operationViewModel.OpenStatement();
+                Controls.Add(statement);
+                _top += 32;
+            }
             ClientSize = new Size(System.Math.Max(ClientSize.Width, 620), ClientSize.Height + (_top + 40 - ClientSize.Height) + 10);
             return viewModel;
         }
