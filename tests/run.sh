@@ -10,6 +10,7 @@ dotnet build "$root/stubs/SmevService/SmevService.csproj" -c Release -v q -nolog
 mono "$root/stubs/SmevService/bin/Release/net48/SmevService.exe" "Host=127.0.0.1;Port=5432;Database=daldenia_test;Username=daldenia;Password=daldenia" >/dev/null 2>&1 &
 smev=$!
 trap 'kill $smev 2>/dev/null' EXIT
+for i in $(seq 30); do (echo >/dev/tcp/127.0.0.1/8733) 2>/dev/null && break; sleep 1; done
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 out=$(mktemp -d)
 export MONO_IOMAP=all
