@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
 
-namespace IS.DaldeNia.DAL.Operation
+namespace IS.DaldeNia.Platform.DAL.Common
 {
     /// <summary>
     /// Fees of operations (table dbo.PaidActionSet).
