@@ -3,9 +3,24 @@ using IS.DaldeNia.Platform.Core.Data;
 namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
-    /// A certificate of registration actions on an attraction. Its data come with the operation forms (issue 11); the journal only names the type.
+    /// A certificate of registration actions on an attraction given to a person: an operation of type 150 (a row of
+    /// dbo.OperationSet) naming the attraction's operation it was found by and the summary of the attraction.
     /// </summary>
-    public class AttractionIssueReferenceOperation : DomainObject
+    [Discriminator("OperationType_Id", Consts.PlatformOperationTypeConsts.IssueCertificateActionsOnAttraction)]
+    public class AttractionIssueReferenceOperation : Operation
     {
+        /// <summary>The attraction's last operation the certificate was found by (factory number).</summary>
+        public long? AttractionOperation_Id { get; set; }
+
+        /// <summary>The summary of the attraction shown on the form.</summary>
+        public string AttractionInformation { get; set; }
+
+        /// <summary>The attraction's operation with its attraction (not a column: the DAO reads it).</summary>
+        public Attraction.AttractionOperation AttractionOperation { get; set; }
+
+        public override string Error
+        {
+            get { return base.Error ?? (AttractionOperation_Id == null ? "Не найден аттракцион: укажите заводской номер и нажмите \"Найти\"." : null); }
+        }
     }
 }

@@ -1,5 +1,14 @@
-// The person's operation journal (OperationDataControlViewModel, OperationBlankExcelManager) imports this namespace but uses
-// none of its types, so it is declared here empty.
+using IS.DaldeNia.Platform.Core.Data;
+
 namespace IS.DaldeNia.Core.Data.Attraction
 {
+    /// <summary>
+    /// An attraction (dbo.AttractionSet) of a mark.
+    /// </summary>
+    public class Attraction : DomainObject
+    {
+        public long? AttractionMark_Id { get; set; }
+
+        public AttractionMark AttractionMark { get; set; }
+    }
 }

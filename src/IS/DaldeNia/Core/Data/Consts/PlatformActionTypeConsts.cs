@@ -1,7 +1,7 @@
 namespace IS.DaldeNia.Core.Data.Consts
 {
     /// <summary>
-    /// Exam actions whose fees (PaidActionType.ActionType_Id) the exam flags of an operation add or remove.
+    /// Actions whose fees (PaidActionType.ActionType_Id) the exam flags of an operation add or remove, or a form seeds.
     /// </summary>
     public static class PlatformActionTypeConsts
     {
@@ -9,5 +9,6 @@ namespace IS.DaldeNia.Core.Data.Consts
         public const long PracticalExam = 2;
         public const long TheoryExamOnSafetyUsing = 3;
         public const long TheoryExamOnSafetyUsingCarAndequipment = 4;
+        public const long IssueCertificateOfActionsOnAttraction = 5;
     }
 }

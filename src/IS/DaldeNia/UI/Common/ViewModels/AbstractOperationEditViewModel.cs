@@ -127,6 +127,12 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
+        /// <summary>Adds a fee to the given operation; the caller lists the fees when all are added.</summary>
+        protected void AddPaidAction(IS.DaldeNia.Platform.Core.Data.Operation operation, PaidAction paidAction)
+        {
+            paidAction.Operation = operation;
+        }
+
         /// <summary>Lists the fees of the operation again and sums them.</summary>
         protected void RefreshPaidActionCollection()
         {

@@ -12,5 +12,9 @@ namespace IS.DaldeNia.Platform.Core.Data.Consts
         public const long ProtocolBan = 5;
         public const long Psm = 6;
         public const long Svr = 7;
+
+        /// <summary>The state registration plate of an attraction (ГРЗ) and its registration certificate.</summary>
+        public const long GrzAttraction = 911001;
+        public const long Drat = 911002;
     }
 }

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using IS.DaldeNia.Core.Data;
+
+namespace IS.DaldeNia.UI.Attraction
+{
+    /// <summary>
+    /// Prints the attraction blanks: a Word document (.docx) in the temporary folder, opened when a viewer is set up.
+    /// </summary>
+    public static class AttractionBlankWordManager
+    {
+        /// <summary>
+        /// Writes the certificate of registration actions on an attraction: the inspectorate, the attraction, its
+        /// operations, the inspector. The document is always .docx, whatever the templates type ("1" Word, "2" Open Office).
+        /// Returns the file's path.
+        /// </summary>
+        public static string PrintCertificateOfActionsAttraction(List<AttractionOperationViewIssueCertificate> operations, string inspectorate,
+            string inspector, string post, AttractionIssueReferenceOperation certificate, string templatesType)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "AttractionCertificate_" + certificate.Id + ".docx");
+            using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+            {
+                Body body = new Body();
+                body.Append(Line(inspectorate, false));
+                body.Append(Line("СПРАВКА о совершённых регистрационных действиях в отношении аттракциона", true));
+                body.Append(Line("от " + (certificate.OperationDate ?? DateTime.Now).ToString("dd.MM.yyyy"), false));
+                foreach (string line in (certificate.AttractionInformation ?? "").Split('\n'))
+                {
+                    body.Append(Line(line.TrimEnd('\r'), false));
+                }
+                body.Append(Line("Регистрационные действия:", true));
+                if (operations == null || operations.Count == 0)
+                {
+                    body.Append(Line("не найдены", false));
+                }
+                for (int i = 0; operations != null && i < operations.Count; i++)
+                {
+                    var operation = operations[i];
+                    body.Append(Line($"{i + 1}. {operation.OperationDate:dd.MM.yyyy} {operation.OperationTypeName}; владелец: {operation.PersonName}; "
+                        + $"гос. рег. знак: {operation.AttractionGrz}; свидетельство: {operation.AttractionSvr}; место установки: {operation.Placement}", false));
+                }
+                body.Append(Line(post + " " + inspector, false));
+                document.AddMainDocumentPart().Document = new Document(body);
+            }
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Exception)
+            {
+                // No program opens .docx here; the file stays in the temporary folder.
+            }
+            return path;
+        }
+
+        private static Paragraph Line(string text, bool bold)
+        {
+            RunProperties properties = new RunProperties();
+            if (bold)
+            {
+                properties.Append(new Bold());
+            }
+            return new Paragraph(new Run(properties, new Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
+        }
+    }
+}
