@@ -910,3 +910,29 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- USMT registration restrictions and the exclusion requests (issue 14, job 5; the exclusion table serves jobs 6-7 too).
+-- Status: null not sent, 0 marked for sending, 1 in processing, 2 processed, 3 processed with errors.
+create table dbo.USMTExcludeDateFromTheRegistrySet
+(
+    Id bigserial primary key,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    CreateDate timestamp,
+    RegistryType bigint not null,
+    ClaimNumber text,
+    ClaimFoundDate timestamp,
+    ClaimFoundWhom text,
+    ClaimStatus text,
+    ClaimComment text,
+    Status integer,
+    ResultText text
+);
+
+create view dbo.USMTExcludeDateFromTheRegistryView as
+select e.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
+       case e.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                     when 3 then 'Обработана с ошибками' end as StatusText
+from dbo.USMTExcludeDateFromTheRegistrySet e
+left join dbo.InspectorSet ins on ins.Id = e.Inspector_Id
+left join dbo.InspectorateSet i on i.Id = e.Inspectorate_Id;
