@@ -278,6 +278,24 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- USMT unavailable documents and written-off or stolen special documents (issue 14, jobs 6-7), for a try.
+insert into dbo.USMTUnavailableDocumentsSet (Id, Inspectorate_Id, Inspector_Id, CreateDate, DocumentType, DocumentSeries, DocumentNumber,
+    DocumentDate, Reason, ClaimComment, Status, ResultText) values
+    (914001, 2, 1, now() - interval '3 days', 'Свидетельство о регистрации', 'ВЕ', '914001', now() - interval '2 years',
+     'Арест машины', null, 2, 'Принято УСМТ'),
+    (914002, 2, 1, now() - interval '1 day', 'Паспорт самоходной машины', 'ТС', '914002', now() - interval '1 year',
+     'Запрет регистрационных действий', 'По решению суда', 0, null),
+    (914003, 1, 2, now() - interval '2 days', 'Удостоверение тракториста-машиниста', 'СВ', '914003', now() - interval '3 years',
+     'Лишение права управления', null, 3, 'Документ не найден в реестре');
+insert into dbo.USMTWrittenOrStealingSpecialDocumentSet (Id, Inspectorate_Id, Inspector_Id, CreateDate, DocumentType, DocumentSeries,
+    DocumentNumber, IsStealing, EventDate, ClaimComment, Status, ResultText) values
+    (914001, 2, 1, now() - interval '4 days', 'Бланк свидетельства о регистрации', 'ВЕ', '914101', true, now() - interval '5 days',
+     'Хищение из сейфа инспекции', 1, null),
+    (914002, 2, 1, now() - interval '1 day', 'Бланк паспорта самоходной машины', 'ТС', '914102', false, now() - interval '1 day',
+     'Испорчен при заполнении', null, null),
+    (914003, 1, 2, now() - interval '2 days', 'Бланк удостоверения тракториста-машиниста', 'СВ', '914103', false,
+     now() - interval '2 days', null, 2, 'Принято УСМТ');
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

@@ -910,3 +910,55 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- USMT unavailable documents and written-off or stolen special documents (issue 14, jobs 6-7): documents the
+-- inspectorate reports to the USMT register, with the state of the sending (Status 0 marked for sending, 1 in
+-- processing, 2 processed, 3 processed with errors, none: other).
+create table dbo.USMTUnavailableDocumentsSet
+(
+    Id bigserial primary key,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    CreateDate timestamp,
+    DocumentType text,
+    DocumentSeries text,
+    DocumentNumber text,
+    DocumentDate timestamp,
+    Reason text,
+    ClaimComment text,
+    Status integer,
+    ResultText text
+);
+
+create table dbo.USMTWrittenOrStealingSpecialDocumentSet
+(
+    Id bigserial primary key,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    CreateDate timestamp,
+    DocumentType text,
+    DocumentSeries text,
+    DocumentNumber text,
+    IsStealing boolean not null default false,
+    EventDate timestamp,
+    ClaimComment text,
+    Status integer,
+    ResultText text
+);
+
+create view dbo.USMTUnavailableDocumentsView as
+select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
+       case d.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                     when 3 then 'Обработана с ошибками' end as StatusText
+from dbo.USMTUnavailableDocumentsSet d
+left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
+left join dbo.InspectorSet ins on ins.Id = d.Inspector_Id;
+
+create view dbo.USMTWrittenOrStealingSpecialDocumentView as
+select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
+       case d.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                     when 3 then 'Обработана с ошибками' end as StatusText,
+       case when d.IsStealing then 'Похищен' else 'Списан' end as KindText
+from dbo.USMTWrittenOrStealingSpecialDocumentSet d
+left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
+left join dbo.InspectorSet ins on ins.Id = d.Inspector_Id;
