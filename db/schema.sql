@@ -915,6 +915,9 @@ left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
 -- inspectorate reports to the USMT register, with the state of the sending (Status 0 marked for sending, 1 in
 -- processing, 2 processed, 3 processed with errors, none: other).
 create table dbo.USMTUnavailableDocumentsSet
+-- USMT registration restrictions and the exclusion requests (issue 14, job 5; the exclusion table serves jobs 6-7 too).
+-- Status: null not sent, 0 marked for sending, 1 in processing, 2 processed, 3 processed with errors.
+create table dbo.USMTExcludeDateFromTheRegistrySet
 (
     Id bigserial primary key,
     Inspectorate_Id bigint references dbo.InspectorateSet,
@@ -925,6 +928,11 @@ create table dbo.USMTUnavailableDocumentsSet
     DocumentNumber text,
     DocumentDate timestamp,
     Reason text,
+    RegistryType bigint not null,
+    ClaimNumber text,
+    ClaimFoundDate timestamp,
+    ClaimFoundWhom text,
+    ClaimStatus text,
     ClaimComment text,
     Status integer,
     ResultText text
@@ -962,3 +970,10 @@ select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
 from dbo.USMTWrittenOrStealingSpecialDocumentSet d
 left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
 left join dbo.InspectorSet ins on ins.Id = d.Inspector_Id;
+create view dbo.USMTExcludeDateFromTheRegistryView as
+select e.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
+       case e.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                     when 3 then 'Обработана с ошибками' end as StatusText
+from dbo.USMTExcludeDateFromTheRegistrySet e
+left join dbo.InspectorSet ins on ins.Id = e.Inspector_Id
+left join dbo.InspectorateSet i on i.Id = e.Inspectorate_Id;
