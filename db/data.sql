@@ -295,6 +295,12 @@ insert into dbo.USMTWrittenOrStealingSpecialDocumentSet (Id, Inspectorate_Id, In
      'Испорчен при заполнении', null, null),
     (914003, 1, 2, now() - interval '2 days', 'Бланк удостоверения тракториста-машиниста', 'СВ', '914103', false,
      now() - interval '2 days', null, 2, 'Принято УСМТ');
+insert into dbo.USMTExcludeDateFromTheRegistrySet (Id, Inspectorate_Id, Inspector_Id, CreateDate, RegistryType, ClaimNumber, ClaimFoundDate,
+    ClaimFoundWhom, ClaimStatus, ClaimComment, Status, ResultText) values
+    (914001, 2, 1, now() - interval '1 day', 3, '914-3-1', null, null, 'Арест снят', 'Свидетельство ВЕ 914001', 0, null),
+    (914002, 2, 1, now() - interval '2 days', 2, '914-2-1', now() - interval '3 days', 'ОМВД по г. Тамбову', 'Бланк найден',
+     'Свидетельство ВЕ 914101', 2, 'Принято УСМТ'),
+    (914003, 1, 2, now() - interval '1 day', 3, '914-3-2', null, null, 'Ограничение отменено', 'Удостоверение СВ 914003', null, null);
 
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$

@@ -911,13 +911,36 @@ from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
 
+-- USMT registration restrictions and the exclusion requests (issue 14, job 5; the exclusion table serves jobs 6-7 too).
+-- Status: null not sent, 0 marked for sending, 1 in processing, 2 processed, 3 processed with errors.
+create table dbo.USMTExcludeDateFromTheRegistrySet
+(
+    Id bigserial primary key,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    CreateDate timestamp,
+    RegistryType bigint not null,
+    ClaimNumber text,
+    ClaimFoundDate timestamp,
+    ClaimFoundWhom text,
+    ClaimStatus text,
+    ClaimComment text,
+    Status integer,
+    ResultText text
+);
+
+create view dbo.USMTExcludeDateFromTheRegistryView as
+select e.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
+       case e.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                     when 3 then 'Обработана с ошибками' end as StatusText
+from dbo.USMTExcludeDateFromTheRegistrySet e
+left join dbo.InspectorSet ins on ins.Id = e.Inspector_Id
+left join dbo.InspectorateSet i on i.Id = e.Inspectorate_Id;
+
 -- USMT unavailable documents and written-off or stolen special documents (issue 14, jobs 6-7): documents the
 -- inspectorate reports to the USMT register, with the state of the sending (Status 0 marked for sending, 1 in
 -- processing, 2 processed, 3 processed with errors, none: other).
 create table dbo.USMTUnavailableDocumentsSet
--- USMT registration restrictions and the exclusion requests (issue 14, job 5; the exclusion table serves jobs 6-7 too).
--- Status: null not sent, 0 marked for sending, 1 in processing, 2 processed, 3 processed with errors.
-create table dbo.USMTExcludeDateFromTheRegistrySet
 (
     Id bigserial primary key,
     Inspectorate_Id bigint references dbo.InspectorateSet,
@@ -928,11 +951,6 @@ create table dbo.USMTExcludeDateFromTheRegistrySet
     DocumentNumber text,
     DocumentDate timestamp,
     Reason text,
-    RegistryType bigint not null,
-    ClaimNumber text,
-    ClaimFoundDate timestamp,
-    ClaimFoundWhom text,
-    ClaimStatus text,
     ClaimComment text,
     Status integer,
     ResultText text
@@ -970,10 +988,3 @@ select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
 from dbo.USMTWrittenOrStealingSpecialDocumentSet d
 left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
 left join dbo.InspectorSet ins on ins.Id = d.Inspector_Id;
-create view dbo.USMTExcludeDateFromTheRegistryView as
-select e.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
-       case e.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
-                     when 3 then 'Обработана с ошибками' end as StatusText
-from dbo.USMTExcludeDateFromTheRegistrySet e
-left join dbo.InspectorSet ins on ins.Id = e.Inspector_Id
-left join dbo.InspectorateSet i on i.Id = e.Inspectorate_Id;

@@ -104,10 +104,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
       {
         if (!ReferenceEquals(_inspectorateExclude, value))
         {
-          // Stores null for code 0, just like Inspectorate. This setter reloads through
-          // RefreshCollection and does not call the exclusion-list refresh.
+          // Stores null for code 0, just like Inspectorate, and reloads the exclusion list (not
+          // while the constructor runs, before the list exists).
           _inspectorateExclude = value == null || value.Code == 0 ? null : value;//, значит не проинициализирован читай все
-          RefreshCollection();
+          if (USMTExcludeUnavailableDocumentsDataCollection != null) RefreshUSMTExcludeUnavailableDocumentsDataCollection(null);
           OnPropertyChanged(() => InspectorateExclude);
         }
       }
@@ -345,8 +345,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
     /// </summary>
     private void AddExclude()
     {
-      // Create opens the form with no item and passes 3 in the last argument.
-      _view.EditExcludeForm.Execute(ExecuteType.Create, null, null, 3);
+      // Create opens the form with no item and passes 3 in the last argument; a saved entry reloads the list.
+      _view.EditExcludeForm.Execute(ExecuteType.Create, null, item => RefresExclude(), 3);
     }
     /// <summary>
     /// Действие по команде "Изменить"

@@ -9,7 +9,6 @@ using IS.DaldeNia.Platform.DAL;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
-using IS.DaldeNia.UI.Common.ViewModels.EntityListeners;
 using IS.DaldeNia.UI.Operation.Views;
 using IS.DaldeNia.Platform.Common;
 
@@ -42,9 +41,9 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             {
                 if (_inspectorateExclude != value)
                     _inspectorateExclude = value == null || value.Code == 0 ? null : value;
-                // This reloads the main register grid, not the exclusion grid; the exclusion list
-                // is reloaded only through RefresExclude or after an edit.
-                RefreshCollection();
+                // Reloads the exclusion grid (not while the constructor runs, before the list
+                // exists).
+                if (USMTExcludeUnavailableDocumentsDataCollection != null) RefreshUSMTExcludeUnavailableDocumentsDataCollection(null);
                 OnPropertyChanged(() => InspectorateExclude);
             }
         }
@@ -282,8 +281,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         private void AddExclude()
         {
             // The new record is created with kind 2, matching the filter used when the list is
-            // reloaded.
-            _view.EditExcludeForm.Execute(ExecuteType.Add, null, null, 2);
+            // reloaded once it is saved.
+            _view.EditExcludeForm.Execute(ExecuteType.Add, null, item => RefresExclude(), 2);
         }
 
         private void EditExclude()

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Forms;
 using IS.DaldeNia.UI.Common.WinForms;
-using IS.DaldeNia.UI.Operation.WinForms.Common;
 
 namespace IS.DaldeNia.UI.Operation.WinForms.USMT
 {
