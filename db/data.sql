@@ -278,6 +278,45 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- USMT deregistration (issue 14, job 3): the deregistration operation type, the mark groups the engine power check
+-- spares (3, 4, 10 and their subgroups), and for a try an owner with machines and notices (I02) with their incoming
+-- messages: a machine free to deregister, one in leasing (refused), one listed as stolen (stopped by the stolen-list
+-- check), and a notice whose machine was found twice.
+insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
+    (14, 'Снятие с учёта', 'Регистрация');
+insert into dbo.MarkGroupSet (Id, Name, ParentMarkGroup_Id) values
+    (3, 'Тракторы', null),
+    (4, 'Самоходные машины и прицепы к ним', null),
+    (10, 'Буксируемые устройства (прицепы)', null),
+    (912001, 'Тракторы колёсные', 3),
+    (912002, 'Снегоболотоходы', null);
+insert into dbo.PersonSet (Id, Number, Version, IsActive, PersonGroup_Id, Inspectorate_Id, CreatedInspectorate_Id, Surname, Firstname, Middlename) values
+    (912001, 912001, 1, true, 1, 2, 2, 'СНЯТОВ', 'ИВАН', 'ПЕТРОВИЧ');
+insert into dbo.CarSet (Id, Person_Id, Mark, FactoryNumber, RegistrationNumber, RegistrationDate, IsActive, IsStolen, IsInLeasing, MarkGroup_Id,
+    EnginePowerKW, EnginePowerLS) values
+    (912001, 912001, 'МТЗ-82', 'СН-2001', '68 ТА 2001', now() - interval '3 years', true, false, false, 912001, 59, 80),
+    (912002, 912001, 'ДТ-75', 'СН-2002', '68 ТА 2002', now() - interval '3 years', true, false, true, 3, 66, 90),
+    (912003, 912001, 'Т-150К', 'СН-2003', '68 ТА 2003', now() - interval '2 years', true, true, false, 3, 121, 165),
+    (912004, 912001, 'ЮМЗ-6', 'СН-2004', '68 ТА 2004', now() - interval '2 years', true, false, false, 3, 45, 60),
+    (912005, 912001, 'ЮМЗ-6', 'СН-2004', '68 ТА 2005', now() - interval '1 year', true, false, false, 3, 45, 60);
+insert into dbo.USMTCarDeregistrationOperationSet (Id, CreatedOn, Note, VIN, CertificateSeries, CertificateNumber, RegistrationDate,
+    RegistrationAgency, RegistrationRegionCode, Car_Id, HasOperation) values
+    (912001, now() - interval '3 days', null, 'СН-2001', 'ВЕ', '200001', now() - interval '4 days', 'Гостехнадзор Липецкой области', '48', 912001, null),
+    (912002, now() - interval '2 days', null, 'СН-2002', 'ВЕ', '200002', now() - interval '3 days', 'Гостехнадзор Воронежской области', '36', 912002, null),
+    (912003, now() - interval '2 days', null, 'СН-2003', 'ВЕ', '200003', now() - interval '3 days', 'Гостехнадзор Пензенской области', '58', 912003, null),
+    (912004, now() - interval '1 day', 'Найдено более одной машины', 'СН-2004', 'ВЕ', '200004', now() - interval '2 days',
+     'Гостехнадзор Саратовской области', '64', null, null);
+insert into dbo.USMTInformationMessageSet (MessageId, MessageType, ObjectType, USMTObject_Id, CreatedOn, Text, ResultXml) values
+    ('00000000-0000-0000-0000-000000912001', 'I02', 9, null, now() - interval '3 days', 'СН-2001 зарегистрирована в Липецкой области',
+     '<Response><ObjectId>912001</ObjectId><ResponseText>СН-2001 зарегистрирована в Липецкой области</ResponseText></Response>'),
+    ('00000000-0000-0000-0000-000000912001', 'I02', 9, null, now() - interval '3 days', 'СН-2001: повтор сообщения', '<Response/>'),
+    ('00000000-0000-0000-0000-000000912002', 'I02', 9, null, now() - interval '2 days', 'СН-2002 зарегистрирована в Воронежской области',
+     '<Response><ObjectId>912002</ObjectId><ResponseText>СН-2002 зарегистрирована в Воронежской области</ResponseText></Response>'),
+    ('00000000-0000-0000-0000-000000912003', 'I02', 9, null, now() - interval '2 days', 'СН-2003 зарегистрирована в Пензенской области',
+     '<Response><ObjectId>912003</ObjectId><ResponseText>СН-2003 зарегистрирована в Пензенской области</ResponseText></Response>'),
+    ('00000000-0000-0000-0000-000000912004', 'I02', 9, null, now() - interval '1 day', 'СН-2004 зарегистрирована в Саратовской области',
+     '<Response><ObjectId>912004</ObjectId><ResponseText>СН-2004 зарегистрирована в Саратовской области</ResponseText></Response>');
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

@@ -910,3 +910,59 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- USMT deregistration (issue 14, job 3): notices (I02) that a machine registered here was registered in another region,
+-- the deregistrations made from them, and what the deregistration checks read on the machine (pledge, leasing,
+-- restriction, registered theft, mark group, engine power).
+create table dbo.MarkGroupSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    ParentMarkGroup_Id bigint references dbo.MarkGroupSet
+);
+
+alter table dbo.CarSet
+    add column IsInStealing boolean not null default false,
+    add column IsInMortgage boolean not null default false,
+    add column MortgageCarRemovalDate timestamp,
+    add column IsInLeasing boolean not null default false,
+    add column IsInConstraint boolean not null default false,
+    add column MarkGroup_Id bigint references dbo.MarkGroupSet,
+    add column EnginePowerKW numeric(10,2),
+    add column EnginePowerLS numeric(10,2);
+
+create or replace view dbo.CarView as
+select * from dbo.CarSet;
+
+create table dbo.USMTCarDeregistrationOperationSet
+(
+    Id bigserial primary key,
+    CreatedOn timestamp,
+    Note text,
+    VIN text,
+    CertificateSeries text,
+    CertificateNumber text,
+    RegistrationDate timestamp,
+    RegistrationAgency text,
+    RegistrationRegionCode text,
+    Car_Id bigint references dbo.CarSet,
+    HasOperation boolean
+);
+
+create view dbo.USMTCarDeregistrationOperationView as
+select d.*, c.Person_Id, p.Name as PersonName, c.Mark, c.RegistrationNumber
+from dbo.USMTCarDeregistrationOperationSet d
+left join dbo.CarSet c on c.Id = d.Car_Id
+left join dbo.PersonView p on p.Id = c.Person_Id;
+
+create table dbo.CarDeregistrationOperationSet
+(
+    Id bigserial primary key,
+    OperationType_Id bigint not null references dbo.OperationTypeSet,
+    Person_Id bigint not null references dbo.PersonSet,
+    Car_Id bigint references dbo.CarSet,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    OperationDate timestamp,
+    Reason text,
+    IsFromInformationMessage boolean not null default false
+);

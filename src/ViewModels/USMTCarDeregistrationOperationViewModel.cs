@@ -152,8 +152,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 _view.SetWaitCursor();
                 try
                 {
-                    string responseText;
-                    long? objectId;
+                    string responseText = null;
+                    long? objectId = null;
                     var informationMessageDAO = new USMTInformationMessageDAO(_context);
                     // Each message group is handled on its own. A failure in one group is
                     // collected into errors and the loop moves on to the next group.
@@ -171,7 +171,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                                 informationMessage = informationMessageDAO.GetByMessageId(guid);
                                 // Parses the response XML to get the object id. If no id is found,
                                 // the group stays unlinked and no sibling messages are updated.
-                                new USMTQueryInfo().ResponseTextInformationMessage(informationMessage.ResultXml, out responseText, out objectId);
+                                new USMTQueryInfo().ResponseTextInformationMessage(informationMessage.ResultXml, ref responseText, ref objectId);
                                 if (objectId.HasValue)
                                 {
                                     informationMessage.USMTObject_Id = objectId;

@@ -25,5 +25,24 @@ namespace IS.DaldeNia.Core.Data
 
         /// <summary>Its passport (PSM) or registration certificate (SVR) is discarded.</summary>
         public bool IsPsmSvrDiscarded { get; set; }
+
+        /// <summary>A theft of the machine is registered here.</summary>
+        public bool IsInStealing { get; set; }
+
+        public bool IsInMortgage { get; set; }
+
+        /// <summary>The pledge was removed on this date.</summary>
+        public DateTime? MortgageCarRemovalDate { get; set; }
+
+        public bool IsInLeasing { get; set; }
+
+        /// <summary>A restriction on registration actions is laid on the machine.</summary>
+        public bool IsInConstraint { get; set; }
+
+        public long? MarkGroup_Id { get; set; }
+
+        public decimal? EnginePowerKW { get; set; }
+
+        public decimal? EnginePowerLS { get; set; }
     }
 }

@@ -27,6 +27,11 @@ namespace IS.DaldeNia.DAL.Common
             return GetGroups("I01");
         }
 
+        public IEnumerable<Guid> GetGuidGroupInformationMessageI02()
+        {
+            return GetGroups("I02");
+        }
+
         public IEnumerable<Guid> GetGuidGroupInformationMessageI03()
         {
             return GetGroups("I03");

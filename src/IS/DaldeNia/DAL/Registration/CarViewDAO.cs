@@ -22,6 +22,12 @@ namespace IS.DaldeNia.DAL.Registration
             return Set.SqlQuery("select * from dbo.CarView where Person_Id = {0} order by RegistrationDate desc", personId);
         }
 
+        /// <summary>The row of the machine (dbo.CarSet) with this Id.</summary>
+        public CarView GetByCarId(long carId)
+        {
+            return GetById(carId);
+        }
+
         /// <summary>The stolen machines.</summary>
         public IList GetStealingRegisterCar()
         {
