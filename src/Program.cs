@@ -30,6 +30,8 @@ namespace IS.DaldeNia.UI.Operation
 
             Current.SignIn(long.Parse(ConfigurationManager.AppSettings["InspectorId"]));
 
+            // The registers' "Операции лица" opens the person's card on the page the register names.
+            ShowPersonCallback.CallbackEventHandler = (person, page) => new PersonOperationWinForm().Execute(Platform.Core.Data.Enum.ExecuteType.Open, person, null, page);
             Form mainForm = MdiManager.CreateMainForm(string.Format("Операции — {0}, {1}", Current.Inspectorate.Name, Current.Inspector.InitialsName));
             MdiManager.AddMenuItem("Справочники", "Типы представляемых документов", () => MdiManager.ShowChild(new SubmittedDocumentTypeDataWinForm()));
             // The register only hides when closed, so the one instance is shown again; the 41 forms of other modules it
