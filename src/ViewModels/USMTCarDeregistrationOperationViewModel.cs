@@ -171,6 +171,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                                 informationMessage = informationMessageDAO.GetByMessageId(guid);
                                 // Parses the response XML to get the object id. If no id is found,
                                 // the group stays unlinked and no sibling messages are updated.
+                                objectId = null;
                                 new USMTQueryInfo().ResponseTextInformationMessage(informationMessage.ResultXml, ref responseText, ref objectId);
                                 if (objectId.HasValue)
                                 {
