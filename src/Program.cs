@@ -30,6 +30,8 @@ namespace IS.DaldeNia.UI.Operation
 
             Current.SignIn(long.Parse(ConfigurationManager.AppSettings["InspectorId"]));
 
+            // The registers' "Операции лица" opens the person's card on the page the register names.
+            ShowPersonCallback.CallbackEventHandler = (person, page) => new PersonOperationWinForm().Execute(Platform.Core.Data.Enum.ExecuteType.Open, person, null, page);
             Form mainForm = MdiManager.CreateMainForm(string.Format("Операции — {0}, {1}", Current.Inspectorate.Name, Current.Inspector.InitialsName));
             MdiManager.AddMenuItem("Справочники", "Типы представляемых документов", () => MdiManager.ShowChild(new SubmittedDocumentTypeDataWinForm()));
             // The register only hides when closed, so the one instance is shown again; the 41 forms of other modules it
@@ -63,6 +65,7 @@ namespace IS.DaldeNia.UI.Operation
             MdiManager.AddMenuItem("Обмен с УСМТ", "Приостановленные документы", () => MdiManager.ShowChild(new WinForms.USMT.USMTUnavailableDocumentsDataWinForm()));
             MdiManager.AddMenuItem("Обмен с УСМТ", "Списанная или похищенная спецпродукция",
                 () => MdiManager.ShowChild(new WinForms.USMT.USMTWrittenOrStealingSpecialDocumentDataWinForm()));
+            MdiManager.AddMenuItem("Обмен с УСМТ", "Снятие с учёта по сообщениям из других регионов (I02)", () => MdiManager.ShowChild(new USMT.USMTCarDeregistrationOperationDataWinForm()));
             // Each list is kept and shown again with its load dialog; cancelling the dialog leaves its rows as they were.
             StealingRegisterDataWinForm stealingForm = null;
             MdiManager.AddMenuItem("Реестры", "Реестр угнанных ТС",
