@@ -278,6 +278,16 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- USMT register of information messages (issue 14, job 8): two requests of the Tambov inspectorate, one answered, for a try.
+insert into dbo.USMTInformationMessageSet (Id, MessageId, MessageType, QueryType, Inspectorate_Id, CreatedOn, Text, RequestXml, ResultXml) values
+    (915001, '00000000-0000-0000-0000-000000915001', 'Запрос', 1, 2, now() - interval '3 days',
+     'Запрос сведений о самоходной технике и прицепах по ПСМ' || chr(10) || 'Серия ПСМ: ВЕ' || chr(10) || 'Номер ПСМ: 123456',
+     '<Request Type="Psm"><Series>ВЕ</Series><Number>123456</Number></Request>',
+     '<Response><ResponseText>ПСМ ВЕ 123456: МТЗ-82, зарегистрирован в Липецкой области</ResponseText></Response>'),
+    (915002, '00000000-0000-0000-0000-000000915002', 'Запрос', 2, 2, now() - interval '1 day',
+     'Запрос сведений о самоходной технике и прицепах по ГРЗ' || chr(10) || 'Гос. рег. знак: 1234 АВ 68',
+     '<Request Type="ByGRZ"><RegistrationNumber>1234 АВ 68</RegistrationNumber></Request>', null);
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

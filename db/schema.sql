@@ -910,3 +910,14 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- USMT register of information messages (issue 14, job 8): an outgoing request is a message with its kind
+-- (QueryType), the XML sent and the inspectorate that sent it; its answer comes into ResultXml. Notices to the whole
+-- region have no inspectorate.
+alter table dbo.USMTInformationMessageSet add column QueryType bigint;
+alter table dbo.USMTInformationMessageSet add column RequestXml text;
+alter table dbo.USMTInformationMessageSet add column Inspectorate_Id bigint references dbo.InspectorateSet;
+
+create view dbo.USMTInformationMessageView as
+select m.*, i.Code as InspectorateCode, i.Name as InspectorateName
+from dbo.USMTInformationMessageSet m left join dbo.InspectorateSet i on i.Id = m.Inspectorate_Id;

@@ -420,7 +420,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         /// </summary>
         void AddQueryInvalidDocuments()
         {
-            _view.QueryDataForThePeriodEditForm((long)QueryType.WrittenOffSpecialProducts);
+            _view.QueryDataForThePeriodEditForm((long)QueryType.InvalidDocuments);
             RefreshCollectionCustom();
         }
 

@@ -26,5 +26,14 @@ namespace IS.DaldeNia.Platform.Core.Data
 
         /// <summary>The XML of the message as received.</summary>
         public string ResultXml { get; set; }
+
+        /// <summary>An outgoing request: its kind (<see cref="Data.QueryType"/>); null for an incoming notice.</summary>
+        public long? QueryType { get; set; }
+
+        /// <summary>An outgoing request: the XML sent to the register.</summary>
+        public string RequestXml { get; set; }
+
+        /// <summary>An outgoing request: the inspectorate that made it; null for a notice to the whole region.</summary>
+        public long? Inspectorate_Id { get; set; }
     }
 }

@@ -1,10 +1,13 @@
 namespace IS.DaldeNia.Platform.Core.Data
 {
     /// <summary>
-    /// An information message sent to the USMT register. The person card only names it as the record type of the
-    /// form it would open; this build has no such form.
+    /// A row of the register of USMT information messages (view dbo.USMTInformationMessageView): the message with its
+    /// inspectorate.
     /// </summary>
-    public class USMTInformationMessageView : DomainObject
+    public class USMTInformationMessageView : USMTInformationMessage
     {
+        public int? InspectorateCode { get; set; }
+
+        public string InspectorateName { get; set; }
     }
 }
