@@ -26,47 +26,36 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Current.SignIn(1);
         }
 
-        private long NewUnavailable(long inspectorateId, DateTime createDate)
+        private static long Save<T>(T row)
+            where T : DomainObject, new()
         {
             using (var uow = new UnitOfWork())
             {
-                var row = new USMTUnavailableDocuments
-                {
-                    Inspectorate_Id = inspectorateId, CreateDate = createDate, DocumentType = "Паспорт самоходной машины", DocumentNumber = _number
-                };
-                uow.DbSet<USMTUnavailableDocuments>().Add(row);
+                uow.DbSet<T>().Add(row);
                 uow.SaveChanges();
                 return row.Id;
             }
+        }
+
+        private long NewUnavailable(long inspectorateId, DateTime createDate)
+        {
+            return Save(new USMTUnavailableDocuments { Inspectorate_Id = inspectorateId, CreateDate = createDate, DocumentNumber = _number });
         }
 
         private long NewWrittenOff(long inspectorateId, DateTime createDate)
         {
-            using (var uow = new UnitOfWork())
+            return Save(new USMTWrittenOrStealingSpecialDocument
             {
-                var row = new USMTWrittenOrStealingSpecialDocument
-                {
-                    Inspectorate_Id = inspectorateId, CreateDate = createDate, DocumentType = "Бланк свидетельства о регистрации",
-                    DocumentNumber = _number, IsStealing = true
-                };
-                uow.DbSet<USMTWrittenOrStealingSpecialDocument>().Add(row);
-                uow.SaveChanges();
-                return row.Id;
-            }
+                Inspectorate_Id = inspectorateId, CreateDate = createDate, DocumentNumber = _number, IsStealing = true
+            });
         }
 
         private long NewExclusion(long inspectorateId, long kind)
         {
-            using (var uow = new UnitOfWork())
+            return Save(new USMTExcludeDateFromTheRegistry
             {
-                var row = new USMTExcludeDateFromTheRegistry
-                {
-                    Inspectorate_Id = inspectorateId, CreateDate = DateTime.Now, RegistryType = kind, ClaimNumber = _number, ClaimStatus = "Найден"
-                };
-                uow.DbSet<USMTExcludeDateFromTheRegistry>().Add(row);
-                uow.SaveChanges();
-                return row.Id;
-            }
+                Inspectorate_Id = inspectorateId, CreateDate = DateTime.Now, RegistryType = kind, ClaimNumber = _number, ClaimStatus = "Найден"
+            });
         }
 
         private List<long> Rows<T>(RangeListCollectionView rows, Func<T, string> number)
