@@ -910,3 +910,18 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- Theory exam with a medical certificate (issue 11): a MedicalCertificateOperation is a row of dbo.OperationSet with
+-- OperationKind 1 and the certificate's number, issuer and date; the certificate of the person (the declaration print)
+-- records where, when and why it was issued and on which medical certificate.
+alter table dbo.OperationSet add column if not exists OperationKind bigint;
+alter table dbo.OperationSet add column if not exists Number text;
+alter table dbo.OperationSet add column if not exists Issued text;
+alter table dbo.OperationSet add column if not exists IssuedDate timestamp;
+alter table dbo.CommonCertificateOperationSet add column if not exists Inspectorate_Id bigint references dbo.InspectorateSet;
+alter table dbo.CommonCertificateOperationSet add column if not exists OperationDate timestamp;
+alter table dbo.CommonCertificateOperationSet add column if not exists ReasonIssued text;
+alter table dbo.CommonCertificateOperationSet add column if not exists MedicalCertificateNumber text;
+alter table dbo.CommonCertificateOperationSet add column if not exists MedicalCertificateIssued text;
+alter table dbo.CommonCertificateOperationSet add column if not exists MedicalCertificateIssueDate timestamp;
+alter table dbo.CommonCertificateOperationSet add column if not exists CertificateFinally text;

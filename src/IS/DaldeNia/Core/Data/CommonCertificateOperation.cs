@@ -21,5 +21,22 @@ namespace IS.DaldeNia.Core.Data
         public DateTime? ValidDate { get; set; }
 
         public bool IsTemp { get; set; }
+
+        /// <summary>The inspectorate that issued it, on what date and why.</summary>
+        public long? Inspectorate_Id { get; set; }
+
+        public DateTime? OperationDate { get; set; }
+
+        public string ReasonIssued { get; set; }
+
+        /// <summary>The medical certificate it was issued on: number, who issued it and when.</summary>
+        public string MedicalCertificateNumber { get; set; }
+
+        public string MedicalCertificateIssued { get; set; }
+
+        public DateTime? MedicalCertificateIssueDate { get; set; }
+
+        /// <summary>The final mark on the certificate.</summary>
+        public string CertificateFinally { get; set; }
     }
 }

@@ -149,6 +149,15 @@ namespace IS.DaldeNia.UI.Common.ViewModels
                 ? types[x.PaidActionType_Id.Value].ShortName : "?") + " - " + (x.Price ?? 0).ToString("0.00")));
         }
 
+        /// <summary>
+        /// Checks the operation against what the USMT exchange tells of the person. Operations of this build keep no
+        /// USMT data, so nothing stops one.
+        /// </summary>
+        protected virtual bool IsValidateUSMT()
+        {
+            return true;
+        }
+
         /// <summary>Reads what the person has left over (see <see cref="ResidueMoneyOnPersonSB"/>).</summary>
         protected void RefreshResidueMoney()
         {

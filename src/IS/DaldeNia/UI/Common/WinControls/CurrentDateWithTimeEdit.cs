@@ -33,6 +33,15 @@ namespace IS.DaldeNia.UI.Common.WinControls
                     EditValueWithTime = _picker.Checked ? (DateTime?)_picker.Value : null;
                 }
             };
+            // Mono's Binding writes its DataSourceNullValue (DBNull) for a cleared date, which a DateTime? refuses
+            // (and the form then cannot be left); .NET writes null.
+            DataBindings.CollectionChanged += (sender, e) =>
+            {
+                if (e.Element is Binding binding && binding.DataSourceNullValue is DBNull)
+                {
+                    binding.DataSourceNullValue = null;
+                }
+            };
         }
 
         public event EventHandler EditValueWithTimeChanged;

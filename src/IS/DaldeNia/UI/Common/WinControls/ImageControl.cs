@@ -18,6 +18,25 @@ namespace IS.DaldeNia.UI.Common.WinControls
         {
             Controls.Add(_picture);
             Controls.Add(_noImage);
+            _picture.DoubleClick += (sender, e) => ChangeImage();
+            _noImage.DoubleClick += (sender, e) => ChangeImage();
+        }
+
+        /// <summary>Lets the user choose an image file for an editable view model (on a double click).</summary>
+        private void ChangeImage()
+        {
+            if (_viewModel == null || !_viewModel.CanChange)
+            {
+                return;
+            }
+            using (var dialog = new OpenFileDialog { Filter = "Изображения|*.jpg;*.jpeg;*.png;*.bmp;*.gif" })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    _viewModel.ChangeImage(File.ReadAllBytes(dialog.FileName));
+                    ViewModel = _viewModel;
+                }
+            }
         }
 
         public ImageControlViewModel ViewModel
