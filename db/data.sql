@@ -278,6 +278,37 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- Certificate of registration actions on an attraction (issue 11): its fees (ActionType_Id 5), the attraction
+-- operation types, and for a try one attraction (factory number КР-2015-07) of an owner, registered with its plate
+-- and registration certificate, then moved to another place.
+insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
+    (160, 'Снятие с учёта аттракциона', 'Аттракционы'),
+    (911001, 'Регистрация аттракциона', 'Аттракционы'),
+    (911002, 'Изменение места установки аттракциона', 'Аттракционы');
+insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationType_Id, ActionType_Id, PaymentGroup_Id) values
+    (911001, 'Госпошлина за выдачу справки о регистрационных действиях с аттракционом', 'Госпошлина', 200, '00010807142011000110', null, 5, 2),
+    (911002, 'Сбор Гостехнадзора за выдачу справки по аттракциону', 'Сбор ГТН', 150, '83211301990020000130', null, 5, 3);
+insert into dbo.AttractionMarkGroupSet (Id, Name, ParentAttractionMarkGroup_Id) values
+    (911001, 'Механизированные аттракционы', null),
+    (911002, 'Карусели', 911001);
+insert into dbo.AttractionMarkSet (Id, Name, AttractionMarkGroup_Id) values (911001, 'Карусель цепочная КЦ-24', 911002);
+insert into dbo.AttractionSet (Id, AttractionMark_Id) values (911001, 911001);
+insert into dbo.AttractionInstallationPositionSet (Id, Address) values
+    (911001, 'г. Тамбов, Комсомольская пл., парк культуры'),
+    (911002, 'г. Мичуринск, ул. Советская, 300, городской парк');
+insert into dbo.PersonSet (Id, Number, Version, IsActive, PersonGroup_Id, Inspectorate_Id, CreatedInspectorate_Id, Fullname, Inn) values
+    (911001, 911001, 1, true, 2, 1, 1, 'ООО «ПАРК АТТРАКЦИОНОВ»', '6829000001');
+insert into dbo.OperationSet (Id, OperationType_Id, Person_Id, Inspector_Id, Inspectorate_Id, OperationDate, Note, Attraction_Id, WorkNumber,
+    AttractionInstallationPosition_Id) values
+    (911001, 911001, 911001, 1, 1, '2024-04-10 10:00', null, 911001, 'КР-2015-07', 911001),
+    (911002, 911002, 911001, 1, 1, '2025-05-20 11:30', null, 911001, 'КР-2015-07', 911002);
+insert into dbo.SpecialDocumentSet (Id, Serie, Number) values (911001, 'АТ', 6801), (911002, 'ТА', 123456);
+insert into dbo.OperationSpecialDocumentSet (Id, Operation_Id, SpecialDocumentType_Id, SpecialDocument_Id) values
+    (911001, 911001, 911001, 911001),
+    (911002, 911001, 911002, 911002),
+    (911003, 911002, 911001, 911001),
+    (911004, 911002, 911002, 911002);
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

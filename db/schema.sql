@@ -910,3 +910,77 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- Certificate of registration actions on an attraction (issue 11): attractions with their marks, groups (type and
+-- subtype) and places; a registration action on an attraction is an operation (dbo.OperationSet) with the attraction
+-- and its factory number (WorkNumber); the certificate is an operation of type 150 naming the action it was found by.
+-- The special documents of an operation (plate, certificate) are shared with the blank issue (issue 12): made here
+-- only if missing.
+create table dbo.AttractionMarkGroupSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    ParentAttractionMarkGroup_Id bigint references dbo.AttractionMarkGroupSet
+);
+
+create table dbo.AttractionMarkSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    AttractionMarkGroup_Id bigint references dbo.AttractionMarkGroupSet
+);
+
+create table dbo.AttractionSet
+(
+    Id bigserial primary key,
+    AttractionMark_Id bigint references dbo.AttractionMarkSet
+);
+
+create table dbo.AttractionInstallationPositionSet
+(
+    Id bigserial primary key,
+    Address text
+);
+
+alter table dbo.OperationSet add column Attraction_Id bigint references dbo.AttractionSet;
+alter table dbo.OperationSet add column WorkNumber text;
+alter table dbo.OperationSet add column AttractionInstallationPosition_Id bigint references dbo.AttractionInstallationPositionSet;
+alter table dbo.OperationSet add column AttractionOperation_Id bigint references dbo.OperationSet;
+alter table dbo.OperationSet add column AttractionInformation text;
+
+create table if not exists dbo.SpecialDocumentSet (Id bigserial primary key);
+alter table dbo.SpecialDocumentSet add column if not exists Serie text;
+alter table dbo.SpecialDocumentSet add column if not exists Number integer;
+create table if not exists dbo.OperationSpecialDocumentSet (Id bigserial primary key);
+alter table dbo.OperationSpecialDocumentSet add column if not exists Operation_Id bigint references dbo.OperationSet on delete cascade;
+alter table dbo.OperationSpecialDocumentSet add column if not exists SpecialDocumentType_Id bigint;
+alter table dbo.OperationSpecialDocumentSet add column if not exists SpecialDocument_Id bigint references dbo.SpecialDocumentSet;
+
+-- An action on an attraction as the certificate lists it; Id is the attraction's Id. Plate: document type 911001,
+-- registration certificate: 911002 (PlatformSpecialDocumentTypeConsts.GrzAttraction, Drat).
+create view dbo.AttractionOperationViewIssueCertificate as
+select a.Id,
+       o.Id as AttractionOperation_Id,
+       o.OperationType_Id,
+       t.Name as OperationTypeName,
+       o.OperationDate,
+       o.WorkNumber,
+       p.Name as PersonName,
+       (select trim(concat_ws(' ', d.Serie, d.Number)) from dbo.OperationSpecialDocumentSet od
+        join dbo.SpecialDocumentSet d on d.Id = od.SpecialDocument_Id
+        where od.Operation_Id = o.Id and od.SpecialDocumentType_Id = 911001 order by od.Id limit 1) as AttractionGrz,
+       (select trim(concat_ws(' ', d.Serie, d.Number)) from dbo.OperationSpecialDocumentSet od
+        join dbo.SpecialDocumentSet d on d.Id = od.SpecialDocument_Id
+        where od.Operation_Id = o.Id and od.SpecialDocumentType_Id = 911002 order by od.Id limit 1) as AttractionSvr,
+       m.Name as AttractionMarkName,
+       pg.Name as AttractionType,
+       g.Name as AttractionSubType,
+       ip.Address as Placement
+from dbo.OperationSet o
+join dbo.AttractionSet a on a.Id = o.Attraction_Id
+join dbo.OperationTypeSet t on t.Id = o.OperationType_Id
+left join dbo.PersonView p on p.Id = o.Person_Id
+left join dbo.AttractionMarkSet m on m.Id = a.AttractionMark_Id
+left join dbo.AttractionMarkGroupSet g on g.Id = m.AttractionMarkGroup_Id
+left join dbo.AttractionMarkGroupSet pg on pg.Id = g.ParentAttractionMarkGroup_Id
+left join dbo.AttractionInstallationPositionSet ip on ip.Id = o.AttractionInstallationPosition_Id;

@@ -34,14 +34,14 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 // cast null and throws.
                 Model.Person_Id = (properties[1] as CoreData.PersonView).Id;
 
-                foreach (var item in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.IssueCertificateOfActionsOnAttraction))
+                foreach (var paidActionType in GetDAO<PaidActionTypeDAO>().Get(PlatformActionTypeConsts.IssueCertificateOfActionsOnAttraction))
                 {
                     AddPaidAction(Model,
                         new PaidAction
                         {
-                            Price = item.Price,
-                            PaidActionType_Id = item.Id,
-                            KBK = item.KBK
+                            Price = paidActionType.Price,
+                            PaidActionType_Id = paidActionType.Id,
+                            KBK = paidActionType.KBK
                         });
                 }
 

@@ -1,3 +1,4 @@
+using System;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
@@ -13,6 +14,14 @@ namespace IS.DaldeNia.DAL.Attraction
         public AttractionIssueReferenceOperationDAO(UnitOfWork unitOfWork)
             : base(unitOfWork)
         {
+        }
+
+        /// <summary>A new certificate, dated now.</summary>
+        public override AttractionIssueReferenceOperation Create()
+        {
+            var item = base.Create();
+            item.OperationDate = DateTime.Now;
+            return item;
         }
 
         /// <summary>The certificate with the attraction's operation it was found by.</summary>
