@@ -910,3 +910,75 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- Blank issue to a manufacturer or trading organisation (issue 12). A waybill is an operation (types 151-154) with its
+-- number, date and receiver; its blocks of blanks; the stock: subtypes (forms) of special document types, blocks held
+-- by an inspectorate, their blanks and the blanks' states (1 received by the region, 2 received by an inspectorate,
+-- 3 issued by an operation); the blanks an operation books.
+alter table dbo.OperationSet add column if not exists Number text;
+alter table dbo.OperationSet add column if not exists DocumentDate timestamp;
+alter table dbo.OperationSet add column if not exists ReceivingPerson text;
+alter table dbo.OperationSet add column if not exists JuridicalPersonOrganizationType_Id bigint;
+
+create table dbo.SubtypeSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    SpecialDocumentType_Id bigint not null,
+    IsAllowIssue boolean not null default true
+);
+
+create table dbo.TradingSpecialDocumentBlockSet
+(
+    Id bigserial primary key,
+    TradingOrganizationIssueWaybill_Id bigint not null references dbo.OperationSet on delete cascade,
+    Subtype_Id bigint references dbo.SubtypeSet,
+    Serie text,
+    StartNumber integer,
+    EndNumber integer,
+    Price numeric(18, 2),
+    Note text
+);
+
+create table dbo.SpecialDocumentBlockSet
+(
+    Id bigserial primary key,
+    Subtype_Id bigint not null references dbo.SubtypeSet,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Serie text,
+    StartNumber integer,
+    EndNumber integer,
+    Price numeric(18, 2)
+);
+
+create table dbo.SpecialDocumentSet
+(
+    Id bigserial primary key,
+    SpecialDocumentBlock_Id bigint not null references dbo.SpecialDocumentBlockSet,
+    Number integer not null
+);
+
+create table dbo.SpecialDocumentStateTypeSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    Level integer not null
+);
+
+create table dbo.SpecialDocumentStateSet
+(
+    Id bigserial primary key,
+    SpecialDocument_Id bigint not null references dbo.SpecialDocumentSet,
+    SpecialDocumentStateType_Id bigint not null references dbo.SpecialDocumentStateTypeSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    Operation_Id bigint references dbo.OperationSet on delete cascade,
+    ChangeDate timestamp not null
+);
+
+create table dbo.OperationSpecialDocumentSet
+(
+    Id bigserial primary key,
+    Operation_Id bigint not null references dbo.OperationSet on delete cascade,
+    SpecialDocument_Id bigint not null references dbo.SpecialDocumentSet,
+    SpecialDocumentType_Id bigint
+);

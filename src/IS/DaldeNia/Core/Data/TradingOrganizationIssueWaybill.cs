@@ -1,11 +1,25 @@
+using System;
+using System.Collections.Generic;
 using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
-    /// A waybill of blanks issued to a manufacturer or trading organisation. Its data come with the blank-issue forms; the journal only names the type.
+    /// A waybill of blanks issued to a manufacturer or trading organisation: an operation of the person (a row of
+    /// dbo.OperationSet, types 151-154) with its number and date, the person who received the blanks, the blocks of
+    /// blanks issued (dbo.TradingSpecialDocumentBlockSet) and one booked blank a number (dbo.OperationSpecialDocumentSet).
     /// </summary>
-    public class TradingOrganizationIssueWaybill : DomainObject
+    public class TradingOrganizationIssueWaybill : Operation
     {
+        public string Number { get; set; }
+        public DateTime? DocumentDate { get; set; }
+        public string ReceivingPerson { get; set; }
+        public long? JuridicalPersonOrganizationType_Id { get; set; }
+
+        /// <summary>The blocks of blanks (not a column: the waybill's DAO reads and writes them).</summary>
+        public List<TradingSpecialDocumentBlock> TradingSpecialDocumentBlock { get; } = new List<TradingSpecialDocumentBlock>();
+
+        /// <summary>The blanks booked by the blocks, one a number (not a column).</summary>
+        public List<OperationSpecialDocument> OperationSpecialDocument { get; } = new List<OperationSpecialDocument>();
     }
 }
