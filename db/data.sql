@@ -278,6 +278,40 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- Blank issue to a manufacturer or trading organisation (issue 12): the blank state types (1 and 2 are the code's
+-- "received by the region" / "received by an inspectorate", 916001 "issued" is written by the waybill's save), the forms
+-- of blanks (59 is the PSM EAS form the code names; it is not the PSM form offered first, so not IsAllowIssue), the
+-- blocks in stock of the Tambov inspectorate (Id 2) with their blanks received by its inspector, and a fee a blank.
+insert into dbo.SpecialDocumentStateTypeSet (Id, Name, Level) values
+    (1, 'Поступил в управление', 1),
+    (2, 'Поступил в инспекцию', 2),
+    (916001, 'Выдан', 3);
+
+insert into dbo.SubtypeSet (Id, Name, SpecialDocumentType_Id, IsAllowIssue) values
+    (59, 'Бланк ПСМ ЕАС', 6, false),
+    (916010, 'Бланк ПСМ', 6, true),
+    (916011, 'Бланк справки-счета', 8, true),
+    (916012, 'Бланк "Транзит"', 9, true);
+
+insert into dbo.SpecialDocumentBlockSet (Id, Subtype_Id, Inspectorate_Id, Serie, StartNumber, EndNumber, Price) values
+    (916100, 916010, 2, 'ТА', 1, 50, 100),
+    (916101, 916010, 2, 'ТВ', 1, 20, 100),
+    (916102, 59, 2, 'ЕА', 1, 20, 100),
+    (916103, 916011, 2, 'СС', 1, 30, 50),
+    (916104, 916012, 2, 'ТР', 1, 30, 50);
+
+insert into dbo.SpecialDocumentSet (SpecialDocumentBlock_Id, Number)
+select b.Id, n from dbo.SpecialDocumentBlockSet b, generate_series(b.StartNumber, b.EndNumber) n where b.Id between 916100 and 916104;
+
+insert into dbo.SpecialDocumentStateSet (SpecialDocument_Id, SpecialDocumentStateType_Id, Inspector_Id, ChangeDate)
+select d.Id, 2, 1, timestamp '2026-01-12 10:00' from dbo.SpecialDocumentSet d where d.SpecialDocumentBlock_Id between 916100 and 916104;
+
+insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationType_Id, ActionType_Id, PaymentGroup_Id) values
+    (916201, 'Плата за бланк справки-счета', 'Бланк справки-счета', 50, '83211301990020000130', 151, null, 3),
+    (916202, 'Плата за бланк ПСМ', 'Бланк ПСМ', 100, '83211301990020000130', 152, null, 3),
+    (916203, 'Плата за бланк ПСМ ЕАС', 'Бланк ПСМ ЕАС', 100, '83211301990020000130', 153, null, 3),
+    (916204, 'Плата за бланк "Транзит"', 'Бланк "Транзит"', 50, '83211301990020000130', 154, null, 3);
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

@@ -914,7 +914,7 @@ left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
 -- Blank issue to a manufacturer or trading organisation (issue 12). A waybill is an operation (types 151-154) with its
 -- number, date and receiver; its blocks of blanks; the stock: subtypes (forms) of special document types, blocks held
 -- by an inspectorate, their blanks and the blanks' states (1 received by the region, 2 received by an inspectorate,
--- 3 issued by an operation); the blanks an operation books.
+-- 916001 issued by an operation); the blanks an operation books.
 alter table dbo.OperationSet add column if not exists Number text;
 alter table dbo.OperationSet add column if not exists DocumentDate timestamp;
 alter table dbo.OperationSet add column if not exists ReceivingPerson text;

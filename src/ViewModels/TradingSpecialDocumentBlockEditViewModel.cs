@@ -151,7 +151,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return  false;
             }
             var block = GetDAO<SpecialDocumentBlockDAO>().GetById(SelectedBlock.Id);
-                List<SpecialDocument> blockDocuments = block.SpecialDocument.ToList();
+                List<Platform.Core.Data.SpecialDocument> blockDocuments = block.SpecialDocument.ToList();
             // Holds the first and last numbers in the range that could not be issued; -1 means
             // none has been found yet. For example, begin 10 and end 15 with 12 and 14 unavailable
             // gives [12, 14], and the message reads "с 12 до 14".
@@ -163,7 +163,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             {
                 try
                 {
-                    SpecialDocument sf = blockDocuments.SingleOrDefault(x =>
+                    Platform.Core.Data.SpecialDocument sf = blockDocuments.SingleOrDefault(x =>
                                                                    {
                                                                        // A form number counts as free to issue only if its
                                                                        // latest state (newest ChangeDate, ties broken by

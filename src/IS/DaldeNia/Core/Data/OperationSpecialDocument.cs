@@ -12,5 +12,8 @@ namespace IS.DaldeNia.Core.Data
         public long? SpecialDocumentType_Id { get; set; }
 
         public Platform.Core.Data.SpecialDocument SpecialDocument { get; set; }
+
+        /// <summary>The waybill that booked the blank.</summary>
+        public TradingOrganizationIssueWaybill Operation { get; set; }
     }
 }

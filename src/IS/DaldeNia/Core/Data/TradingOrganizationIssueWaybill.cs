@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Core.Data
@@ -11,6 +12,17 @@ namespace IS.DaldeNia.Core.Data
     /// </summary>
     public class TradingOrganizationIssueWaybill : Operation
     {
+        public TradingOrganizationIssueWaybill()
+        {
+            OperationSpecialDocument.CollectionChanged += (sender, e) =>
+            {
+                foreach (OperationSpecialDocument document in e.NewItems ?? new OperationSpecialDocument[0])
+                {
+                    document.Operation = this;
+                }
+            };
+        }
+
         public string Number { get; set; }
         public DateTime? DocumentDate { get; set; }
         public string ReceivingPerson { get; set; }
@@ -19,7 +31,8 @@ namespace IS.DaldeNia.Core.Data
         /// <summary>The blocks of blanks (not a column: the waybill's DAO reads and writes them).</summary>
         public List<TradingSpecialDocumentBlock> TradingSpecialDocumentBlock { get; } = new List<TradingSpecialDocumentBlock>();
 
-        /// <summary>The blanks booked by the blocks, one a number (not a column).</summary>
-        public List<OperationSpecialDocument> OperationSpecialDocument { get; } = new List<OperationSpecialDocument>();
+        /// <summary>The blanks booked by the blocks, one a number (not a column); a blank added learns its waybill.</summary>
+        public ObservableCollection<OperationSpecialDocument> OperationSpecialDocument { get; } =
+            new ObservableCollection<OperationSpecialDocument>();
     }
 }

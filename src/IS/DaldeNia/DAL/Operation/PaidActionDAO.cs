@@ -20,6 +20,13 @@ namespace IS.DaldeNia.DAL.Operation
             return Set.SqlQuery("select * from dbo.PaidActionSet where Operation_Id = {0} order by Id", operation_Id);
         }
 
+        /// <summary>Takes the fee off its operation; the next save deletes its row.</summary>
+        public override void Delete(PaidAction item)
+        {
+            item.Operation?.PaidAction.Remove(item);
+            base.Delete(item);
+        }
+
         /// <summary>Takes the fee off its operation as well as out of the unit of work.</summary>
         public override void DeleteFromLocal(PaidAction item)
         {

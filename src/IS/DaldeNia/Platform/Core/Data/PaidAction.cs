@@ -13,6 +13,9 @@ namespace IS.DaldeNia.Platform.Core.Data
         public decimal Paid { get; set; }
         public string KBK { get; set; }
 
+        /// <summary>The fee's kind, where the loader or the form that added the fee set it.</summary>
+        public PaidActionType InternalPaidActionType { get; set; }
+
         /// <summary>The operation of the fee; setting it puts the fee into the operation's list.</summary>
         public Operation Operation
         {

@@ -18,6 +18,12 @@ namespace IS.DaldeNia.Platform.Core.Data
 
         public Subtype Subtype { get; set; }
 
+        /// <summary>Serie and numbers, as a choice shows the block.</summary>
+        public string Caption
+        {
+            get { return Serie + " № " + StartNumber + "-" + EndNumber; }
+        }
+
         /// <summary>The blanks of the block (not a column).</summary>
         public List<SpecialDocument> SpecialDocument { get; } = new List<SpecialDocument>();
     }

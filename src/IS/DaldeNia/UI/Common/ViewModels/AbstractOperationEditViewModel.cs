@@ -12,7 +12,8 @@ namespace IS.DaldeNia.UI.Common.ViewModels
     /// saved with (payment document, charge, the sums of the fees). An operation (Operation) has its
     /// fees (PaidAction): they are listed in <see cref="PaidActionCollection"/> and summed by payment group.
     /// </summary>
-    public abstract class AbstractOperationEditViewModel<TItem, TDAO, TView> : AbstractEditViewModel<TItem, TDAO, TView>
+    public abstract class AbstractOperationEditViewModel<TItem, TDAO, TView> : AbstractEditViewModel<TItem, TDAO, TView>,
+        IAbstractOperationEditViewModel
         where TItem : DomainObject, new()
         where TDAO : class
         where TView : class, IEditView
@@ -23,6 +24,9 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         /// <summary>The GIS GMP charge the operation is saved with, and the one it had before.</summary>
         protected long? charge_Id;
         protected long? oldCharge_Id;
+
+        /// <summary>The person's residue is read (cleared to have it read again).</summary>
+        protected bool isLoadResidueMoneyOnPersonSB;
 
         private bool _allowPrint;
         private decimal _sumMoneyOperationSB;
@@ -121,6 +125,17 @@ namespace IS.DaldeNia.UI.Common.ViewModels
         protected void AddPaidAction(PaidAction paidAction, bool refresh)
         {
             paidAction.Operation = Model as IS.DaldeNia.Platform.Core.Data.Operation;
+            if (refresh)
+            {
+                RefreshPaidActionCollection();
+            }
+        }
+
+        /// <summary>Adds a fee, with its kind, to an operation (a form opened from this one adds them).</summary>
+        public void AddPaidAction(IS.DaldeNia.Platform.Core.Data.Operation operation, PaidAction paidAction, bool refresh)
+        {
+            paidAction.InternalPaidActionType = GetDAO<PaidActionTypeDAO>().GetById(paidAction.PaidActionType_Id.Value);
+            paidAction.Operation = operation;
             if (refresh)
             {
                 RefreshPaidActionCollection();

@@ -12,5 +12,7 @@ namespace IS.DaldeNia.Platform.Core.Data.Consts
         public const long ProtocolBan = 5;
         public const long Psm = 6;
         public const long Svr = 7;
+        public const long CertificateAccoutn = 8;
+        public const long Transit = 9;
     }
 }
