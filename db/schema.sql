@@ -1104,16 +1104,80 @@ alter table dbo.OperationSet add column AttractionInstallationPosition_Id bigint
 alter table dbo.OperationSet add column AttractionOperation_Id bigint references dbo.OperationSet;
 alter table dbo.OperationSet add column AttractionInformation text;
 
-create table if not exists dbo.SpecialDocumentSet (Id bigserial primary key);
-alter table dbo.SpecialDocumentSet add column if not exists Serie text;
-alter table dbo.SpecialDocumentSet add column if not exists Number integer;
-create table if not exists dbo.OperationSpecialDocumentSet (Id bigserial primary key);
-alter table dbo.OperationSpecialDocumentSet add column if not exists Operation_Id bigint references dbo.OperationSet on delete cascade;
-alter table dbo.OperationSpecialDocumentSet add column if not exists SpecialDocumentType_Id bigint;
-alter table dbo.OperationSpecialDocumentSet add column if not exists SpecialDocument_Id bigint references dbo.SpecialDocumentSet;
+-- Blank issue to a manufacturer or trading organisation (issue 12). A waybill is an operation (types 151-154) with its
+-- number, date and receiver; its blocks of blanks; the stock: subtypes (forms) of special document types, blocks held
+-- by an inspectorate, their blanks and the blanks' states (1 received by the region, 2 received by an inspectorate,
+-- 916001 issued by an operation); the blanks an operation books.
+alter table dbo.OperationSet add column if not exists Number text;
+alter table dbo.OperationSet add column if not exists DocumentDate timestamp;
+alter table dbo.OperationSet add column if not exists ReceivingPerson text;
+alter table dbo.OperationSet add column if not exists JuridicalPersonOrganizationType_Id bigint;
 
--- An action on an attraction as the certificate lists it; Id is the attraction's Id. Plate: document type 911001,
--- registration certificate: 911002 (PlatformSpecialDocumentTypeConsts.GrzAttraction, Drat).
+create table dbo.SubtypeSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    SpecialDocumentType_Id bigint not null,
+    IsAllowIssue boolean not null default true
+);
+
+create table dbo.TradingSpecialDocumentBlockSet
+(
+    Id bigserial primary key,
+    TradingOrganizationIssueWaybill_Id bigint not null references dbo.OperationSet on delete cascade,
+    Subtype_Id bigint references dbo.SubtypeSet,
+    Serie text,
+    StartNumber integer,
+    EndNumber integer,
+    Price numeric(18, 2),
+    Note text
+);
+
+create table dbo.SpecialDocumentBlockSet
+(
+    Id bigserial primary key,
+    Subtype_Id bigint not null references dbo.SubtypeSet,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Serie text,
+    StartNumber integer,
+    EndNumber integer,
+    Price numeric(18, 2)
+);
+
+create table dbo.SpecialDocumentSet
+(
+    Id bigserial primary key,
+    SpecialDocumentBlock_Id bigint not null references dbo.SpecialDocumentBlockSet,
+    Number integer not null
+);
+
+create table dbo.SpecialDocumentStateTypeSet
+(
+    Id bigserial primary key,
+    Name text not null,
+    Level integer not null
+);
+
+create table dbo.SpecialDocumentStateSet
+(
+    Id bigserial primary key,
+    SpecialDocument_Id bigint not null references dbo.SpecialDocumentSet,
+    SpecialDocumentStateType_Id bigint not null references dbo.SpecialDocumentStateTypeSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    Operation_Id bigint references dbo.OperationSet on delete cascade,
+    ChangeDate timestamp not null
+);
+
+create table dbo.OperationSpecialDocumentSet
+(
+    Id bigserial primary key,
+    Operation_Id bigint not null references dbo.OperationSet on delete cascade,
+    SpecialDocument_Id bigint not null references dbo.SpecialDocumentSet,
+    SpecialDocumentType_Id bigint
+);
+
+-- Attractions (issue 11), after the blanks they hold (issue 12). An action on an attraction as the certificate lists it;
+-- Id is the attraction's Id. Plate: document type 911001, registration certificate: 911002 (PlatformSpecialDocumentTypeConsts.GrzAttraction, Drat).
 create view dbo.AttractionOperationViewIssueCertificate as
 select a.Id,
        o.Id as AttractionOperation_Id,
@@ -1122,11 +1186,11 @@ select a.Id,
        o.OperationDate,
        o.WorkNumber,
        p.Name as PersonName,
-       (select trim(concat_ws(' ', d.Serie, d.Number)) from dbo.OperationSpecialDocumentSet od
-        join dbo.SpecialDocumentSet d on d.Id = od.SpecialDocument_Id
+       (select trim(concat_ws(' ', b.Serie, d.Number)) from dbo.OperationSpecialDocumentSet od
+        join dbo.SpecialDocumentSet d on d.Id = od.SpecialDocument_Id join dbo.SpecialDocumentBlockSet b on b.Id = d.SpecialDocumentBlock_Id
         where od.Operation_Id = o.Id and od.SpecialDocumentType_Id = 911001 order by od.Id limit 1) as AttractionGrz,
-       (select trim(concat_ws(' ', d.Serie, d.Number)) from dbo.OperationSpecialDocumentSet od
-        join dbo.SpecialDocumentSet d on d.Id = od.SpecialDocument_Id
+       (select trim(concat_ws(' ', b.Serie, d.Number)) from dbo.OperationSpecialDocumentSet od
+        join dbo.SpecialDocumentSet d on d.Id = od.SpecialDocument_Id join dbo.SpecialDocumentBlockSet b on b.Id = d.SpecialDocumentBlock_Id
         where od.Operation_Id = o.Id and od.SpecialDocumentType_Id = 911002 order by od.Id limit 1) as AttractionSvr,
        m.Name as AttractionMarkName,
        pg.Name as AttractionType,

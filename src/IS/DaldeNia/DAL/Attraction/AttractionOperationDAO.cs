@@ -43,6 +43,7 @@ namespace IS.DaldeNia.DAL.Attraction
                 "select * from dbo.OperationSpecialDocumentSet where Operation_Id = {0}", id))
             {
                 document.SpecialDocument = _unitOfWork.DbSet<Platform.Core.Data.SpecialDocument>().Find(document.SpecialDocument_Id ?? 0);
+                document.SpecialDocument.SpecialDocumentBlock = _unitOfWork.DbSet<SpecialDocumentBlock>().Find(document.SpecialDocument.SpecialDocumentBlock_Id ?? 0);
                 operation.OperationSpecialDocument.Add(document);
             }
             return operation;

@@ -1,18 +1,24 @@
+using System.Collections.Generic;
+
 namespace IS.DaldeNia.Platform.Core.Data
 {
     /// <summary>
-    /// A special document (dbo.SpecialDocumentSet): a numbered blank of a series.
+    /// One blank of a stock block (dbo.SpecialDocumentSet); where it is now is its latest state.
     /// </summary>
     public class SpecialDocument : DomainObject
     {
-        public string Serie { get; set; }
-
+        public long? SpecialDocumentBlock_Id { get; set; }
         public int? Number { get; set; }
 
-        /// <summary>Series and number as printed.</summary>
+        public SpecialDocumentBlock SpecialDocumentBlock { get; set; }
+
+        /// <summary>The states of the blank (not a column).</summary>
+        public List<SpecialDocumentState> SpecialDocumentState { get; } = new List<SpecialDocumentState>();
+
+        /// <summary>Series (of its block) and number as printed.</summary>
         public string SerieNumber
         {
-            get { return (Serie + " " + Number).Trim(); }
+            get { return ((SpecialDocumentBlock == null ? null : SpecialDocumentBlock.Serie) + " " + Number).Trim(); }
         }
     }
 }

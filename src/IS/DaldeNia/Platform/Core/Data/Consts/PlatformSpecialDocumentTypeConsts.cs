@@ -16,5 +16,7 @@ namespace IS.DaldeNia.Platform.Core.Data.Consts
         /// <summary>The state registration plate of an attraction (ГРЗ) and its registration certificate.</summary>
         public const long GrzAttraction = 911001;
         public const long Drat = 911002;
+        public const long CertificateAccoutn = 8;
+        public const long Transit = 9;
     }
 }
