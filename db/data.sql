@@ -278,6 +278,17 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- USMT registration restrictions (issue 14, job 5): requests as the exchange left them (processed, with errors, in
+-- processing) and one exclusion request, for a try of the list and its colours.
+insert into dbo.USMTCarRestrictionAboutRegistrationSet (Id, Inspectorate_Id, Inspector_Id, CreateDate, ClaimLossDate, VehicleType,
+    VehicleModel, WorkNumber, VehicleVin, PassportSeries, PassportNumber, Status, ResultText) values
+    (913001, 2, 1, now() - interval '3 day', now() - interval '5 day', 'Трактор', 'МТЗ-82', '913001', null, 'ВЕ', '913001', 2, 'Принято'),
+    (913002, 2, 1, now() - interval '2 day', now() - interval '4 day', 'Трактор', 'Т-150К', '913002', null, 'ВЕ', '913002', 3, 'Машина не найдена'),
+    (913003, 2, 1, now() - interval '1 day', now() - interval '2 day', 'Экскаватор', 'ЭО-2621', null, 'X9Z913003', null, null, 1, null);
+insert into dbo.USMTExcludeDateFromTheRegistrySet (Id, Inspectorate_Id, Inspector_Id, CreateDate, RegistryType, ClaimNumber, ClaimFoundDate,
+    ClaimFoundWhom, ClaimStatus, Status, ResultText) values
+    (913001, 2, 1, now() - interval '1 day', 1, '913001', now() - interval '1 day', 'ОМВД по г. Тамбову', 'Машина найдена', 2, 'Принято');
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

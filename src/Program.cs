@@ -60,6 +60,7 @@ namespace IS.DaldeNia.UI.Operation
             MdiManager.AddMenuItem("СМЭВ", "Проверка сервисов СМЭВ", () => new TestSMEVServicesWinForm().ShowMdi(MdiManager.MainForm));
             MdiManager.AddMenuItem("Обмен с УСМТ", "Техосмотры в других регионах (I01)", () => MdiManager.ShowChild(new USMT.USMTCheckupOperationDataWinForm()));
             MdiManager.AddMenuItem("Обмен с УСМТ", "Удостоверения, выданные в других регионах (I03)", () => MdiManager.ShowChild(new USMT.USMTCommonCertificateOperationDataWinForm()));
+            MdiManager.AddMenuItem("Обмен с УСМТ", "Ограничения ТС по регистрации", () => MdiManager.ShowChild(new WinForms.USMT.USMTCarRestrictionAboutRegistrationDataWinForm()));
             // Each list is kept and shown again with its load dialog; cancelling the dialog leaves its rows as they were.
             StealingRegisterDataWinForm stealingForm = null;
             MdiManager.AddMenuItem("Реестры", "Реестр угнанных ТС",

@@ -50,9 +50,11 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     // Same rule as Inspectorate: null or Code 0 both mean no inspectorate filter
                     // for the exclusions list.
                     _inspectorateExclude = (value != null && value.Code != 0) ? value : null;
-                    // This setter reloads the main restrictions grid. The exclusions grid picks up
-                    // the new filter on its next refresh.
-                    RefreshCollection();
+                    // Reloads the exclusions grid (not yet made when the constructor sets this).
+                    if (USMTExcludeUnavailableDocumentsDataCollection != null)
+                    {
+                        RefreshUSMTExcludeUnavailableDocumentsDataCollection(null);
+                    }
                     OnPropertyChanged(() => InspectorateExclude);
                 }
             }

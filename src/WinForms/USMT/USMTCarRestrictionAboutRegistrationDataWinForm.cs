@@ -15,25 +15,18 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
-using IS.DaldeNia.Platform.Common.Ioc;
-using IS.DaldeNia.Platform.Common.Messages.Core;
-using IS.DaldeNia.Platform.Common.Messages.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels.Controls;
 using IS.DaldeNia.UI.NSI.WinForms.USMT;
-using SMEVServiceLicense;
 using IS.DaldeNia.UI.Operation.Views;
 using IS.DaldeNia.UI.Operation.ViewModels;
 using IS.DaldeNia.UI.Common.WinControls;
-using IS.DaldeNia.Platform.Common.Helpers;
 using DevExpress.XtraTab;
 using IS.DaldeNia.UI.Common.ViewModels;
-using IS.DaldeNia.Platform.Common.Messages;
 using DevExpress.XtraGrid.Views.Grid;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.Platform.Common.Delegates;
-using IS.DaldeNia.Core.Data.Enum;
 #endregion
 namespace IS.DaldeNia.UI.Operation.WinForms.USMT
 {

@@ -117,6 +117,10 @@ namespace DevExpress.XtraLayout
             {
                 var control = controlItem.Control;
                 control.Visible = shown;
+                if (control is DevExpress.XtraBars.StandaloneBarDockControl && controlItem.Size.Width - 4 > control.Width)
+                {
+                    control.Width = controlItem.Size.Width - 4; // a tool bar fills its item's width, as in DevExpress
+                }
                 bounds = shown ? Unscrolled(control.Bounds) : Rectangle.Empty;
                 bounds = Union(bounds, PlaceLabel(controlItem, shown && controlItem.TextVisible && !string.IsNullOrEmpty(controlItem.Text)));
             }
