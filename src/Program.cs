@@ -67,6 +67,7 @@ namespace IS.DaldeNia.UI.Operation
                 () => MdiManager.ShowChild(new WinForms.USMT.USMTWrittenOrStealingSpecialDocumentDataWinForm()));
             MdiManager.AddMenuItem("Обмен с УСМТ", "Снятие с учёта по сообщениям из других регионов (I02)", () => MdiManager.ShowChild(new USMT.USMTCarDeregistrationOperationDataWinForm()));
             MdiManager.AddMenuItem("Обмен с УСМТ", "Реестр информационных сообщений", () => MdiManager.ShowChild(new USMT.USMTRegisterInformationWinForm()));
+            MdiManager.AddMenuItem("Обмен с УСМТ", "Ограничения ТС по регистрации", () => MdiManager.ShowChild(new WinForms.USMT.USMTCarRestrictionAboutRegistrationDataWinForm()));
             // Each list is kept and shown again with its load dialog; cancelling the dialog leaves its rows as they were.
             StealingRegisterDataWinForm stealingForm = null;
             MdiManager.AddMenuItem("Реестры", "Реестр угнанных ТС",
