@@ -114,9 +114,14 @@ namespace IS.DaldeNia.UI.Operation.Tests
                     }
                 };
                 timer.Start();
-                ((IAbstractDataViewModel)list).Bars.SelectMany(b => b.Commands).Single(c => c.Caption == "Снятие с учёта самоходной машины").Execute(null);
+                RunDeregistration(list);
             }
             return opened;
+        }
+
+        private static void RunDeregistration(USMTCarDeregistrationOperationViewModel list)
+        {
+            ((IAbstractDataViewModel)list).Bars.SelectMany(b => b.Commands).Single(c => c.Caption == "Снятие с учёта самоходной машины").Execute(null);
         }
 
         private static void SetOption189(string value)
@@ -131,14 +136,13 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public void ListShowsTheNoticesOfThePeriod()
         {
             long inPeriod = NewNotice(null, DateTime.Today.AddDays(-2));
-            long earlier = NewNotice(null, DateTime.Today.AddDays(-40));
+            NewNotice(null, DateTime.Today.AddDays(-40));
             var list = new USMTCarDeregistrationOperationViewModel(_view);
 
             list.StartDate = DateTime.Today.AddDays(-10);
             list.FindCommand.Execute(null);
 
             Assert.Equal(new[] { inPeriod }, list.DataCollection.Cast<USMTCarDeregistrationOperationView>().Where(x => x.VIN == _vin).Select(x => x.Id));
-            Assert.NotEqual(inPeriod, earlier);
         }
 
         [Fact]
@@ -168,7 +172,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 ModalForms.ClickOk(form);
             });
 
-            ((IAbstractDataViewModel)list).Bars.SelectMany(b => b.Commands).Single(c => c.Caption == "Снятие с учёта самоходной машины").Execute(null);
+            RunDeregistration(list);
 
             CarDeregistrationOperation made = Deregistrations(car).Single();
             Assert.Equal(14L, made.OperationType_Id);
