@@ -937,11 +937,54 @@ from dbo.USMTExcludeDateFromTheRegistrySet e
 left join dbo.InspectorSet ins on ins.Id = e.Inspector_Id
 left join dbo.InspectorateSet i on i.Id = e.Inspectorate_Id;
 
+create table dbo.USMTCarRestrictionAboutRegistrationSet
+(
+    Id bigserial primary key,
+    Inspectorate_Id bigint references dbo.InspectorateSet,
+    Inspector_Id bigint references dbo.InspectorSet,
+    CreateDate timestamp,
+    ClaimLossDate timestamp,
+    ClaimComment text,
+    VehicleType text,
+    VehicleModel text,
+    VehicleEngineModel text,
+    VehicleProductionYear integer,
+    VehicleColor text,
+    WorkNumber text,
+    VehicleVin text,
+    VehicleEngineNumber text,
+    VehicleGearboxNumber text,
+    VehicleFrontAxleNumber text,
+    VehicleRearAxleNumber text,
+    PassportStateSymbol text,
+    PassportSeries text,
+    PassportNumber text,
+    PassportAgency text,
+    PassportDate timestamp,
+    PassportNotes text,
+    CertificateSeries text,
+    CertificateNumber text,
+    CertificateAgency text,
+    CertificateDate timestamp,
+    StatePlateSeries text,
+    StatePlateNumber text,
+    StatePlateRegionCode text,
+    Status integer,
+    ResultText text
+);
+
+create view dbo.USMTCarRestrictionAboutRegistrationView as
+select r.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
+       case r.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                     when 3 then 'Обработана с ошибками' end as StatusText
+from dbo.USMTCarRestrictionAboutRegistrationSet r
+left join dbo.InspectorSet ins on ins.Id = r.Inspector_Id
+left join dbo.InspectorateSet i on i.Id = r.Inspectorate_Id;
+
 -- USMT unavailable documents and written-off or stolen special documents (issue 14, jobs 6-7): documents the
 -- inspectorate reports to the USMT register, with the state of the sending (Status 0 marked for sending, 1 in
 -- processing, 2 processed, 3 processed with errors, none: other).
 create table dbo.USMTUnavailableDocumentsSet
-create table dbo.USMTCarRestrictionAboutRegistrationSet
 (
     Id bigserial primary key,
     Inspectorate_Id bigint references dbo.InspectorateSet,
@@ -1205,40 +1248,3 @@ left join dbo.AttractionMarkSet m on m.Id = a.AttractionMark_Id
 left join dbo.AttractionMarkGroupSet g on g.Id = m.AttractionMarkGroup_Id
 left join dbo.AttractionMarkGroupSet pg on pg.Id = g.ParentAttractionMarkGroup_Id
 left join dbo.AttractionInstallationPositionSet ip on ip.Id = o.AttractionInstallationPosition_Id;
-    ClaimLossDate timestamp,
-    ClaimComment text,
-    VehicleType text,
-    VehicleModel text,
-    VehicleEngineModel text,
-    VehicleProductionYear integer,
-    VehicleColor text,
-    WorkNumber text,
-    VehicleVin text,
-    VehicleEngineNumber text,
-    VehicleGearboxNumber text,
-    VehicleFrontAxleNumber text,
-    VehicleRearAxleNumber text,
-    PassportStateSymbol text,
-    PassportSeries text,
-    PassportNumber text,
-    PassportAgency text,
-    PassportDate timestamp,
-    PassportNotes text,
-    CertificateSeries text,
-    CertificateNumber text,
-    CertificateAgency text,
-    CertificateDate timestamp,
-    StatePlateSeries text,
-    StatePlateNumber text,
-    StatePlateRegionCode text,
-    Status integer,
-    ResultText text
-);
-
-create view dbo.USMTCarRestrictionAboutRegistrationView as
-select r.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
-       case r.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
-                     when 3 then 'Обработана с ошибками' end as StatusText
-from dbo.USMTCarRestrictionAboutRegistrationSet r
-left join dbo.InspectorSet ins on ins.Id = r.Inspector_Id
-left join dbo.InspectorateSet i on i.Id = r.Inspectorate_Id;
