@@ -296,12 +296,12 @@ insert into dbo.AttractionSet (Id, AttractionMark_Id) values (911001, 911001);
 insert into dbo.AttractionInstallationPositionSet (Id, Address) values
     (911001, 'г. Тамбов, Комсомольская пл., парк культуры'),
     (911002, 'г. Мичуринск, ул. Советская, 300, городской парк');
-insert into dbo.PersonSet (Id, Number, Version, IsActive, PersonGroup_Id, Inspectorate_Id, CreatedInspectorate_Id, Fullname, Inn) values
-    (911001, 911001, 1, true, 2, 1, 1, 'ООО «ПАРК АТТРАКЦИОНОВ»', '6829000001');
+insert into dbo.PersonSet (Id, Number, Version, IsActive, PersonGroup_Id, Inspectorate_Id, CreatedInspectorate_Id, Fullname, Inn, Ogrn, Kpp) values
+    (911001, 911001, 1, true, 2, 2, 2, 'ООО «ПАРК АТТРАКЦИОНОВ»', '6829000003', '1026800000017', '682901001');
 insert into dbo.OperationSet (Id, OperationType_Id, Person_Id, Inspector_Id, Inspectorate_Id, OperationDate, Note, Attraction_Id, WorkNumber,
     AttractionInstallationPosition_Id) values
-    (911001, 911001, 911001, 1, 1, '2024-04-10 10:00', null, 911001, 'КР-2015-07', 911001),
-    (911002, 911002, 911001, 1, 1, '2025-05-20 11:30', null, 911001, 'КР-2015-07', 911002);
+    (911001, 911001, 911001, 1, 2, '2024-04-10 10:00', null, 911001, 'КР-2015-07', 911001),
+    (911002, 911002, 911001, 1, 2, '2025-05-20 11:30', null, 911001, 'КР-2015-07', 911002);
 insert into dbo.SpecialDocumentSet (Id, Serie, Number) values (911001, 'АТ', 6801), (911002, 'ТА', 123456);
 insert into dbo.OperationSpecialDocumentSet (Id, Operation_Id, SpecialDocumentType_Id, SpecialDocument_Id) values
     (911001, 911001, 911001, 911001),

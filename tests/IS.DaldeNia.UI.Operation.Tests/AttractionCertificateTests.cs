@@ -262,9 +262,9 @@ namespace IS.DaldeNia.UI.Operation.Tests
             {
                 long attraction = uow.ExecuteQuery<long>("insert into dbo.AttractionSet (AttractionMark_Id) values (911001) returning Id").Single();
                 string insert = "insert into dbo.OperationSet (OperationType_Id, Person_Id, Inspector_Id, Inspectorate_Id, OperationDate, Attraction_Id, "
-                    + "WorkNumber, AttractionInstallationPosition_Id) values ({0}, 911001, 1, 1, {1}, {2}, {3}, 911001)";
-                uow.ExecuteCommand(insert, 911001L, DateTime.Now.AddDays(-2), attraction, number);
-                uow.ExecuteCommand(insert, PlatformOperationTypeConsts.AttractionDeregistrationOperation, DateTime.Now, attraction, number);
+                    + "WorkNumber, AttractionInstallationPosition_Id) values ({0}, {4}, 1, 2, {1}, {2}, {3}, 911001)";
+                uow.ExecuteCommand(insert, 911001L, DateTime.Now.AddDays(-2), attraction, number, _personId);
+                uow.ExecuteCommand(insert, PlatformOperationTypeConsts.AttractionDeregistrationOperation, DateTime.Now, attraction, number, _personId);
             }
             var view = new AttractionIssueCertificateOfActionsEditForm();
             var vm = new AttractionIssueCertificateOfActionsEditViewModel(Platform.Core.Data.Enum.ExecuteType.InsertMode, null,
