@@ -366,15 +366,15 @@ insert into dbo.AttractionSet (Id, AttractionMark_Id) values (911001, 911001);
 insert into dbo.AttractionInstallationPositionSet (Id, Address) values
     (911001, 'г. Тамбов, Комсомольская пл., парк культуры'),
     (911002, 'г. Мичуринск, ул. Советская, 300, городской парк');
-insert into dbo.PersonSet (Id, Number, Version, IsActive, PersonGroup_Id, Inspectorate_Id, CreatedInspectorate_Id, Fullname, Inn) values
-    (911001, 911001, 1, true, 2, 1, 1, 'ООО «ПАРК АТТРАКЦИОНОВ»', '6829000001');
+insert into dbo.PersonSet (Id, Number, Version, IsActive, PersonGroup_Id, Inspectorate_Id, CreatedInspectorate_Id, Fullname, Inn, Ogrn, Kpp) values
+    (911001, 911001, 1, true, 2, 2, 2, 'ООО «ПАРК АТТРАКЦИОНОВ»', '6829000003', '1026800000017', '682901001');
 insert into dbo.OperationSet (Id, OperationType_Id, Person_Id, Inspector_Id, Inspectorate_Id, OperationDate, Note, Attraction_Id, WorkNumber,
     AttractionInstallationPosition_Id) values
-    (911001, 911001, 911001, 1, 1, '2024-04-10 10:00', null, 911001, 'КР-2015-07', 911001),
-    (911002, 911002, 911001, 1, 1, '2025-05-20 11:30', null, 911001, 'КР-2015-07', 911002);
+    (911001, 911001, 911001, 1, 2, '2024-04-10 10:00', null, 911001, 'КР-2015-07', 911001),
+    (911002, 911002, 911001, 1, 2, '2025-05-20 11:30', null, 911001, 'КР-2015-07', 911002);
 insert into dbo.SubtypeSet (Id, Name, SpecialDocumentType_Id) values (911001, 'ГРЗ аттракциона', 911001), (911002, 'Свидетельство о регистрации аттракциона', 911002);
 insert into dbo.SpecialDocumentBlockSet (Id, Subtype_Id, Inspectorate_Id, Serie, StartNumber, EndNumber) values
-    (911001, 911001, 1, 'АТ', 6801, 6801), (911002, 911002, 1, 'ТА', 123456, 123456);
+    (911001, 911001, 2, 'АТ', 6801, 6801), (911002, 911002, 2, 'ТА', 123456, 123456);
 insert into dbo.SpecialDocumentSet (Id, SpecialDocumentBlock_Id, Number) values (911001, 911001, 6801), (911002, 911002, 123456);
 insert into dbo.OperationSpecialDocumentSet (Id, Operation_Id, SpecialDocumentType_Id, SpecialDocument_Id) values
     (911001, 911001, 911001, 911001),
