@@ -278,6 +278,21 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
+-- Registers of operations (issue 13): the registration operations the registers' Delete routes by type (the code names
+-- 5, 14, 25, 33, 34 by number and the rest by PlatformOperationTypeConsts); another branch may bring some of them too.
+insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
+    (5, 'Регистрация залога (темпоральный)', 'Регистрация'),
+    (14, 'Снятие машины с учёта', 'Регистрация'),
+    (25, 'Регистрационные действия с машиной', 'Регистрация'),
+    (33, 'Регистрация временного залога', 'Регистрация'),
+    (34, 'Регистрация временного залога (2018)', 'Регистрация'),
+    (155, 'Технический осмотр', 'Технический осмотр'),
+    (156, 'Выдача дубликата свидетельства о прохождении технического осмотра', 'Технический осмотр'),
+    (157, 'Выдача дубликата свидетельства о регистрации', 'Регистрация'),
+    (158, 'Регистрация агрегата без ПСМ', 'Регистрация'),
+    (159, 'Регистрация залога', 'Регистрация')
+on conflict (Id) do nothing;
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

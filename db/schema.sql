@@ -910,3 +910,14 @@ select p.Id, p.PersonGroup_Id, p.Name, p.Inn, p.Ogrn, ins.Inspectorate_Id, q.Que
 from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
+
+-- Registers of operations (issue 13): the machine of a registration operation (Car_Id: checkups, changes of a
+-- machine's registration) and the machines under a pledge (mortgage), deleted with the pledge.
+alter table dbo.OperationSet add column if not exists Car_Id bigint references dbo.CarSet;
+
+create table dbo.MortgagedCarSet
+(
+    Id bigserial primary key,
+    MortgageOperation_Id bigint not null references dbo.OperationSet on delete cascade,
+    CarOperation_Id bigint not null references dbo.OperationSet
+);

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -67,6 +68,10 @@ namespace IS.DaldeNia.UI.Operation
             StealingRegisterDataWinForm discardPsmSvrForm = null;
             MdiManager.AddMenuItem("Реестры", "Выбракованные ПСМ/СВР",
                 () => discardPsmSvrForm = StealingRegisterDataWinForm.ShowAndLoad(discardPsmSvrForm, true));
+            MdiManager.AddMenuItem("Реестры", "Реестр операций", () => MdiManager.ShowChild(new RegisterOperationDataWinForm()));
+            MdiManager.AddMenuItem("Реестры", "Реестр операций других инспекций", () => MdiManager.ShowChild(new RegisterOperationOtherInspectorDataWinForm()));
+            // The registers open a row's person in the card, on the page they name.
+            ShowPersonCallback.CallbackEventHandler = (person, page) => new PersonOperationWinForm().Execute(ExecuteType.ReadOnly, person, null, page);
             MdiManager.NotificationIcon(null);
             Application.Run(mainForm);
         }

@@ -66,7 +66,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         RefreshCollection();
                     }
                 }
-                if (SelectedItem.OperationType_Id == PlatformOperationTypeConsts.MortgageOperation ||
+                else if (SelectedItem.OperationType_Id == PlatformOperationTypeConsts.MortgageOperation ||
                     SelectedItem.OperationType_Id == /*ВРЕМЕННЫЙ ЗАЛОГ*/33 ||
                     SelectedItem.OperationType_Id == /*ТЕМПОРАЛЬНЫЙ ЗАЛОГ*/5 ||
                     SelectedItem.OperationType_Id == /*ВРЕМЕННЫЙ ЗАЛОГ 2018*/34)
@@ -106,7 +106,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         }
                     }
                 }
-                if (SelectedItem.OperationType_Id == /*Регистрационные действия с механизмом*/ 25 ||
+                else if (SelectedItem.OperationType_Id == /*Регистрационные действия с механизмом*/ 25 ||
                     SelectedItem.OperationType_Id == PlatformOperationTypeConsts.CarAggregateWithoutPsmOperation ||
                     SelectedItem.OperationType_Id == PlatformOperationTypeConsts.CarDuplicateOperation)
                 {
@@ -120,7 +120,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         RefreshCollection();
                     }
                 }
-                if (SelectedItem.OperationType_Id == /*Операции с картой*/14)
+                else if (SelectedItem.OperationType_Id == /*Операции с картой*/14)
                 {
                     using (var unitOfWork = new UnitOfWork(false))
                     {

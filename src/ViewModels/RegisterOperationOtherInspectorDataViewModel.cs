@@ -101,7 +101,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 			    }
             }
 
-            if (SelectedItem.OperationType_Id == PlatformOperationTypeConsts.MortgageOperation
+            else if (SelectedItem.OperationType_Id == PlatformOperationTypeConsts.MortgageOperation
                 || SelectedItem.OperationType_Id == 33
                 || SelectedItem.OperationType_Id == 5
                 || SelectedItem.OperationType_Id == 34)
@@ -145,7 +145,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             }
             // Change, aggregate-without-PSM and duplicate car operations all go through
             // DeleteChangeOperation rather than a plain delete.
-            if (SelectedItem.OperationType_Id == 25//Изменение операции по ТС
+            else if (SelectedItem.OperationType_Id == 25//Изменение операции по ТС
                 || SelectedItem.OperationType_Id == PlatformOperationTypeConsts.CarAggregateWithoutPsmOperation
                 || SelectedItem.OperationType_Id == PlatformOperationTypeConsts.CarDuplicateOperation)
             {
@@ -160,7 +160,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             }
 
 
-            if (SelectedItem.OperationType_Id == 14)
+            else if (SelectedItem.OperationType_Id == 14)
             {
                 using (var uow = new UnitOfWork(false))
                 {

@@ -25,5 +25,17 @@ namespace IS.DaldeNia.Core.Data
 
         /// <summary>Its passport (PSM) or registration certificate (SVR) is discarded.</summary>
         public bool IsPsmSvrDiscarded { get; set; }
+
+        /// <summary>The machine (a row here is one machine, so its Id).</summary>
+        public long? Car_Id
+        {
+            get { return Id; }
+        }
+
+        /// <summary>The machine's registration is in force.</summary>
+        public bool? IsActiveCarOperation
+        {
+            get { return IsActive; }
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.DAL.NSI;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
@@ -10,7 +11,7 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 {
     /// <summary>
     /// A register: rows of a period (<see cref="StartDate"/> to <see cref="EndDate"/>, by default
-    /// today) and an inspectorate (null = all), reloaded by <see cref="AbstractDataViewModel{TRow,TItem,TDAO,TView}.FindCommand"/>;
+    /// today) and an inspectorate (null = all), read by a DAO that is an <see cref="IRegisterDAO{T}"/>, reloaded by <see cref="AbstractDataViewModel{TRow,TItem,TDAO,TView}.FindCommand"/>;
     /// with the card of the row's person and a print of the rows.
     /// </summary>
     public abstract class AbstractRegisterDataViewModel<TRow, TItem, TDAO, TView> : AbstractDataViewModel<TRow, TItem, TDAO, TView>
@@ -102,6 +103,34 @@ namespace IS.DaldeNia.UI.Common.ViewModels
 
         /// <summary>Prints the rows of the register.</summary>
         protected abstract void Print();
+
+        /// <summary>Reloads the rows of the period and inspectorate when the DAO gives them (else all rows).</summary>
+        protected override void RefreshCollection(TRow item)
+        {
+            var client = Client as IRegisterDAO<TRow>;
+            if (client == null)
+            {
+                base.RefreshCollection(item);
+                return;
+            }
+            CollectionHelper.Refresh(DataCollection, client.Get(Inspectorate, StartDate, EndDate), item);
+            OnCollectionRefreshed();
+        }
+
+        /// <summary>
+        /// Whether the current row may be deleted as far as its payment goes: a row with money paid (its Paid) may not,
+        /// and the user is told so.
+        /// </summary>
+        protected bool CheckCanDeletePaymentDocument()
+        {
+            PropertyDescriptor property = SelectedItem == null ? null : TypeDescriptor.GetProperties(SelectedItem)["Paid"];
+            if (property != null && Convert.ToDecimal(property.GetValue(SelectedItem) ?? 0m) > 0)
+            {
+                _view.ShowMessage("По операции есть оплата: удалите сначала платёжный документ.", MessageBoxButton.OK, MessageBoxImage.Warning);
+                return false;
+            }
+            return SelectedItem != null;
+        }
 
         /// <summary>Opens the card of the current row's person (its Person_Id) on <see cref="OperationType"/>.</summary>
         protected virtual void ShowPerson()
