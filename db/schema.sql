@@ -920,6 +920,8 @@ create table dbo.MortgagedCarSet
     Id bigserial primary key,
     MortgageOperation_Id bigint not null references dbo.OperationSet on delete cascade,
     CarOperation_Id bigint not null references dbo.OperationSet
+);
+
 -- Blank issue to a manufacturer or trading organisation (issue 12). A waybill is an operation (types 151-154) with its
 -- number, date and receiver; its blocks of blanks; the stock: subtypes (forms) of special document types, blocks held
 -- by an inspectorate, their blanks and the blanks' states (1 received by the region, 2 received by an inspectorate,

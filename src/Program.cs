@@ -70,6 +70,7 @@ namespace IS.DaldeNia.UI.Operation
                 () => discardPsmSvrForm = StealingRegisterDataWinForm.ShowAndLoad(discardPsmSvrForm, true));
             MdiManager.AddMenuItem("Реестры", "Реестр операций", () => MdiManager.ShowChild(new RegisterOperationDataWinForm()));
             MdiManager.AddMenuItem("Реестры", "Реестр операций других инспекций", () => MdiManager.ShowChild(new RegisterOperationOtherInspectorDataWinForm()));
+            MdiManager.AddMenuItem("Реестры", "Накладные выдачи бланков", () => MdiManager.ShowChild(new TradingOrganizationIssueWaybillDataWinForm()));
             // The registers open a row's person in the card, on the page they name.
             ShowPersonCallback.CallbackEventHandler = (person, page) => new PersonOperationWinForm().Execute(ExecuteType.ReadOnly, person, null, page);
             MdiManager.NotificationIcon(null);

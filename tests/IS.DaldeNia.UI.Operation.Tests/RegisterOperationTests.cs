@@ -317,6 +317,50 @@ namespace IS.DaldeNia.UI.Operation.Tests
             }
         }
 
+        /// <summary>The waybill list with an edit form that keeps how it was opened.</summary>
+        private class WaybillList : TradingOrganizationIssueWaybillDataWinForm, IExecutableForm<TradingOrganizationIssueWaybill>
+        {
+            public ExecuteType? OpenedAs;
+            public long OpenedId;
+
+            public override IExecutableForm<TradingOrganizationIssueWaybill> EditForm
+            {
+                get { return this; }
+            }
+
+            void IExecutableForm<TradingOrganizationIssueWaybill>.Execute(ExecuteType executeType, TradingOrganizationIssueWaybill item,
+                AfterExecuteAction<TradingOrganizationIssueWaybill> after, params object[] properties)
+            {
+                OpenedAs = executeType;
+                OpenedId = item.Id;
+            }
+
+            void IExecutableForm<TradingOrganizationIssueWaybill>.Execute()
+            {
+            }
+        }
+
+        [Fact]
+        public void WaybillListShowsTheWaybillsAndOpensOneReadOnly()
+        {
+            long waybill = new UnitOfWork().ExecuteQuery<long>("insert into dbo.OperationSet (OperationType_Id, Person_Id, Inspector_Id, Inspectorate_Id, "
+                + "OperationDate, Number, ReceivingPerson) values (152, {0}, 1, 2, {1}, '917-1', 'ПОЛУЧАЕВ П.П.') returning Id", _theirs, _date).Single();
+            using (var form = new WaybillList())
+            {
+                form.Show();
+                var commands = ((IAbstractDataViewModel)form.DataViewModel).Bars.SelectMany(x => x.Commands).ToList();
+                Assert.Equal(new[] { "Показать", "Обновить" }, commands.Select(x => x.Caption));
+                TradingOrganizationIssueWaybill row = form.DataViewModel.ReceiptInvoiceWaybillListCollectionView.OfType<TradingOrganizationIssueWaybill>()
+                    .Single(x => x.Id == waybill);
+                Assert.Equal("ПОЛУЧАЕВ П.П.", row.ReceivingPerson);
+
+                form.DataViewModel.ReceiptInvoiceWaybillListCollectionView.MoveCurrentTo(row);
+                commands[0].Execute(null);
+                Assert.Equal(ExecuteType.Read, form.OpenedAs);
+                Assert.Equal(waybill, form.OpenedId);
+            }
+        }
+
         [Fact]
         public void EcisExportWritesTheOperationsAndTheRulingToACsvFile()
         {
