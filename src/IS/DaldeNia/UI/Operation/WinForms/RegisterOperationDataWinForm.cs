@@ -52,6 +52,8 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             {
                 gvData.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
             }
+            // Operations are not opened from the register (it has no edit form for them), so a double click does nothing.
+            _gcData.RemoveDefaultDoubleClickEventHandler();
             _gcData.ContextMenuStrip.Items.Add("Удалить", null, (sender, e) => DataViewModel.DeleteCommand.Execute(null));
 
             Panel filter = new Panel { Dock = DockStyle.Top, Height = 36 };
