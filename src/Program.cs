@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -71,8 +70,6 @@ namespace IS.DaldeNia.UI.Operation
             MdiManager.AddMenuItem("Реестры", "Реестр операций", () => MdiManager.ShowChild(new RegisterOperationDataWinForm()));
             MdiManager.AddMenuItem("Реестры", "Реестр операций других инспекций", () => MdiManager.ShowChild(new RegisterOperationOtherInspectorDataWinForm()));
             MdiManager.AddMenuItem("Реестры", "Накладные выдачи бланков", () => MdiManager.ShowChild(new TradingOrganizationIssueWaybillDataWinForm()));
-            // The registers open a row's person in the card, on the page they name.
-            ShowPersonCallback.CallbackEventHandler = (person, page) => new PersonOperationWinForm().Execute(ExecuteType.ReadOnly, person, null, page);
             MdiManager.NotificationIcon(null);
             Application.Run(mainForm);
         }

@@ -20,12 +20,6 @@ namespace IS.DaldeNia.Core.Data
 
         public bool IsActive { get; set; }
 
-        /// <summary>The machine is wanted as stolen.</summary>
-        public bool IsStolen { get; set; }
-
-        /// <summary>Its passport (PSM) or registration certificate (SVR) is discarded.</summary>
-        public bool IsPsmSvrDiscarded { get; set; }
-
         /// <summary>The machine (a row here is one machine, so its Id).</summary>
         public long? Car_Id
         {
@@ -37,5 +31,11 @@ namespace IS.DaldeNia.Core.Data
         {
             get { return IsActive; }
         }
+
+        /// <summary>The machine is wanted as stolen.</summary>
+        public bool IsStolen { get; set; }
+
+        /// <summary>Its passport (PSM) or registration certificate (SVR) is discarded.</summary>
+        public bool IsPsmSvrDiscarded { get; set; }
     }
 }
