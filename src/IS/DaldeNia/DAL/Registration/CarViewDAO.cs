@@ -22,13 +22,6 @@ namespace IS.DaldeNia.DAL.Registration
             return Set.SqlQuery("select * from dbo.CarView where Person_Id = {0} order by RegistrationDate desc", personId);
         }
 
-        /// <summary>The machines of the person (every version of it, by its number); with <paramref name="withDeregistered"/> also those no longer registered.</summary>
-        public List<CarView> Get(long personNumber, bool withDeregistered)
-        {
-            return Set.SqlQuery("select c.* from dbo.CarView c join dbo.PersonSet p on p.Id = c.Person_Id where p.Number = {0} and ({1} or c.IsActive) order by c.Id",
-                                personNumber, withDeregistered);
-        }
-
         /// <summary>The stolen machines.</summary>
         public IList GetStealingRegisterCar()
         {
@@ -52,6 +45,13 @@ namespace IS.DaldeNia.DAL.Registration
         {
             return Set.SqlQuery("select * from dbo.CarView where FactoryNumber = {0} and (RegistrationDate is null or RegistrationDate <= {1}) order by Id",
                                 workNumber, date);
+        }
+
+        /// <summary>The machines of the person (every version of it, by its number); with <paramref name="withDeregistered"/> also those no longer registered.</summary>
+        public List<CarView> Get(long personNumber, bool withDeregistered)
+        {
+            return Set.SqlQuery("select c.* from dbo.CarView c join dbo.PersonSet p on p.Id = c.Person_Id where p.Number = {0} and ({1} or c.IsActive) order by c.Id",
+                                personNumber, withDeregistered);
         }
     }
 }
