@@ -1248,3 +1248,14 @@ left join dbo.AttractionMarkSet m on m.Id = a.AttractionMark_Id
 left join dbo.AttractionMarkGroupSet g on g.Id = m.AttractionMarkGroup_Id
 left join dbo.AttractionMarkGroupSet pg on pg.Id = g.ParentAttractionMarkGroup_Id
 left join dbo.AttractionInstallationPositionSet ip on ip.Id = o.AttractionInstallationPosition_Id;
+
+-- Registers of operations (issue 13): the machine of a registration operation (Car_Id: checkups, changes of a
+-- machine's registration) and the machines under a pledge (mortgage), deleted with the pledge.
+alter table dbo.OperationSet add column if not exists Car_Id bigint references dbo.CarSet;
+
+create table dbo.MortgagedCarSet
+(
+    Id bigserial primary key,
+    MortgageOperation_Id bigint not null references dbo.OperationSet on delete cascade,
+    CarOperation_Id bigint not null references dbo.OperationSet
+);

@@ -75,6 +75,9 @@ namespace IS.DaldeNia.UI.Operation
             StealingRegisterDataWinForm discardPsmSvrForm = null;
             MdiManager.AddMenuItem("Реестры", "Выбракованные ПСМ/СВР",
                 () => discardPsmSvrForm = StealingRegisterDataWinForm.ShowAndLoad(discardPsmSvrForm, true));
+            MdiManager.AddMenuItem("Реестры", "Реестр операций", () => MdiManager.ShowChild(new RegisterOperationDataWinForm()));
+            MdiManager.AddMenuItem("Реестры", "Реестр операций других инспекций", () => MdiManager.ShowChild(new RegisterOperationOtherInspectorDataWinForm()));
+            MdiManager.AddMenuItem("Реестры", "Накладные выдачи бланков", () => MdiManager.ShowChild(new TradingOrganizationIssueWaybillDataWinForm()));
             MdiManager.NotificationIcon(null);
             Application.Run(mainForm);
         }

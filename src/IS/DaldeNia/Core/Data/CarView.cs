@@ -20,6 +20,18 @@ namespace IS.DaldeNia.Core.Data
 
         public bool IsActive { get; set; }
 
+        /// <summary>The machine (a row here is one machine, so its Id).</summary>
+        public long? Car_Id
+        {
+            get { return Id; }
+        }
+
+        /// <summary>The machine's registration is in force.</summary>
+        public bool? IsActiveCarOperation
+        {
+            get { return IsActive; }
+        }
+
         /// <summary>The machine is wanted as stolen.</summary>
         public bool IsStolen { get; set; }
 
