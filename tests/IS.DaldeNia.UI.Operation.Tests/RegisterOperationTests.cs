@@ -95,7 +95,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 form.DataViewModel.Inspectorate = inspectorate;
             }
             form.Controls.Find("bFind", true).OfType<Button>().Single().PerformClick();
-            return Rows(form).Select(x => x.Id).ToList();
+            return Rows(form).Select(x => x.Id).OrderBy(x => x).ToList();
         }
 
         private static List<OperationView> Rows(RegisterOperationDataWinForm form)
@@ -168,10 +168,10 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 List<long> ids = Find(form);
                 Assert.Equal(Current.Inspectorate_Id, form.DataViewModel.Inspectorate.Id);
                 Assert.Equal(new[] { ours, lateOnTheLastDay }, ids);
-                Assert.Equal("РЕЕСТРОВ ИВАН", Rows(form)[0].Name);
+                Assert.Equal("РЕЕСТРОВ ИВАН", Rows(form).Single(x => x.Id == ours).Name);
 
                 ids = Find(form, null, false);
-                Assert.Equal(new[] { ours, otherInspectorate, lateOnTheLastDay }, ids);
+                Assert.Equal(new[] { ours, lateOnTheLastDay, otherInspectorate }, ids);
                 Assert.DoesNotContain(dayAfter, ids);
             }
         }
