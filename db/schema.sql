@@ -1076,17 +1076,10 @@ from dbo.USMTCarDeregistrationOperationSet d
 left join dbo.CarSet c on c.Id = d.Car_Id
 left join dbo.PersonView p on p.Id = c.Person_Id;
 
-create table dbo.CarDeregistrationOperationSet
-(
-    Id bigserial primary key,
-    OperationType_Id bigint not null references dbo.OperationTypeSet,
-    Person_Id bigint not null references dbo.PersonSet,
-    Car_Id bigint references dbo.CarSet,
-    Inspectorate_Id bigint references dbo.InspectorateSet,
-    OperationDate timestamp,
-    Reason text,
-    IsFromInformationMessage boolean not null default false
-);
+-- A deregistration is an operation (type 14) of the machine's owner, with the machine and the reason.
+alter table dbo.OperationSet add column if not exists Car_Id bigint references dbo.CarSet;
+alter table dbo.OperationSet add column Reason text;
+alter table dbo.OperationSet add column IsFromInformationMessage boolean not null default false;
 -- USMT register of information messages (issue 14, job 8): an outgoing request is a message with its kind
 -- (QueryType), the XML sent and the inspectorate that sent it; its answer comes into ResultXml. Notices to the whole
 -- region have no inspectorate.

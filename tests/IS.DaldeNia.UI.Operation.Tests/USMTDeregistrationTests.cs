@@ -88,7 +88,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         {
             using (var uow = new UnitOfWork())
             {
-                return uow.ExecuteQuery<CarDeregistrationOperation>("select * from dbo.CarDeregistrationOperationSet where Car_Id = {0}", carId);
+                return uow.ExecuteQuery<CarDeregistrationOperation>("select * from dbo.OperationSet where Car_Id = {0} and OperationType_Id = 14", carId);
             }
         }
 

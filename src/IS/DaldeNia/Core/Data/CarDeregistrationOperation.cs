@@ -1,23 +1,12 @@
-using System;
 using IS.DaldeNia.Platform.Core.Data;
 
 namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
-    /// The deregistration of a person's machine (operation type 14), possibly made from a USMT notice.
+    /// The deregistration of a person's machine (operation type 14, a row of dbo.OperationSet), possibly made from a USMT notice.
     /// </summary>
-    public class CarDeregistrationOperation : DomainObject
+    public class CarDeregistrationOperation : CarOperation
     {
-        public long OperationType_Id { get; set; }
-
-        public long Person_Id { get; set; }
-
-        public long? Car_Id { get; set; }
-
-        public long? Inspectorate_Id { get; set; }
-
-        public DateTime? OperationDate { get; set; }
-
         public string Reason { get; set; }
 
         /// <summary>Made from a USMT information message.</summary>

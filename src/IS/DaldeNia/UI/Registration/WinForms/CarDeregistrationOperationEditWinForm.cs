@@ -34,6 +34,7 @@ namespace IS.DaldeNia.UI.Registration.WinForms
                 x.Person_Id = person.Id;
                 x.Car_Id = (long?)properties[2];
                 x.Inspectorate_Id = Current.Inspectorate_Id;
+                x.Inspector_Id = Current.Inspector_Id;
                 x.OperationDate = DateTime.Today;
                 x.IsFromInformationMessage = properties.Length > 5 && Equals(properties[5], true);
             });
