@@ -26,13 +26,10 @@ namespace IS.DaldeNia.UI.Common.WinControls
         {
             Controls.Add(_picker);
             Height = _picker.Height;
-            _picker.ValueChanged += (sender, e) =>
-            {
-                if (!_showing)
-                {
-                    EditValueWithTime = _picker.Checked ? (DateTime?)_picker.Value : null;
-                }
-            };
+            _picker.ValueChanged += (sender, e) => ReadPicker();
+            // Mono's picker raises no ValueChanged when its check box is ticked or cleared.
+            _picker.MouseUp += (sender, e) => ReadPicker();
+            _picker.KeyUp += (sender, e) => ReadPicker();
             // Mono's Binding writes its DataSourceNullValue (DBNull) for a cleared date, which a DateTime? refuses
             // (and the form then cannot be left); .NET writes null.
             DataBindings.CollectionChanged += (sender, e) =>
@@ -71,6 +68,14 @@ namespace IS.DaldeNia.UI.Common.WinControls
                     _showing = false;
                 }
                 EditValueWithTimeChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private void ReadPicker()
+        {
+            if (!_showing)
+            {
+                EditValueWithTime = _picker.Checked ? (DateTime?)_picker.Value : null;
             }
         }
 
