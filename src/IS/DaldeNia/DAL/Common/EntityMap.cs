@@ -13,7 +13,8 @@ namespace IS.DaldeNia.DAL.Common
     /// (numbers, strings, dates, bool, enums and their nullables), matched to result columns by name,
     /// ignoring case. An entity's table is dbo.&lt;Name&gt;Set of its topmost class below DomainObject;
     /// a class whose name ends in "View" reads the SQL view dbo.&lt;Name&gt; and is never written.
-    /// A class with a <see cref="DiscriminatorAttribute"/> shares its base class's table.
+    /// A class with a <see cref="DiscriminatorAttribute"/> shares its base class's table; subclasses may tell their rows
+    /// by different columns.
     /// </summary>
     internal sealed class EntityMap
     {
@@ -21,8 +22,7 @@ namespace IS.DaldeNia.DAL.Common
 
         private readonly Type _type;
         private readonly Dictionary<string, PropertyInfo> _byName;
-        private readonly string _discriminatorColumn;
-        private readonly Dictionary<long, Type> _subTypes = new Dictionary<long, Type>();
+        private readonly List<KeyValuePair<DiscriminatorAttribute, Type>> _subTypes = new List<KeyValuePair<DiscriminatorAttribute, Type>>();
 
         private EntityMap(Type type)
         {
@@ -54,8 +54,7 @@ namespace IS.DaldeNia.DAL.Common
                 var a = sub.GetCustomAttribute<DiscriminatorAttribute>();
                 if (a != null)
                 {
-                    _discriminatorColumn = a.Column;
-                    _subTypes[a.Value] = sub;
+                    _subTypes.Add(new KeyValuePair<DiscriminatorAttribute, Type>(a, sub));
                 }
             }
         }
@@ -92,15 +91,14 @@ namespace IS.DaldeNia.DAL.Common
         public object Read(IDataRecord record)
         {
             var type = _type;
-            if (_discriminatorColumn != null)
+            for (int i = 0; i < record.FieldCount; i++)
             {
-                for (int i = 0; i < record.FieldCount; i++)
+                foreach (var sub in _subTypes)
                 {
-                    Type sub;
-                    if (string.Equals(record.GetName(i), _discriminatorColumn, StringComparison.OrdinalIgnoreCase)
-                        && !record.IsDBNull(i) && _subTypes.TryGetValue(Convert.ToInt64(record.GetValue(i)), out sub))
+                    if (string.Equals(record.GetName(i), sub.Key.Column, StringComparison.OrdinalIgnoreCase)
+                        && !record.IsDBNull(i) && Convert.ToInt64(record.GetValue(i)) == sub.Key.Value)
                     {
-                        type = sub;
+                        type = sub.Value;
                     }
                 }
             }
