@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
 using IS.DaldeNia.UI.Operation.USMT;
@@ -61,6 +62,31 @@ namespace IS.DaldeNia.UI.Operation.Tests
         private static MyCommand Request(USMTRegisterInformationWinForm form, string caption)
         {
             return form.ViewModel.Bars[0].Commands.OfType<MyGroupCommand>().First().Commands.Single(x => x.Caption == caption);
+        }
+
+        [Fact]
+        public void ThePersonCardOpensTheRegister()
+        {
+            var person = new DAL.NSI.PersonViewDAO(new UnitOfWork()).GetById(new UnitOfWork()
+                .ExecuteQuery<long>("select Id from dbo.PersonSet where IsActive and PersonGroup_Id = 1 order by Id limit 1").Single());
+            bool opened = false;
+            ModalForms.WhenShown<WinControls.PersonOperationWinForm>(card =>
+            {
+                ModalForms.WhenShown<USMTRegisterInformationWinForm>(register =>
+                {
+                    opened = true;
+                    register.Close();
+                });
+                AllButtons(card).First(x => x.Text == "Информация в УСМТ").PerformClick();
+                card.Close();
+            });
+            new WinControls.PersonOperationWinForm().Execute(ExecuteType.ReadOnly, person, null);
+            Assert.True(opened);
+        }
+
+        private static IEnumerable<Button> AllButtons(Control control)
+        {
+            return control.Controls.OfType<Button>().Concat(control.Controls.Cast<Control>().SelectMany(AllButtons));
         }
 
         [Fact]

@@ -90,6 +90,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
         private readonly ImageControl _photo = new ImageControl { Dock = DockStyle.Left, Width = 120, Visible = false };
         private readonly Button _edit = new Button { Text = "Редактировать", Width = 130 };
         private readonly Button _refreshSummury = new Button { Text = "Обновить сводку", Width = 130 };
+        private readonly Button _usmt = new Button { Text = "Информация в УСМТ", Width = 130 };
 
         /// <summary>What makes each tab's list on the tab's first showing; a tab is dropped from here once made.</summary>
         private readonly Dictionary<int, Action> _tabLoaders = new Dictionary<int, Action>();
@@ -105,6 +106,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Right, Width = 140, FlowDirection = FlowDirection.TopDown };
             buttons.Controls.Add(_edit);
             buttons.Controls.Add(_refreshSummury);
+            buttons.Controls.Add(_usmt);
             var summuryBox = new GroupBox { Text = "Сводка", Dock = DockStyle.Right, Width = 380 };
             summuryBox.Controls.Add(_summury);
             var header = new Panel { Dock = DockStyle.Top, Height = 170, Padding = new Padding(4) };
@@ -143,6 +145,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
 
             _edit.Click += (s, e) => EditPerson();
             _refreshSummury.Click += (s, e) => _model.RefreshPersonViewSummuryCommand.Execute(null);
+            _usmt.Click += (s, e) => _model.USMTRegisterInformationCommand.Execute(null);
             _tabs.SelectedIndexChanged += (s, e) => ShowTab(_tabs.SelectedIndex);
             _certificateTabs.SelectedIndexChanged += (s, e) => ShowCertificatePage();
             Load += (s, e) => FillForm();
@@ -278,10 +281,10 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             get { return null; }
         }
 
-        /// <summary>There is no USMT information message form in this program.</summary>
+        /// <summary>The register of USMT information messages, with its outgoing requests.</summary>
         public IExecutableDataForm<USMTInformationMessageView> USMTRegisterInformation
         {
-            get { return null; }
+            get { return new USMT.USMTRegisterInformationWinForm(); }
         }
 
         public IPersonRestrictionDataView PersonRestrictionView
