@@ -46,9 +46,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             }
             else
             {
-                // Update and Read show the blocks already attached to the model; new waybills
-                // start with an empty list.
+                // Update and Read show the blocks already attached to the model, and their fees;
+                // new waybills start with an empty list.
                 CollectionHelper.Refresh(Blocks, Model.TradingSpecialDocumentBlock.ToList());
+                RefreshPaidActionCollection();
             }
 
             _addCommand = new MyCommand(Add, true) { Caption = "Добавить", LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/add2_32.png"), SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons16/add2_16.png") };

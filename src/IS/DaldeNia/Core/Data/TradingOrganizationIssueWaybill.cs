@@ -28,6 +28,12 @@ namespace IS.DaldeNia.Core.Data
         public string ReceivingPerson { get; set; }
         public long? JuridicalPersonOrganizationType_Id { get; set; }
 
+        /// <summary>The waybill needs its date (the operation its own).</summary>
+        public override string Error
+        {
+            get { return base.Error ?? (DocumentDate.HasValue ? null : "Не указана дата накладной."); }
+        }
+
         /// <summary>The blocks of blanks (not a column: the waybill's DAO reads and writes them).</summary>
         public List<TradingSpecialDocumentBlock> TradingSpecialDocumentBlock { get; } = new List<TradingSpecialDocumentBlock>();
 

@@ -24,6 +24,31 @@ namespace IS.DaldeNia.Platform.Core.Data
             get { return Serie + " № " + StartNumber + "-" + EndNumber; }
         }
 
+        /// <summary>
+        /// One stock block is one row: blocks read by different units of work are equal by Id (the waybill's check
+        /// of repeated blanks compares the blanks' blocks).
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as SpecialDocumentBlock;
+            return other != null && (ReferenceEquals(this, other) || Id != 0 && Id == other.Id);
+        }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
+        }
+
+        public static bool operator ==(SpecialDocumentBlock left, SpecialDocumentBlock right)
+        {
+            return Equals(left, right);
+        }
+
+        public static bool operator !=(SpecialDocumentBlock left, SpecialDocumentBlock right)
+        {
+            return !Equals(left, right);
+        }
+
         /// <summary>The blanks of the block (not a column).</summary>
         public List<SpecialDocument> SpecialDocument { get; } = new List<SpecialDocument>();
     }
