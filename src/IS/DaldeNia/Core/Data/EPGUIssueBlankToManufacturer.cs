@@ -1,12 +1,9 @@
-using IS.DaldeNia.Platform.Core.Data;
-
 namespace IS.DaldeNia.Core.Data
 {
     /// <summary>
     /// A portal (EPGU) statement an operation was made from (a row of dbo.EPGUStatementSet, found by its number).
     /// </summary>
-    public class EPGUIssueBlankToManufacturer : DomainObject
+    public class EPGUIssueBlankToManufacturer : EPGUStatement
     {
-        public string Number { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace IS.DaldeNia.DAL.EPGU
         /// <summary>The statement with this number on the portal; null when there is none.</summary>
         public EPGUIssueBlankToManufacturer GetByPguId(string pguId)
         {
-            return _unitOfWork.ExecuteQuery<EPGUIssueBlankToManufacturer>("select Id, Number from dbo.EPGUStatementSet where Number = {0}", pguId).FirstOrDefault();
+            return _unitOfWork.ExecuteQuery<EPGUIssueBlankToManufacturer>("select * from dbo.EPGUStatementSet where Number = {0}", pguId).FirstOrDefault();
         }
     }
 }

@@ -30,7 +30,7 @@ namespace IS.DaldeNia.UI.EPGU.WinForms
         protected override IAbstractEditViewModel<T> CreateViewModel(ExecuteType executeType, T item, object[] properties)
         {
             long serviceTypeId = item != null ? item.EPGUServiceType_Id : (long)properties[0];
-            PersonView person = properties.OfType<PersonView>().LastOrDefault();
+            PersonView person = properties?.OfType<PersonView>().LastOrDefault();
             var viewModel = new FieldsEditViewModel<T>(executeType, item, this, x =>
             {
                 x.Person_Id = person.Id;

@@ -33,10 +33,9 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             get { return new TradingSpecialDocumentBlockEditWinForm(); }
         }
 
-        /// <summary>The portal statement forms belong to the EPGU module, which is not in this build.</summary>
         public IExecutableForm<EPGUIssueBlankToManufacturer> EPGUIssueBlankToManufacturerEditForm
         {
-            get { return null; }
+            get { return new EPGU.WinForms.EPGUIssueBlankToManufacturerEditWinForm(); }
         }
 
         /// <summary>The grid of the blocks.</summary>
