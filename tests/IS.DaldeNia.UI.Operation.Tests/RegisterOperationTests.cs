@@ -221,7 +221,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
             long checkup = Operation(_ours, 155, 2, _date, 0, car);
             long tempCheckup = Operation(_ours, 156, 2, _date);
             long change = Operation(_ours, 25, 2, _date, 0, car);
-            long deregistration = Operation(_ours, 14, 2, _date, 0, car);
+            long deregisteredCar = Car(false);
+            long deregistration = Operation(_ours, 14, 2, _date, 0, deregisteredCar);
             long ordinary = Operation(_ours, 37, 2, _date);
             using (var form = new RegisterOperationDataWinForm())
             {
@@ -234,6 +235,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             }
             Assert.False(Exists(checkup) || Exists(tempCheckup) || Exists(change) || Exists(deregistration));
             Assert.True(Exists(ordinary));
+            Assert.True(new UnitOfWork().ExecuteQuery<bool>("select IsActive from dbo.CarSet where Id = {0}", deregisteredCar).Single());
         }
 
         [Fact]

@@ -178,6 +178,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Equal(14L, made.OperationType_Id);
             Assert.True(made.IsFromInformationMessage);
             Assert.Equal("Регистрация в другом регионе", made.Reason);
+            Assert.False(new UnitOfWork().ExecuteQuery<bool>("select IsActive from dbo.CarSet where Id = {0}", car).Single());
             Assert.True(list.DataCollection.Cast<USMTCarDeregistrationOperationView>().Single(x => x.Id == notice).HasOperation);
             Assert.Equal(made.Person_Id, list.DataCollection.Cast<USMTCarDeregistrationOperationView>().Single(x => x.Id == notice).Person_Id);
         }

@@ -12,5 +12,13 @@ namespace IS.DaldeNia.DAL.Registration
             : base(unitOfWork)
         {
         }
+
+        /// <summary>Deletes the deregistration; its machine is registered again.</summary>
+        public override void DeleteAndCommit(long id)
+        {
+            CarOperation operation = GetById(id);
+            base.DeleteAndCommit(id);
+            _unitOfWork.ExecuteCommand("update dbo.CarSet set IsActive = true where Id = {0}", operation.Car_Id);
+        }
     }
 }

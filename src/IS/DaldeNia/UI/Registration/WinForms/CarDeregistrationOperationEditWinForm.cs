@@ -11,7 +11,8 @@ namespace IS.DaldeNia.UI.Registration.WinForms
     /// <summary>
     /// Edit form of the deregistration of a person's machine. Properties of a new one: operation type, the owner
     /// (PersonView), the machine's Id, the machine (CarView), an unused value and whether it comes from an information
-    /// message. <see cref="GetCreatedId"/> gives the Id of the saved operation (0 when none was saved).
+    /// message. <see cref="GetCreatedId"/> gives the Id of the saved operation (0 when none was saved); saving takes the
+    /// machine off the register.
     /// </summary>
     public class CarDeregistrationOperationEditWinForm : FieldsEditWinForm<CarDeregistrationOperation>
     {
@@ -38,7 +39,11 @@ namespace IS.DaldeNia.UI.Registration.WinForms
                 x.OperationDate = DateTime.Today;
                 x.IsFromInformationMessage = properties.Length > 5 && Equals(properties[5], true);
             });
-            viewModel.ExecutionFinished += x => _createdId = x.Id;
+            viewModel.ExecutionFinished += x =>
+            {
+                _createdId = x.Id;
+                new DAL.Common.UnitOfWork().ExecuteCommand("update dbo.CarSet set IsActive = false where Id = {0}", x.Car_Id);
+            };
             return viewModel;
         }
 
