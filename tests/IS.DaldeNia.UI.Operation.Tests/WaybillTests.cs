@@ -324,6 +324,21 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Empty(Booked());
         }
 
+        [Fact]
+        public void DeletingABlockOverlappingAnotherKeepsTheOthersNumbers()
+        {
+            Create("18", form =>
+            {
+                Block(form, "Добавить", "ТА", 47, 49);
+                Block(form, "Добавить", "ТА", 48, 49);
+                form.BlocksGrid.DataCollection.MoveCurrentTo(form.BlocksGrid.DataCollection.GetItemAt(1));
+                Answer(() => Click(form, "Удалить"));
+            });
+
+            Assert.Equal(new[] { "ТА47", "ТА48", "ТА49" }, Booked());
+            Assert.Equal(300m, Fees());
+        }
+
         [Theory]
         [InlineData("ТВ", 15, 25, "Ошибка конечного!В блоке конечного номер 20.")]
         [InlineData("ТА", 40, 39, "Ошибка начального или конечного номера бланков спецпродукции")]

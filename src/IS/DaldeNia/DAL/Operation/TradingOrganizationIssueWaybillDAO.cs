@@ -123,15 +123,16 @@ namespace IS.DaldeNia.DAL.Operation
         }
 
         /// <summary>
-        /// Takes a block off the waybill with the blanks it booked and a fee of each of the waybill's kinds a blank; the
-        /// waybill's save deletes their rows.
+        /// Takes a block off the waybill with the blanks it booked (one booking a number, so a block overlapping it keeps
+        /// its own) and a fee of each of the waybill's kinds a blank; the waybill's save deletes their rows.
         /// </summary>
         public void DeleteBlock(TradingSpecialDocumentBlock block, TradingOrganizationIssueWaybill waybill)
         {
             waybill.TradingSpecialDocumentBlock.Remove(block);
             var kinds = new PaidActionTypeDAO(_unitOfWork).GetByOperationTypeId(waybill.OperationType_Id.Value);
             foreach (var booking in waybill.OperationSpecialDocument.Where(x => x.SpecialDocument.SpecialDocumentBlock.Serie == block.Serie
-                && x.SpecialDocument.Number >= block.StartNumber && x.SpecialDocument.Number <= block.EndNumber).ToList())
+                && x.SpecialDocument.Number >= block.StartNumber && x.SpecialDocument.Number <= block.EndNumber)
+                .GroupBy(x => x.SpecialDocument.Number).Select(x => x.Last()).ToList())
             {
                 waybill.OperationSpecialDocument.Remove(booking);
                 foreach (var kind in kinds)
