@@ -24,6 +24,8 @@ namespace IS.DaldeNia.UI.Operation
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error a form's handler lets out is shown and the program goes on (under Mono it would close the main window).
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
             // The program is made for Russian workplaces: dates, numbers and sorting as there.
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("ru-RU");
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-RU");
