@@ -440,6 +440,12 @@ insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
     (159, 'Регистрация залога', 'Регистрация')
 on conflict (Id) do nothing;
 
+-- Machines the USMT checkup notices of the try name (ЗВ-1001 one machine, ЗВ-1002 two), so "Операции лица" finds the owner.
+insert into dbo.CarSet (Id, Person_Id, Mark, FactoryNumber, RegistrationNumber, RegistrationDate, IsActive) values
+    (920001, 912001, 'ЮМЗ-6', 'ЗВ-1001', '68 ТА 3001', now() - interval '2 years', true),
+    (920002, 912001, 'Т-40', 'ЗВ-1002', '68 ТА 3002', now() - interval '2 years', true),
+    (920003, 911001, 'Т-40', 'ЗВ-1002', '68 ТА 3003', now() - interval '1 year', true);
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;
