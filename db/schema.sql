@@ -929,10 +929,15 @@ create table dbo.USMTExcludeDateFromTheRegistrySet
     ResultText text
 );
 
+-- The text of a USMT request's sending state, as the lists show it.
+create function dbo.USMTStatusText(status integer) returns text language sql immutable as $$
+    select case status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
+                       when 3 then 'Обработана с ошибками' end
+$$;
+
 create view dbo.USMTExcludeDateFromTheRegistryView as
 select e.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
-       case e.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
-                     when 3 then 'Обработана с ошибками' end as StatusText
+       dbo.USMTStatusText(e.Status) as StatusText
 from dbo.USMTExcludeDateFromTheRegistrySet e
 left join dbo.InspectorSet ins on ins.Id = e.Inspector_Id
 left join dbo.InspectorateSet i on i.Id = e.Inspectorate_Id;
@@ -975,8 +980,7 @@ create table dbo.USMTCarRestrictionAboutRegistrationSet
 
 create view dbo.USMTCarRestrictionAboutRegistrationView as
 select r.*, ins.InitialsName as FullNameInspector, i.Code as InspectorateCode,
-       case r.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
-                     when 3 then 'Обработана с ошибками' end as StatusText
+       dbo.USMTStatusText(r.Status) as StatusText
 from dbo.USMTCarRestrictionAboutRegistrationSet r
 left join dbo.InspectorSet ins on ins.Id = r.Inspector_Id
 left join dbo.InspectorateSet i on i.Id = r.Inspectorate_Id;
@@ -1018,16 +1022,14 @@ create table dbo.USMTWrittenOrStealingSpecialDocumentSet
 
 create view dbo.USMTUnavailableDocumentsView as
 select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
-       case d.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
-                     when 3 then 'Обработана с ошибками' end as StatusText
+       dbo.USMTStatusText(d.Status) as StatusText
 from dbo.USMTUnavailableDocumentsSet d
 left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
 left join dbo.InspectorSet ins on ins.Id = d.Inspector_Id;
 
 create view dbo.USMTWrittenOrStealingSpecialDocumentView as
 select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
-       case d.Status when 0 then 'Отмечена на отправку' when 1 then 'В обработке' when 2 then 'Обработана'
-                     when 3 then 'Обработана с ошибками' end as StatusText,
+       dbo.USMTStatusText(d.Status) as StatusText,
        case when d.IsStealing then 'Похищен' else 'Списан' end as KindText
 from dbo.USMTWrittenOrStealingSpecialDocumentSet d
 left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
