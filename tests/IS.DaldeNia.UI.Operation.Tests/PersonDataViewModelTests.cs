@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
+using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -147,15 +148,20 @@ namespace IS.DaldeNia.UI.Operation.Tests
             OpenOn(physical).DeleteCommand.Execute(null);
             Assert.True(IsActive(physical));
 
+            const string inspectoratesSql = "select string_agg(Id || ' ' || Name, '; ' order by Id) from dbo.InspectorateSet";
+            string inspectorates = new UnitOfWork().ExecuteQuery<string>(inspectoratesSql).Single();
             _view.Answer = MessageBoxResult.Yes;
             foreach (long id in new[] { physical, juridical })
             {
                 var vm = OpenOn(id);
+                Assert.Contains(vm.InspectorateList.SourceCollection.OfType<Inspectorate>(),
+                    x => x.Code == 0 && x.Name == "Торговые организации, введенные в областной инспекции");
                 vm.OnlyActive = true;
                 vm.DataCollection.MoveCurrentTo(vm.DataCollection.OfType<PersonView>().Single(x => x.Id == id));
                 vm.DeleteCommand.Execute(null);
                 Assert.False(IsActive(id));
                 Assert.DoesNotContain(vm.DataCollection.OfType<PersonView>(), x => x.Id == id);
+                Assert.Equal(inspectorates, new UnitOfWork().ExecuteQuery<string>(inspectoratesSql).Single());
             }
             Assert.Equal("Вы уверены, что хотите деактивировать владельца?", _view.Messages.Last());
         }

@@ -14,12 +14,11 @@ namespace IS.DaldeNia.DAL.NSI
         }
 
         /// <summary>
-        /// Makes the person inactive and saves.
+        /// Makes the person inactive at once: that row alone, nothing else the unit of work holds.
         /// </summary>
         public void DeactivatePerson(long id)
         {
-            GetById(id).IsActive = false;
-            _unitOfWork.SaveChanges();
+            _unitOfWork.ExecuteCommand("update dbo.PersonSet set IsActive = false where Id = {0}", id);
         }
     }
 }

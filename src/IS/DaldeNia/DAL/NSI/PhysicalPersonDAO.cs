@@ -16,14 +16,18 @@ namespace IS.DaldeNia.DAL.NSI
         }
 
         /// <summary>
-        /// Makes the person inactive; saves at once when <paramref name="saveChanges"/>, else with the unit of work's next save.
+        /// Makes the person inactive: at once when <paramref name="saveChanges"/> (that row alone, nothing else the unit of
+        /// work holds), else with the unit of work's next save.
         /// </summary>
         public void DeactivatePerson(long id, bool saveChanges)
         {
-            GetById(id).IsActive = false;
             if (saveChanges)
             {
-                _unitOfWork.SaveChanges();
+                _unitOfWork.ExecuteCommand("update dbo.PersonSet set IsActive = false where Id = {0}", id);
+            }
+            else
+            {
+                GetById(id).IsActive = false;
             }
         }
 
