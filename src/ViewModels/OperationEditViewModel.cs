@@ -787,6 +787,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 oper.Inspector = Model.Inspector;
                 oper.Inspector_Id = Model.Inspector_Id;
                 oper.Note = Model.Note;
+                oper.IsNotPayment = Model.IsNotPayment;
                 oper.OperationDate = Model.OperationDate;
                 oper.OperationType = Model.OperationType;
                 oper.OperationType_Id = Model.OperationType_Id;

@@ -106,6 +106,22 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             Assert.Equal("Сбор за экзамен - 500.00", paidActions.Replace(',', '.'));
             Assert.Equal(new[] { 0m }, Prices(PlatformOperationTypeConsts.TheoryExam));
+
+            Run("Приём практического экзамена", form => { });
+            Assert.Equal(new bool?[] { true, false }, new UnitOfWork().ExecuteQuery<bool?>(
+                "select IsNotPayment from dbo.OperationSet where Person_Id = {0} order by Id", _personId));
+            var shown = new List<bool>();
+            foreach (var operation in _journal.DataCollection.OfType<OperationView>().OrderBy(x => x.Id).ToList())
+            {
+                _journal.DataCollection.MoveCurrentTo(operation);
+                ModalForms.WhenShown<OperationEditWinForm>(form =>
+                {
+                    shown.Add(form.Controls.OfType<CheckEdit>().Single().Checked);
+                    form.Close();
+                });
+                _journal.ShowCommand.Execute(null);
+            }
+            Assert.Equal(new[] { true, false }, shown);
         }
 
         [Fact]

@@ -58,7 +58,10 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             }
             if (_operationViewModel.IsCheckBoxIsNotPaymentShow)
             {
-                AddEditor("Не взимать плату", new CheckEdit(), "IsNotPayment", readOnly);
+                // The box shows and sets the operation's IsNotPayment; the view model's flag, which zeroes the fees, follows it.
+                var notPayment = new CheckEdit();
+                notPayment.EditValueChanged += (sender, e) => _operationViewModel.IsNotPayment = notPayment.Checked;
+                AddEditor("Не взимать плату", notPayment, "IsNotPayment", readOnly, viewModel.Model);
             }
             if (_operationViewModel.IsShowEnginePower)
             {
@@ -84,13 +87,14 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             return viewModel;
         }
 
-        private void AddEditor(string caption, BaseEdit editor, string member, bool readOnly)
+        /// <summary>An editor bound to the view model's member, or to the <paramref name="source"/>'s.</summary>
+        private void AddEditor(string caption, BaseEdit editor, string member, bool readOnly, object source = null)
         {
             Controls.Add(new LabelControl { Text = caption, Location = new Point(10, _top + 3), Size = new Size(125, 16) });
             editor.Location = new Point(140, _top);
             editor.Size = new Size(230, 20);
             editor.Properties.ReadOnly = readOnly;
-            editor.DataBindings.Add(new Binding("EditValue", _viewModelBindingSource, member, true, DataSourceUpdateMode.OnPropertyChanged));
+            editor.DataBindings.Add(new Binding("EditValue", source ?? _viewModelBindingSource, member, true, DataSourceUpdateMode.OnPropertyChanged));
             Controls.Add(editor);
             _top += 26;
         }
