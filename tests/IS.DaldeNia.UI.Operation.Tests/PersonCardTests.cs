@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.NSI.WinForms;
 using IS.DaldeNia.UI.Operation.ViewModels;
+using IS.DaldeNia.UI.Operation.WinControls;
 using IS.DaldeNia.UI.Registration.Views;
 using Xunit;
 
@@ -118,6 +122,25 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Equal("УМВД", card.Model.IdentityDocumentIssued);
             Assert.Equal("Сельское хозяйство", card.ActivityTypeName);
             Assert.Empty(_card.Messages);
+
+            // The program's card, opened from the register: closing it after an edit refreshes the register's row.
+            var register = new PersonDataViewModel(DataFormExecuteType.Edit, new CardFormRegisterView()) { SelectedInspectorate = null, OnlyActive = false };
+            register.DataCollection.MoveCurrentTo(register.DataCollection.OfType<PersonView>().Single(x => x.Id == person.Id));
+            ModalForms.WhenShown<PersonOperationWinForm>(form =>
+            {
+                ModalForms.WhenShown<PhysicalPersonEditWinForm>(edit =>
+                {
+                    ModalForms.Type(edit, "Street", "САДОВАЯ");
+                    ModalForms.Type(edit, "PhoneNumber", "+7 900 2");
+                    ModalForms.ClickOk(edit);
+                });
+                AllControls(form).OfType<Button>().Single(x => x.Text == "Редактировать").PerformClick();
+                form.Close();
+            });
+            ((IAbstractDataViewModel)register).Bars.SelectMany(b => b.Commands).Single(c => c.Caption == "Операции лица").Execute(null);
+            PersonView row = register.DataCollection.OfType<PersonView>().Single(x => x.Id == person.Id);
+            Assert.Equal("+7 900 2", row.PhoneNumber);
+            Assert.Contains("САДОВАЯ", row.Address);
         }
 
         [Fact]
@@ -179,6 +202,20 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             OpenCard(NewJuridical("7707083890", "1027700132190", null)).FillingLayout(0, DateTime.Now);
             Assert.Equal("Отсутствуют или некорректны ИНН, ОГРН, КПП лица", _card.Messages.Last());
+        }
+
+        private static IEnumerable<Control> AllControls(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+        }
+
+        /// <summary>The register's fake view with the program's card form.</summary>
+        private class CardFormRegisterView : FakePersonDataView, IPersonDataView
+        {
+            public new IExecutableForm<PersonView> PersonOperationForm
+            {
+                get { return new PersonOperationWinForm(); }
+            }
         }
 
         /// <summary>The register's fake view with a card form that records how the register opens it.</summary>

@@ -15,6 +15,9 @@ namespace IS.DaldeNia.UI.Common.WinForms
     {
         protected IAbstractEditViewModel<T> _viewModel;
 
+        /// <summary>The caller's after-action given to <see cref="Execute(ExecuteType, T, AfterExecuteAction{T}, object[])"/>, if any.</summary>
+        protected AfterExecuteAction<T> _after;
+
         public void Execute(ExecuteType executeType, T item = default(T), AfterExecuteAction<T> after = null, params object[] properties)
         {
             try
@@ -31,6 +34,7 @@ namespace IS.DaldeNia.UI.Common.WinForms
                 ShowMessage("Невозможно открыть запись: " + message, MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
             }
+            _after = after;
             if (after != null)
             {
                 _viewModel.ExecutionFinished += after;

@@ -150,6 +150,8 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             _certificateTabs.SelectedIndexChanged += (s, e) => ShowCertificatePage();
             Load += (s, e) => FillForm();
             FormClosed += (s, e) => _tabViewModels.ForEach(m => m.Dispose());
+            // The card saves nothing itself: on closing it hands its person (perhaps edited from here) to the caller's after-action.
+            FormClosed += (s, e) => _after?.Invoke(_model.Model);
         }
 
         #region IPersonOperationEditView
