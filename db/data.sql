@@ -2,7 +2,7 @@
 -- (App.config InspectorId = 1) with its rights, and the regional options the code reads.
 
 insert into dbo.RegionSet (Id, Name, Code, KladrCode, IsActive) values
-    (1, 'Тамбовская область', 68, '6800000000000', true);
+    (1, 'ТАМБОВСКАЯ ОБЛАСТЬ', 68, '6800000000000', true);
 
 insert into dbo.InspectorateSet (Id, Code, Name, NameGenitive, ShortPrintName, LongPrintName, INN, KPP, Region_Id, IsUniversal, IsOnlineClient) values
     (1, 0, 'Управление гостехнадзора', 'Тамбовской области', 'Управление гостехнадзора',

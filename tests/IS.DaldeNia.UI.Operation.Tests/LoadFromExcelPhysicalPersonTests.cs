@@ -173,6 +173,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Contains("Создание нового лица из строки 3", log);
             Assert.Contains("Найдено одно совпадение по ФИО и дате рождения из строки 4. Создание новой версии лица", log);
             Assert.Contains("Строка 5, Столбец M, значение: \"Московская область\". Искомое значение отсутствует", log);
+            Assert.DoesNotContain("\"Тамбовская область\"", log);
             Assert.Contains("В базу перенесено 2 новых лиц", log);
             Assert.Contains("В базу перенесено 1 новых версий существующих лиц", log);
             Assert.Equal("Сохранение лиц в базу завершено", _view.Messages.Single());
