@@ -270,8 +270,8 @@ insert into dbo.USMTInformationMessageSet (MessageId, MessageType, ObjectType, U
     ('00000000-0000-0000-0000-000000000301', 'I03', 10, null, now() - interval '1 day', 'Удостоверение СА 654321 выдано в Рязанской области',
      '<Response><ObjectId>1</ObjectId><ResponseText>Удостоверение СА 654321 выдано в Рязанской области</ResponseText></Response>');
 
--- SMEV service check (issue 17): addresses of the agencies' SMEV services (SMEVAgent.GetGisGmpInfo); nothing listens there
--- in this build, so the check shows them as not available.
+-- SMEV service check (issue 17): addresses of the agencies' SMEV services (SMEVAgent.GetGisGmpInfo); the SMEV service
+-- stand-in (stubs/SmevService) answers their ?wsdl while it runs.
 insert into dbo.RegionOptionSet (Id, ValueData) values
     (69, 'http://127.0.0.1:8791/mvd'),
     (70, 'http://127.0.0.1:8792/fns'),

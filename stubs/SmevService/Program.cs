@@ -2,8 +2,11 @@
 // the program: it forwards queries to the federal agencies and writes their answers into the program's database).
 // A SOAP 1.1 service (basicHttpBinding) on the address of region option 68. Each query operation is recorded as a row of
 // dbo.SMEVQuestionSet (no answer: ResultText stays null) and answered with that row's Id. GET <address>?wsdl gives 200.
+// It also stands in for the agencies' services at the addresses of region options 69-72 (MVD, FNS, Rosobrnadzor,
+// Rosaccreditation): there it answers GET <address>?wsdl with a description of that service, and nothing more.
 // Usage: mono SmevService.exe "<Npgsql connection string of the program's database>"
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -24,8 +27,22 @@ namespace SmevService
             string connectionString = args.Length > 0 ? args[0]
                 : "Host=127.0.0.1;Port=5432;Database=daldenia;Username=daldenia;Password=daldenia";
             var address = new Uri(Query(connectionString, "select ValueData from dbo.RegionOptionSet where Id = 68").ToString().Trim());
+            // The agencies' services by their addresses, as SMEVAgent.GetGisGmpInfo reads them.
+            var agencies = new Dictionary<Uri, string>();
+            foreach (var option in new[] { Tuple.Create(69L, "MvdService"), Tuple.Create(70L, "FnsService"),
+                Tuple.Create(71L, "EducationalSupervisionService"), Tuple.Create(72L, "AccreditationService") })
+            {
+                object uri = Query(connectionString, "select ValueData from dbo.RegionOptionSet where Id = @p0", option.Item1);
+                if (uri is string && !string.IsNullOrWhiteSpace((string)uri))
+                {
+                    agencies[new Uri(((string)uri).Trim())] = option.Item2;
+                }
+            }
             var listener = new HttpListener();
-            listener.Prefixes.Add(address.GetLeftPart(UriPartial.Authority) + "/");
+            foreach (string prefix in agencies.Keys.Concat(new[] { address }).Select(x => x.GetLeftPart(UriPartial.Authority) + "/").Distinct())
+            {
+                listener.Prefixes.Add(prefix);
+            }
             listener.Start();
             Console.WriteLine("SMEV service stand-in at {0}", address);
             while (true)
@@ -36,7 +53,7 @@ namespace SmevService
                 {
                     try
                     {
-                        Answer(context, connectionString, address);
+                        Answer(context, connectionString, address, agencies);
                     }
                     catch (Exception ex)
                     {
@@ -48,12 +65,23 @@ namespace SmevService
             }
         }
 
-        private static void Answer(HttpListenerContext context, string connectionString, Uri address)
+        private static void Answer(HttpListenerContext context, string connectionString, Uri address, Dictionary<Uri, string> agencies)
         {
             HttpListenerRequest request = context.Request;
-            if (request.HttpMethod == "GET" && request.Url.Query.Equals("?wsdl", StringComparison.OrdinalIgnoreCase))
+            bool wsdl = request.HttpMethod == "GET" && request.Url.Query.Equals("?wsdl", StringComparison.OrdinalIgnoreCase);
+            Uri agency = agencies.Keys.FirstOrDefault(x => x.Port == request.Url.Port && x.AbsolutePath == request.Url.AbsolutePath);
+            if (agency != null || request.Url.Port != address.Port)
             {
-                Reply(context, 200, Wsdl(address));
+                if (agency == null || !wsdl)
+                {
+                    throw new InvalidOperationException("По адресу " + request.Url + " отвечает только описание сервиса ведомства (?wsdl).");
+                }
+                Reply(context, 200, Wsdl(agency, agencies[agency]));
+                return;
+            }
+            if (wsdl)
+            {
+                Reply(context, 200, Wsdl(address, "EducationalSupervisionService"));
                 return;
             }
             XElement call;
@@ -122,14 +150,14 @@ namespace SmevService
         }
 
         /// <summary>A description of the service: its name, namespace and address.</summary>
-        private static XDocument Wsdl(Uri address)
+        private static XDocument Wsdl(Uri address, string name)
         {
             XNamespace wsdl = "http://schemas.xmlsoap.org/wsdl/";
             XNamespace soap = "http://schemas.xmlsoap.org/wsdl/soap/";
-            return new XDocument(new XElement(wsdl + "definitions", new XAttribute("name", "EducationalSupervisionService"),
+            return new XDocument(new XElement(wsdl + "definitions", new XAttribute("name", name),
                 new XAttribute("targetNamespace", Tempuri.NamespaceName),
-                new XElement(wsdl + "service", new XAttribute("name", "EducationalSupervisionService"),
-                    new XElement(wsdl + "port", new XAttribute("name", "BasicHttpBinding_IEducationalSupervisionService"),
+                new XElement(wsdl + "service", new XAttribute("name", name),
+                    new XElement(wsdl + "port", new XAttribute("name", "BasicHttpBinding_I" + name),
                         new XElement(soap + "address", new XAttribute("location", address))))));
         }
 

@@ -219,8 +219,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             }
         }
 
-        [Fact]
-        public void ServiceCheckShowsWhichServicesAnswer()
+        private static string[] CheckServices()
         {
             using (var form = new TestSMEVServicesWinForm())
             {
@@ -228,11 +227,31 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 ((SimpleButton)typeof(TestSMEVServicesWinForm).GetField("btnCheck", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .GetValue(form)).PerformClick();
                 string log = ((MemoEdit)form.Controls.Find("log", true).Single()).Text;
-                Assert.Contains("СМЭВ Гостехнадзор Эксперт ... успешно.", log);
-                // The other four addresses are set, but nothing listens there.
-                Assert.Contains("СМЭВ МВД ... ошибка. Сервис не доступен.", log);
-                Assert.Contains("СМЭВ Росаккредитация ... ошибка. Сервис не доступен.", log);
                 form.Close();
+                return log.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+            }
+        }
+
+        [Fact]
+        public void ServiceCheckShowsWhichServicesAnswer()
+        {
+            Assert.Equal(new[] { "Гостехнадзор Эксперт", "МВД", "ФНС", "Рособрнадзор", "Росаккредитация" }
+                .Select(x => "Проверка доступности сервиса СМЭВ " + x + " ... успешно."), CheckServices());
+
+            // Addresses nothing serves (as when the stand-in is stopped): every line is an error.
+            const string options = "select string_agg(Id || '=' || ValueData, ';') from dbo.RegionOptionSet where Id between 68 and 72";
+            string saved = new UnitOfWork().ExecuteQuery<string>(options).Single();
+            new UnitOfWork().ExecuteCommand("update dbo.RegionOptionSet set ValueData = 'http://127.0.0.1:8799/' || Id where Id between 68 and 72");
+            try
+            {
+                Assert.All(CheckServices(), line => Assert.EndsWith(" ... ошибка. Сервис не доступен.", line));
+            }
+            finally
+            {
+                foreach (string[] option in saved.Split(';').Select(x => x.Split(new[] { '=' }, 2)))
+                {
+                    new UnitOfWork().ExecuteCommand("update dbo.RegionOptionSet set ValueData = {1} where Id = {0}", long.Parse(option[0]), option[1]);
+                }
             }
         }
     }
