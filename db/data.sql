@@ -446,6 +446,18 @@ insert into dbo.CarSet (Id, Person_Id, Mark, FactoryNumber, RegistrationNumber, 
     (920002, 912001, 'Т-40', 'ЗВ-1002', '68 ТА 3002', now() - interval '2 years', true),
     (920003, 911001, 'Т-40', 'ЗВ-1002', '68 ТА 3003', now() - interval '1 year', true);
 
+-- The try machines' VIN, engine number and year of issue (issue 29), which tell apart the machines a USMT notice finds.
+update dbo.CarSet c set VINText = v.VIN, EngineNumberText = v.EngineNumber, IssueYear = v.IssueYear
+from (values (912001, 'Y4R820000Z0912001', 'Д-243 912001', 2012),
+             (912002, 'X9D075000Z0912002', 'А-41 912002', 2010),
+             (912003, 'X9T150000Z0912003', 'ЯМЗ-236 912003', 2014),
+             (912004, 'Y6U006000Z0912004', 'Д-65 912004', 2008),
+             (912005, 'Y6U006000Z0912005', 'Д-65 912005', 2016),
+             (920001, 'Y6U006000Z0920001', 'Д-65 920001', 2011),
+             (920002, 'X9V040000Z0920002', 'Д-144 920002', 2009),
+             (920003, 'X9V040000Z0920003', 'Д-144 920003', 2018)) v (Id, VIN, EngineNumber, IssueYear)
+where c.Id = v.Id;
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

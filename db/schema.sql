@@ -502,7 +502,10 @@ create table dbo.CarSet
     RegistrationDate timestamp,
     IsActive boolean not null default false,
     IsStolen boolean not null default false,
-    IsPsmSvrDiscarded boolean not null default false
+    IsPsmSvrDiscarded boolean not null default false,
+    VINText text,
+    EngineNumberText text,
+    IssueYear integer
 );
 
 create view dbo.CarView as

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
+using DevExpress.XtraGrid.Views.Grid;
 using DocumentFormat.OpenXml.Packaging;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
@@ -11,6 +12,7 @@ using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.Platform.Core.Data.Helpers;
 using IS.DaldeNia.Platform.DAL.Common;
 using IS.DaldeNia.UI.Common.ViewModels;
+using IS.DaldeNia.UI.Common.WinControls;
 using IS.DaldeNia.UI.Operation.ViewModels;
 using IS.DaldeNia.UI.Operation.Views;
 using Xunit;
@@ -225,6 +227,59 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             Assert.Equal(PlatformOperationTypeConstsCheckup, view.CarSearch[0]);
             Assert.Equal(2, found.DataCollection.Cast<CarView>().Count(x => x.FactoryNumber == _vin));
+        }
+
+        [Fact]
+        public void FoundCarsListShowsEachMachineAndADoubleClickOpensItsOwner()
+        {
+            long firstOwner = NewCar(_vin);
+            long secondOwner = NewCar(_vin);
+            using (var uow = new UnitOfWork())
+            {
+                string sql = "update dbo.CarSet set RegistrationNumber = {1}, VINText = {2}, EngineNumberText = {3}, IssueYear = {4} where Person_Id = {0}";
+                uow.ExecuteCommand(sql, firstOwner, "68 ТО 0001", "VIN-1", "ДВ-1", 2011);
+                uow.ExecuteCommand(sql, secondOwner, "68 ТО 0002", "VIN-2", "ДВ-2", 2018);
+            }
+            NewCheckup(2, DateTime.Today);
+            var view = new FakeUSMTView<USMTCheckupOperationCar>();
+            var list = new USMTCheckupOperationViewModel(view);
+            list.DataCollection.MoveCurrentTo(list.DataCollection.Cast<USMTCheckupOperationView>().Single(x => x.VIN == _vin));
+            list.ShowPersonCommand.Execute(null);
+            PersonView shown = null;
+            ShowPersonCallback.CallbackEventHandler = (person, page) => shown = person;
+            var rows = new List<string>();
+            Exception failed = null;
+
+            ModalForms.WhenShown<USMT.USMTCarFoundDataWinForm>(form =>
+            {
+                try
+                {
+                    var grid = AllControls(form).OfType<DataGridControl>().Single();
+                    var gridView = (GridView)grid.MainView;
+                    string[] fields = { "Number", "WorkNumberText", "VINText", "EngineNumberText", "CarName", "IssueYear" };
+                    for (int i = 0; i < gridView.RowCount; i++)
+                    {
+                        rows.Add(string.Join("|", fields.Select(f => Convert.ToString(gridView.GetRowCellValue(i, gridView.Columns.Single(c => c.FieldName == f))))));
+                    }
+                    gridView.FocusedRowHandle = 1;
+                    grid.ViewModel.DataGridDoubleClick();
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
+                form.Close();
+            });
+            new USMT.USMTCarFoundDataWinForm().Execute(DataFormExecuteType.Edit, null, view.CarSearch);
+
+            Assert.Null(failed);
+            Assert.Equal(new[] { "68 ТО 0001|" + _vin + "|VIN-1|ДВ-1|МТЗ-82|2011", "68 ТО 0002|" + _vin + "|VIN-2|ДВ-2|МТЗ-82|2018" }, rows);
+            Assert.Equal(secondOwner, shown.Id);
+        }
+
+        private static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control control)
+        {
+            return control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
         }
 
         [Fact]

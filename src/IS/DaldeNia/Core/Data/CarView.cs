@@ -20,6 +20,30 @@ namespace IS.DaldeNia.Core.Data
 
         public bool IsActive { get; set; }
 
+        /// <summary>The machine's name (its mark).</summary>
+        public string CarName
+        {
+            get { return Mark; }
+        }
+
+        /// <summary>The registration number.</summary>
+        public string Number
+        {
+            get { return RegistrationNumber; }
+        }
+
+        /// <summary>The factory number.</summary>
+        public string WorkNumberText
+        {
+            get { return FactoryNumber; }
+        }
+
+        public string VINText { get; set; }
+
+        public string EngineNumberText { get; set; }
+
+        public int? IssueYear { get; set; }
+
         /// <summary>The machine (a row here is one machine, so its Id).</summary>
         public long? Car_Id
         {

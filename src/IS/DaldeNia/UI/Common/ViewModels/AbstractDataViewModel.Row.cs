@@ -320,10 +320,10 @@ namespace IS.DaldeNia.UI.Common.ViewModels
             }
         }
 
-        /// <summary>Edits the current record when the user may edit, else shows it.</summary>
+        /// <summary>Edits the current record when the toolbar offers edit and the user may edit, else shows it.</summary>
         public virtual void DataGridDoubleClick()
         {
-            if (IsEditing && EditCommand.IsEnabled)
+            if (IsEditing && EditCommand.IsEnabled && _bars.Any(x => x.Commands.Contains(EditCommand)))
             {
                 EditWithCheck();
             }
