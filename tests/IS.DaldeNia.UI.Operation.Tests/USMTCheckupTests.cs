@@ -32,33 +32,6 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Current.SignIn(1);
         }
 
-        /// <summary>The found-cars form as its view model sees it.</summary>
-        private class FakeCarListView : IOperationDataView<Car>
-        {
-            public IExecutableForm<Car> EditForm
-            {
-                get { return null; }
-            }
-
-            public MessageBoxResult ShowMessage(string message, MessageBoxButton button, MessageBoxImage image)
-            {
-                return MessageBoxResult.OK;
-            }
-
-            public MessageBoxResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxImage image)
-            {
-                return MessageBoxResult.OK;
-            }
-
-            public void SetWaitCursor()
-            {
-            }
-
-            public void SetDefaultCursor()
-            {
-            }
-        }
-
         private long NewCheckup(long inspectorateId, DateTime createdOn, string note = null)
         {
             using (var uow = new UnitOfWork())
@@ -213,24 +186,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         }
 
         [Fact]
-        public void ShowPersonWithSeveralCarsOpensTheFoundCarsList()
-        {
-            NewCar(_vin);
-            NewCar(_vin);
-            NewCheckup(2, DateTime.Today);
-            var view = new FakeUSMTView<USMTCheckupOperationCar>();
-            var list = new USMTCheckupOperationViewModel(view);
-
-            list.DataCollection.MoveCurrentTo(list.DataCollection.Cast<USMTCheckupOperationView>().Single(x => x.VIN == _vin));
-            list.ShowPersonCommand.Execute(null);
-            var found = new USMTCarFoundDataViewModel(new FakeCarListView(), view.CarSearch);
-
-            Assert.Equal(PlatformOperationTypeConstsCheckup, view.CarSearch[0]);
-            Assert.Equal(2, found.DataCollection.Cast<CarView>().Count(x => x.FactoryNumber == _vin));
-        }
-
-        [Fact]
-        public void FoundCarsListShowsEachMachineAndADoubleClickOpensItsOwner()
+        public void ShowPersonWithSeveralCarsOpensTheFoundCarsListWhichTellsTheMachinesApartAndOpensAnOwner()
         {
             long firstOwner = NewCar(_vin);
             long secondOwner = NewCar(_vin);
@@ -245,6 +201,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             var list = new USMTCheckupOperationViewModel(view);
             list.DataCollection.MoveCurrentTo(list.DataCollection.Cast<USMTCheckupOperationView>().Single(x => x.VIN == _vin));
             list.ShowPersonCommand.Execute(null);
+            Assert.Equal(PlatformOperationTypeConstsCheckup, view.CarSearch[0]);
             PersonView shown = null;
             ShowPersonCallback.CallbackEventHandler = (person, page) => shown = person;
             var rows = new List<string>();
