@@ -446,6 +446,11 @@ insert into dbo.CarSet (Id, Person_Id, Mark, FactoryNumber, RegistrationNumber, 
     (920002, 912001, 'Т-40', 'ЗВ-1002', '68 ТА 3002', now() - interval '2 years', true),
     (920003, 911001, 'Т-40', 'ЗВ-1002', '68 ТА 3003', now() - interval '1 year', true);
 
+-- The driver's licence of СНЯТОВ (issue 28), so "Печать" of the declaration on his theory exam with a medical
+-- certificate finds his active certificate.
+insert into dbo.CommonCertificateOperationSet (Id, Person_Id, Serie, Number, Categories, IssueDate, ValidDate, Inspectorate_Id) values
+    (928001, 912001, 'СВ', '680001', 'B, C, D', now() - interval '4 years', now() + interval '6 years', 2);
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;

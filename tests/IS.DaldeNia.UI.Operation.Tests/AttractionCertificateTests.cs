@@ -149,10 +149,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
         private static string PrintedText(Form form)
         {
-            DateTime before = DateTime.Now.AddSeconds(-1);
-            Field<DevExpress.XtraBars.BarButtonItem>(form, "biPrintCertificate").PerformClick();
-            string path = new System.IO.DirectoryInfo(System.IO.Path.GetTempPath()).GetFiles("AttractionCertificate_*.docx")
-                .Where(x => x.LastWriteTime >= before).OrderByDescending(x => x.LastWriteTime).First().FullName;
+            string path = MessageBoxCloser.SavedFile(() => Field<DevExpress.XtraBars.BarButtonItem>(form, "biPrintCertificate").PerformClick());
             using (var docx = WordprocessingDocument.Open(path, false))
             {
                 return docx.MainDocumentPart.Document.Body.InnerText;

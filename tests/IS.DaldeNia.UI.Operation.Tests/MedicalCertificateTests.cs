@@ -240,15 +240,22 @@ namespace IS.DaldeNia.UI.Operation.Tests
             CreateExam(form => FillCertificate(form, "МС-105"));
             SelectOnly();
 
+            string path = null;
             ModalForms.WhenShown<MedicalCertificateOperationEditWinForm>(form =>
             {
-                All(form).OfType<SimpleButton>().Single(x => x.Text == "Печать").PerformClick();
-                form.Close();
+                try
+                {
+                    path = MessageBoxCloser.SavedFile(() => All(form).OfType<SimpleButton>().Single(x => x.Text == "Печать").PerformClick());
+                }
+                finally
+                {
+                    form.Close();
+                }
             });
             _journal.ShowCommand.Execute(null);
 
             string text;
-            using (var document = WordprocessingDocument.Open(Path.Combine(Path.GetTempPath(), "Declaration_" + certificateId + ".docx"), false))
+            using (var document = WordprocessingDocument.Open(path, false))
             {
                 text = document.MainDocumentPart.Document.Body.InnerText;
             }

@@ -185,8 +185,11 @@ namespace IS.DaldeNia.UI.Operation.Tests
         {
             var message = new USMTInformationMessage { Id = 999001, MessageType = "I01", CreatedOn = DateTime.Now, Text = "Техосмотр пройден" };
 
-            string path = USMTBlankWordManager.PrintMessage(message);
+            string path = MessageBoxCloser.SavedFile(() => USMTBlankWordManager.PrintMessage(message));
+            string second = MessageBoxCloser.SavedFile(() => USMTBlankWordManager.PrintMessage(message));
 
+            Assert.NotEqual(path, second);
+            Assert.True(System.IO.File.Exists(second));
             using (WordprocessingDocument docx = WordprocessingDocument.Open(path, false))
             {
                 string body = docx.MainDocumentPart.Document.Body.InnerText;

@@ -1,16 +1,14 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.Core.Data;
+using IS.DaldeNia.UI.Common.Helpers;
 
 namespace IS.DaldeNia.UI.Attraction
 {
     /// <summary>
-    /// Prints the attraction blanks: a Word document (.docx) in the temporary folder, opened when a viewer is set up.
+    /// Prints the attraction blanks: a Word document (.docx) saved by <see cref="WordHelper.Save"/>.
     /// </summary>
     public static class AttractionBlankWordManager
     {
@@ -22,40 +20,27 @@ namespace IS.DaldeNia.UI.Attraction
         public static string PrintCertificateOfActionsAttraction(List<AttractionOperationViewIssueCertificate> operations, string inspectorate,
             string inspector, string post, AttractionIssueReferenceOperation certificate, string templatesType)
         {
-            string path = Path.Combine(Path.GetTempPath(), "AttractionCertificate_" + certificate.Id + ".docx");
-            using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+            Body body = new Body();
+            body.Append(Line(inspectorate, false));
+            body.Append(Line("СПРАВКА о совершённых регистрационных действиях в отношении аттракциона", true));
+            body.Append(Line("от " + (certificate.OperationDate ?? DateTime.Now).ToString("dd.MM.yyyy"), false));
+            foreach (string line in (certificate.AttractionInformation ?? "").Split('\n'))
             {
-                Body body = new Body();
-                body.Append(Line(inspectorate, false));
-                body.Append(Line("СПРАВКА о совершённых регистрационных действиях в отношении аттракциона", true));
-                body.Append(Line("от " + (certificate.OperationDate ?? DateTime.Now).ToString("dd.MM.yyyy"), false));
-                foreach (string line in (certificate.AttractionInformation ?? "").Split('\n'))
-                {
-                    body.Append(Line(line.TrimEnd('\r'), false));
-                }
-                body.Append(Line("Регистрационные действия:", true));
-                if (operations == null || operations.Count == 0)
-                {
-                    body.Append(Line("не найдены", false));
-                }
-                for (int i = 0; operations != null && i < operations.Count; i++)
-                {
-                    var operation = operations[i];
-                    body.Append(Line($"{i + 1}. {operation.OperationDate:dd.MM.yyyy} {operation.OperationTypeName}; владелец: {operation.PersonName}; "
-                        + $"гос. рег. знак: {operation.AttractionGrz}; свидетельство: {operation.AttractionSvr}; место установки: {operation.Placement}", false));
-                }
-                body.Append(Line(post + " " + inspector, false));
-                document.AddMainDocumentPart().Document = new Document(body);
+                body.Append(Line(line.TrimEnd('\r'), false));
             }
-            try
+            body.Append(Line("Регистрационные действия:", true));
+            if (operations == null || operations.Count == 0)
             {
-                Process.Start(path);
+                body.Append(Line("не найдены", false));
             }
-            catch (Exception)
+            for (int i = 0; operations != null && i < operations.Count; i++)
             {
-                // No program opens .docx here; the file stays in the temporary folder.
+                var operation = operations[i];
+                body.Append(Line($"{i + 1}. {operation.OperationDate:dd.MM.yyyy} {operation.OperationTypeName}; владелец: {operation.PersonName}; "
+                    + $"гос. рег. знак: {operation.AttractionGrz}; свидетельство: {operation.AttractionSvr}; место установки: {operation.Placement}", false));
             }
-            return path;
+            body.Append(Line(post + " " + inspector, false));
+            return WordHelper.Save("Справка по аттракциону", certificate.Id, body);
         }
 
         private static Paragraph Line(string text, bool bold)

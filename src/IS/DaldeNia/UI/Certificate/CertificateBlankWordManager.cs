@@ -1,16 +1,14 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts.Certificate;
+using IS.DaldeNia.UI.Common.Helpers;
 
 namespace IS.DaldeNia.UI.Certificate
 {
     /// <summary>
-    /// Prints certificate blanks: a Word document in the temporary folder, opened when a viewer is set up. Both kinds
+    /// Prints certificate blanks: a Word document saved by <see cref="WordHelper.Save"/>. Both kinds
     /// of office templates (<c>templatesType</c> "1" Microsoft Office, "2" OpenOffice) get the same .docx.
     /// </summary>
     public static class CertificateBlankWordManager
@@ -26,36 +24,23 @@ namespace IS.DaldeNia.UI.Certificate
             bool removeCommas, string templatesType)
         {
             string address = person.Address.FullAddress ?? "";
-            string path = Path.Combine(Path.GetTempPath(), "Declaration_" + certificate.Id + ".docx");
-            using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
-            {
-                Body body = new Body(
-                    Line("В " + inspectorateShortName, false),
-                    Line("ЗАЯВЛЕНИЕ", true),
-                    Line("Прошу выдать удостоверение тракториста-машиниста (тракториста)" + (type == TypeCertificate.Main ? "" : " (временное)"), false),
-                    Line("Заявитель: " + person.Fullname + ", дата рождения " + Date(person.BirthDate), false),
-                    Line("Адрес: " + (removeCommas ? address.Replace(",", "") : address), false),
-                    Line("Документ, удостоверяющий личность: " + person.IdentityDocumentNumber + ", выдан " + person.IdentityDocumentIssued
-                         + " " + Date(person.IdentityDocumentIssueDate), false),
-                    Line("Причина: " + declaration.ReasonIssued, false),
-                    Line("Удостоверение: серия " + certificate.Serie + " № " + certificate.Number + ", категории " + certificate.Categories
-                         + ", выдано " + Date(certificate.IssueDate) + " " + inspectorateName, false),
-                    Line("Медицинская справка № " + declaration.MedicalCertificateNumber + ", выдана " + declaration.MedicalCertificateIssued
-                         + " " + Date(declaration.MedicalCertificateIssueDate), false),
-                    Line("Отметки: " + declaration.CertificateFinally, false),
-                    Line("Дата: " + Date(declaration.OperationDate), false),
-                    Line(inspectorPost + " " + inspectorateShortName + " ____________ " + inspectorName, false));
-                document.AddMainDocumentPart().Document = new Document(body);
-            }
-            try
-            {
-                Process.Start(path);
-            }
-            catch (Exception)
-            {
-                // No program opens .docx here; the file stays in the temporary folder.
-            }
-            return path;
+            Body body = new Body(
+                Line("В " + inspectorateShortName, false),
+                Line("ЗАЯВЛЕНИЕ", true),
+                Line("Прошу выдать удостоверение тракториста-машиниста (тракториста)" + (type == TypeCertificate.Main ? "" : " (временное)"), false),
+                Line("Заявитель: " + person.Fullname + ", дата рождения " + Date(person.BirthDate), false),
+                Line("Адрес: " + (removeCommas ? address.Replace(",", "") : address), false),
+                Line("Документ, удостоверяющий личность: " + person.IdentityDocumentNumber + ", выдан " + person.IdentityDocumentIssued
+                     + " " + Date(person.IdentityDocumentIssueDate), false),
+                Line("Причина: " + declaration.ReasonIssued, false),
+                Line("Удостоверение: серия " + certificate.Serie + " № " + certificate.Number + ", категории " + certificate.Categories
+                     + ", выдано " + Date(certificate.IssueDate) + " " + inspectorateName, false),
+                Line("Медицинская справка № " + declaration.MedicalCertificateNumber + ", выдана " + declaration.MedicalCertificateIssued
+                     + " " + Date(declaration.MedicalCertificateIssueDate), false),
+                Line("Отметки: " + declaration.CertificateFinally, false),
+                Line("Дата: " + Date(declaration.OperationDate), false),
+                Line(inspectorPost + " " + inspectorateShortName + " ____________ " + inspectorName, false));
+            return WordHelper.Save("Заявление", certificate.Id, body);
         }
 
         private static string Date(DateTime? date)

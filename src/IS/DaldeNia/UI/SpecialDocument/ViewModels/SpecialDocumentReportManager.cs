@@ -1,12 +1,10 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using DocumentFormat.OpenXml;
-using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
+using IS.DaldeNia.UI.Common.Helpers;
 
 namespace IS.DaldeNia.UI.SpecialDocument.ViewModels
 {
@@ -48,39 +46,22 @@ namespace IS.DaldeNia.UI.SpecialDocument.ViewModels
         /// <summary>The lines before the table of blocks (the first in bold), the table, the lines after it.</summary>
         private static string Print(string name, TradingOrganizationIssueWaybill waybill, bool withPrices, string[] before, string[] after)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "DaldeNia", "Reports");
-            Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, string.Format("{0} {1} {2:yyyy-MM-dd HH-mm-ss-fff}.docx", name, waybill.Id, DateTime.Now));
-            using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+            var body = new Body(before.Select((x, i) => Line(x, i == 0)));
+            var table = new Table(new TableProperties(new TableBorders(new TopBorder { Val = BorderValues.Single },
+                new BottomBorder { Val = BorderValues.Single }, new LeftBorder { Val = BorderValues.Single },
+                new RightBorder { Val = BorderValues.Single }, new InsideHorizontalBorder { Val = BorderValues.Single },
+                new InsideVerticalBorder { Val = BorderValues.Single })));
+            int columns = withPrices ? 7 : 5;
+            table.Append(Row(columns, "Бланк", "Серия", "С №", "По №", "Кол-во", "Цена", "Сумма"));
+            foreach (TradingSpecialDocumentBlock block in waybill.TradingSpecialDocumentBlock)
             {
-                var body = new Body(before.Select((x, i) => Line(x, i == 0)));
-                var table = new Table(new TableProperties(new TableBorders(new TopBorder { Val = BorderValues.Single },
-                    new BottomBorder { Val = BorderValues.Single }, new LeftBorder { Val = BorderValues.Single },
-                    new RightBorder { Val = BorderValues.Single }, new InsideHorizontalBorder { Val = BorderValues.Single },
-                    new InsideVerticalBorder { Val = BorderValues.Single })));
-                int columns = withPrices ? 7 : 5;
-                table.Append(Row(columns, "Бланк", "Серия", "С №", "По №", "Кол-во", "Цена", "Сумма"));
-                foreach (TradingSpecialDocumentBlock block in waybill.TradingSpecialDocumentBlock)
-                {
-                    table.Append(Row(columns, block.Subtype == null ? "" : block.Subtype.Name, block.Serie, block.StartNumber.ToString(),
-                        block.EndNumber.ToString(), Count(block).ToString(), (block.Price ?? 0).ToString("0.00"),
-                        (Count(block) * (block.Price ?? 0)).ToString("0.00")));
-                }
-                body.Append(table);
-                body.Append(after.Select(x => Line(x, false)));
-                document.AddMainDocumentPart().Document = new Document(body);
+                table.Append(Row(columns, block.Subtype == null ? "" : block.Subtype.Name, block.Serie, block.StartNumber.ToString(),
+                    block.EndNumber.ToString(), Count(block).ToString(), (block.Price ?? 0).ToString("0.00"),
+                    (Count(block) * (block.Price ?? 0)).ToString("0.00")));
             }
-            System.Windows.Forms.MessageBox.Show("Файл сохранён:\n" + path, name, System.Windows.Forms.MessageBoxButtons.OK,
-                System.Windows.Forms.MessageBoxIcon.Information);
-            try
-            {
-                Process.Start(path);
-            }
-            catch (Exception)
-            {
-                // No program opens .docx here; the file stays in the reports folder.
-            }
-            return path;
+            body.Append(table);
+            body.Append(after.Select(x => Line(x, false)));
+            return WordHelper.Save(name, waybill.Id, body);
         }
 
         private static int Count(TradingSpecialDocumentBlock block)

@@ -1,0 +1,42 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+
+namespace IS.DaldeNia.UI.Common.Helpers
+{
+    /// <summary>
+    /// Saves the blank prints: Word documents in the reports folder, the user told where and the document opened when a
+    /// viewer is set up.
+    /// </summary>
+    public static class WordHelper
+    {
+        /// <summary>
+        /// Writes the body to "name id time.docx" in the reports folder (a second print gets its own file), shows the
+        /// path and returns it.
+        /// </summary>
+        public static string Save(string name, long id, Body body)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DaldeNia", "Reports");
+            Directory.CreateDirectory(folder);
+            string path = Path.Combine(folder, string.Format("{0} {1} {2:yyyy-MM-dd HH-mm-ss-fff}.docx", name, id, DateTime.Now));
+            using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
+            {
+                document.AddMainDocumentPart().Document = new Document(body);
+            }
+            MessageBox.Show("Файл сохранён:\n" + path, name, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Exception)
+            {
+                // No program opens .docx here; the file stays in the reports folder.
+            }
+            return path;
+        }
+    }
+}
