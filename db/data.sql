@@ -458,6 +458,11 @@ from (values (912001, 'Y4R820000Z0912001', 'Д-243 912001', 2012),
              (920003, 'X9V040000Z0920003', 'Д-144 920003', 2018)) v (Id, VIN, EngineNumber, IssueYear)
 where c.Id = v.Id;
 
+-- The driver's licence of СНЯТОВ (issue 28), so "Печать" of the declaration on his theory exam with a medical
+-- certificate finds his active certificate.
+insert into dbo.CommonCertificateOperationSet (Id, Person_Id, Serie, Number, Categories, IssueDate, ValidDate, Inspectorate_Id) values
+    (928001, 912001, 'СВ', '680001', 'B, C, D', now() - interval '4 years', now() + interval '6 years', 2);
+
 -- Keep this block last: the rows above take fixed Ids, so each table's Id counter is moved past them.
 do $$
 declare t record;
