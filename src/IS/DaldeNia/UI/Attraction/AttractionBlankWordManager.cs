@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.UI.Common.Helpers;
+using static IS.DaldeNia.UI.Common.Helpers.WordHelper;
 
 namespace IS.DaldeNia.UI.Attraction
 {
@@ -41,16 +41,6 @@ namespace IS.DaldeNia.UI.Attraction
             }
             body.Append(Line(post + " " + inspector, false));
             return WordHelper.Save("Справка по аттракциону", certificate.Id, body);
-        }
-
-        private static Paragraph Line(string text, bool bold)
-        {
-            RunProperties properties = new RunProperties();
-            if (bold)
-            {
-                properties.Append(new Bold());
-            }
-            return new Paragraph(new Run(properties, new Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
         }
     }
 }

@@ -1,9 +1,9 @@
 using System;
-using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Core.Data.Consts.Certificate;
 using IS.DaldeNia.UI.Common.Helpers;
+using static IS.DaldeNia.UI.Common.Helpers.WordHelper;
 
 namespace IS.DaldeNia.UI.Certificate
 {
@@ -46,16 +46,6 @@ namespace IS.DaldeNia.UI.Certificate
         private static string Date(DateTime? date)
         {
             return date.HasValue ? date.Value.ToString("dd.MM.yyyy") : "";
-        }
-
-        private static Paragraph Line(string text, bool bold)
-        {
-            RunProperties properties = new RunProperties();
-            if (bold)
-            {
-                properties.Append(new Bold());
-            }
-            return new Paragraph(new Run(properties, new Text(text) { Space = SpaceProcessingModeValues.Preserve }));
         }
     }
 }

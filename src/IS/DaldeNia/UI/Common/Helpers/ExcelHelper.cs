@@ -110,9 +110,7 @@ namespace IS.DaldeNia.UI.Common.Helpers
         /// </summary>
         public static void ReleaseExcel(object app, object book, string extension, string name)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "DaldeNia", "Reports");
-            Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, name + extension);
+            string path = Path.Combine(ReportsFolder(), name + extension);
 
             var workbook = (Workbook)book;
             workbook.SaveAs(path, extension == ".csv" ? XlFileFormat.xlCSV : XlFileFormat.xlOpenXMLWorkbook);
@@ -127,6 +125,14 @@ namespace IS.DaldeNia.UI.Common.Helpers
             {
                 System.Windows.Forms.MessageBox.Show("Файл сохранён:\n" + path, "Отчёт", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
+        }
+
+        /// <summary>The folder the reports and prints are saved into (made when missing).</summary>
+        public static string ReportsFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DaldeNia", "Reports");
+            Directory.CreateDirectory(folder);
+            return folder;
         }
 
         private static Range GetRange(object sheet, int row1, int column1, int row2, int column2)

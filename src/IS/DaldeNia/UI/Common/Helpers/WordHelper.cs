@@ -20,9 +20,7 @@ namespace IS.DaldeNia.UI.Common.Helpers
         /// </summary>
         public static string Save(string name, long id, Body body)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "DaldeNia", "Reports");
-            Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, string.Format("{0} {1} {2:yyyy-MM-dd HH-mm-ss-fff}.docx", name, id, DateTime.Now));
+            string path = Path.Combine(ExcelHelper.ReportsFolder(), string.Format("{0} {1} {2:yyyy-MM-dd HH-mm-ss-fff}.docx", name, id, DateTime.Now));
             using (WordprocessingDocument document = WordprocessingDocument.Create(path, WordprocessingDocumentType.Document))
             {
                 document.AddMainDocumentPart().Document = new Document(body);
@@ -37,6 +35,17 @@ namespace IS.DaldeNia.UI.Common.Helpers
                 // No program opens .docx here; the file stays in the reports folder.
             }
             return path;
+        }
+
+        /// <summary>A paragraph of the text (empty for null), bold when asked.</summary>
+        public static Paragraph Line(string text, bool bold)
+        {
+            var properties = new RunProperties();
+            if (bold)
+            {
+                properties.Append(new Bold());
+            }
+            return new Paragraph(new Run(properties, new Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
         }
     }
 }

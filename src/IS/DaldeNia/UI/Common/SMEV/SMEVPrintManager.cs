@@ -22,9 +22,7 @@ namespace IS.DaldeNia.UI.Common.SMEV
         public static void PrintResponse(long questionId, string templatesType)
         {
             SMEVQuestion question = new SMEVQuestionDAO(new UnitOfWork()).GetById(questionId);
-            string folder = Path.Combine(Path.GetTempPath(), "DaldeNia", "Reports");
-            Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, string.Format("Ответ СМЭВ {0} {1:yyyy-MM-dd HH-mm-ss}.txt", questionId, DateTime.Now));
+            string path = Path.Combine(ExcelHelper.ReportsFolder(), string.Format("Ответ СМЭВ {0} {1:yyyy-MM-dd HH-mm-ss}.txt", questionId, DateTime.Now));
             File.WriteAllText(path, string.Format("Запрос СМЭВ № {0}: {1}{5}Дата запроса: {2:dd.MM.yyyy HH:mm}{5}Запрос: {3}{5}{5}Ответ:{5}{4}{5}",
                 question.Id, question.TypeName, question.QuestionDate, question.QueryText, question.ResultText ?? "ответ не получен", Environment.NewLine));
             MessageBox.Show("Файл сохранён:\n" + path, "Ответ СМЭВ", MessageBoxButtons.OK, MessageBoxIcon.Information);

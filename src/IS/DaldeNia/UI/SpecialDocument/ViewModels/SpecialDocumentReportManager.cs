@@ -5,6 +5,7 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.UI.Common.Helpers;
+using static IS.DaldeNia.UI.Common.Helpers.WordHelper;
 
 namespace IS.DaldeNia.UI.SpecialDocument.ViewModels
 {
@@ -72,16 +73,6 @@ namespace IS.DaldeNia.UI.SpecialDocument.ViewModels
         private static string Date(DateTime? date)
         {
             return date.HasValue ? date.Value.ToString("dd.MM.yyyy") : "";
-        }
-
-        private static Paragraph Line(string text, bool bold)
-        {
-            var properties = new RunProperties();
-            if (bold)
-            {
-                properties.Append(new Bold());
-            }
-            return new Paragraph(new Run(properties, new Text(text ?? "") { Space = SpaceProcessingModeValues.Preserve }));
         }
 
         private static TableRow Row(int count, params string[] cells)

@@ -1,6 +1,6 @@
-using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using IS.DaldeNia.UI.Common.Helpers;
+using static IS.DaldeNia.UI.Common.Helpers.WordHelper;
 
 namespace IS.DaldeNia.Platform.Core.Data.Helpers
 {
@@ -21,16 +21,6 @@ namespace IS.DaldeNia.Platform.Core.Data.Helpers
                 body.Append(Line(line.TrimEnd('\r'), false));
             }
             return WordHelper.Save("Сообщение УСМТ", message.Id, body);
-        }
-
-        private static Paragraph Line(string text, bool bold)
-        {
-            RunProperties properties = new RunProperties();
-            if (bold)
-            {
-                properties.Append(new Bold());
-            }
-            return new Paragraph(new Run(properties, new Text(text) { Space = SpaceProcessingModeValues.Preserve }));
         }
     }
 }
