@@ -59,22 +59,9 @@ namespace IS.DaldeNia.UI.Operation.Tests
             return next.First(c => c.Caption == caption);
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         private static BaseEdit Editor(Form form, string field)
         {
-            return All(form).OfType<BaseEdit>().Single(x => x.DataBindings.Count > 0 && x.DataBindings[0].BindingMemberInfo.BindingField == field);
-        }
-
-        /// <summary>Types the value into the editor bound to the field and leaves it (the binding writes the value).</summary>
-        private static void Type(Form form, string field, object value)
-        {
-            var editor = Editor(form, field);
-            editor.EditValue = value;
-            editor.DataBindings[0].WriteValue();
+            return ModalForms.AllControls(form).OfType<BaseEdit>().Single(x => x.DataBindings.Count > 0 && x.DataBindings[0].BindingMemberInfo.BindingField == field);
         }
 
         private static T Field<T>(Form form, string name)
@@ -143,8 +130,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
         private static void Find(Form form, string workNumber)
         {
-            Type(form, "AttractionWorkumber", workNumber);
-            Assert.Equal(1, Answered(form, () => All(form).OfType<SimpleButton>().Single(x => x.Text == "Найти").PerformClick()));
+            ModalForms.TypeAndLeave(form, "AttractionWorkumber", workNumber);
+            Assert.Equal(1, Answered(form, () => ModalForms.AllControls(form).OfType<SimpleButton>().Single(x => x.Text == "Найти").PerformClick()));
         }
 
         private static string PrintedText(Form form)
@@ -195,9 +182,9 @@ namespace IS.DaldeNia.UI.Operation.Tests
             string printed = null;
             OnForm(() => _journal.EditCommand.Execute(null), form =>
             {
-                findEnabled = All(form).Single(x => x.Text == "Найти").Enabled;
+                findEnabled = ModalForms.AllControls(form).Single(x => x.Text == "Найти").Enabled;
                 printed = PrintedText(form);
-                Type(form, "Note", "выдана повторно");
+                ModalForms.TypeAndLeave(form, "Note", "выдана повторно");
                 Assert.Equal(0, Answered(form, () => ModalForms.ClickOk(form)));
             });
             Assert.False(findEnabled);

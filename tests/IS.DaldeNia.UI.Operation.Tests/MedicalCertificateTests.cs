@@ -67,19 +67,6 @@ namespace IS.DaldeNia.UI.Operation.Tests
             all.First(c => c.Caption == caption).Execute(null);
         }
 
-        private static IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-        }
-
-        /// <summary>Sets the editor bound to the field as the user would (its value is taken as the focus leaves it).</summary>
-        private static void Type(Form form, string field, object value)
-        {
-            BaseEdit editor = All(form).OfType<BaseEdit>().Single(x => x.DataBindings.Count > 0 && x.DataBindings[0].BindingMemberInfo.BindingField == field);
-            editor.EditValue = value;
-            editor.DataBindings[0].WriteValue();
-        }
-
         /// <summary>Makes the exam from the journal: the form is given to <paramref name="fill"/>, then OK is clicked.</summary>
         private void CreateExam(Action<MedicalCertificateOperationEditWinForm> fill)
         {
@@ -93,9 +80,9 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
         private static void FillCertificate(Form form, string number)
         {
-            Type(form, "Number", number);
-            Type(form, "Issued", "ГБУЗ ЦРБ");
-            Type(form, "IssuedDate", new DateTime(2026, 3, 1));
+            ModalForms.TypeAndLeave(form, "Number", number);
+            ModalForms.TypeAndLeave(form, "Issued", "ГБУЗ ЦРБ");
+            ModalForms.TypeAndLeave(form, "IssuedDate", new DateTime(2026, 3, 1));
         }
 
         private long OperationCount()
@@ -155,7 +142,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             CreateExam(form =>
             {
                 FillCertificate(form, "МС-102");
-                Type(form, "IsNotPayment", true);
+                ModalForms.TypeAndLeave(form, "IsNotPayment", true);
             });
 
             Assert.Equal(new[] { 0m }, new UnitOfWork().ExecuteQuery<decimal>(
@@ -170,7 +157,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             ModalForms.WhenShown<MedicalCertificateOperationEditWinForm>(form =>
             {
-                Type(form, "Number", "МС-104");
+                ModalForms.TypeAndLeave(form, "Number", "МС-104");
                 ModalForms.ClickOk(form);
             });
             _journal.EditCommand.Execute(null);
@@ -179,7 +166,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             bool readOnly = false;
             ModalForms.WhenShown<MedicalCertificateOperationEditWinForm>(form =>
             {
-                readOnly = All(form).OfType<BaseEdit>().All(x => x.Properties.ReadOnly);
+                readOnly = ModalForms.AllControls(form).OfType<BaseEdit>().All(x => x.Properties.ReadOnly);
                 form.Close();
             });
             SelectOnly();
@@ -245,7 +232,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             {
                 try
                 {
-                    path = MessageBoxCloser.SavedFile(() => All(form).OfType<SimpleButton>().Single(x => x.Text == "Печать").PerformClick());
+                    path = MessageBoxCloser.SavedFile(() => ModalForms.AllControls(form).OfType<SimpleButton>().Single(x => x.Text == "Печать").PerformClick());
                 }
                 finally
                 {
@@ -273,7 +260,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             ModalForms.WhenShown<MedicalCertificateOperationEditWinForm>(form =>
             {
                 FillCertificate(form, "МС-106");
-                var date = All(form).OfType<CurrentDateWithTimeEdit>().Single();
+                var date = ModalForms.AllControls(form).OfType<CurrentDateWithTimeEdit>().Single();
                 date.EditValueWithTime = null;
                 date.DataBindings[0].WriteValue();
                 messages = AnswerYes(form, () => ModalForms.ClickOk(form));

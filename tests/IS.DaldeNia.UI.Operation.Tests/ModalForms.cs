@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -33,6 +34,21 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public static void Type(Form form, string field, object value)
         {
             form.Controls.OfType<BaseEdit>().Single(x => x.DataBindings[0].BindingMemberInfo.BindingField == field).EditValue = value;
+        }
+
+        /// <summary>Sets the editor bound to the field, at any depth of the form, and leaves it (the binding writes the value).</summary>
+        public static void TypeAndLeave(Form form, string field, object value)
+        {
+            BaseEdit editor = AllControls(form).OfType<BaseEdit>()
+                .Single(x => x.DataBindings.Count > 0 && x.DataBindings[0].BindingMemberInfo.BindingField == field);
+            editor.EditValue = value;
+            editor.DataBindings[0].WriteValue();
+        }
+
+        /// <summary>The controls inside the control, at any depth.</summary>
+        public static IEnumerable<Control> AllControls(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
         }
 
         public static void ClickOk(Form form)

@@ -134,7 +134,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                     ModalForms.Type(edit, "PhoneNumber", "+7 900 2");
                     ModalForms.ClickOk(edit);
                 });
-                AllControls(form).OfType<Button>().Single(x => x.Text == "Редактировать").PerformClick();
+                ModalForms.AllControls(form).OfType<Button>().Single(x => x.Text == "Редактировать").PerformClick();
                 form.Close();
             });
             ((IAbstractDataViewModel)register).Bars.SelectMany(b => b.Commands).Single(c => c.Caption == "Операции лица").Execute(null);
@@ -202,11 +202,6 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             OpenCard(NewJuridical("7707083890", "1027700132190", null)).FillingLayout(0, DateTime.Now);
             Assert.Equal("Отсутствуют или некорректны ИНН, ОГРН, КПП лица", _card.Messages.Last());
-        }
-
-        private static IEnumerable<Control> AllControls(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
         }
 
         /// <summary>The register's fake view with the program's card form.</summary>

@@ -38,11 +38,6 @@ namespace IS.DaldeNia.UI.Operation.Tests
             _register.Dispose();
         }
 
-        private static IEnumerable<Control> AllControls(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
-        }
-
         /// <summary>
         /// The inspectorate box shows what the view model chooses ("Все" clears it).
         /// </summary>
@@ -51,7 +46,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         {
             _register.Show();
             Application.DoEvents();
-            BaseEdit box = AllControls(_register).OfType<BaseEdit>()
+            BaseEdit box = ModalForms.AllControls(_register).OfType<BaseEdit>()
                 .Single(x => x.DataBindings.Count > 0 && x.DataBindings[0].BindingMemberInfo.BindingField == "SelectedInspectorate");
             Assert.NotNull(box.EditValue);
 

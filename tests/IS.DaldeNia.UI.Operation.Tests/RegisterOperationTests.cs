@@ -127,7 +127,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                         DialogResult answer = answers[Math.Min(texts.Count, answers.Length - 1)];
                         texts.Add(MessageText(box));
                         // Mono's box names its buttons by their results.
-                        Button button = AllControls(box).OfType<Button>().FirstOrDefault(x => x.Text == answer.ToString());
+                        Button button = ModalForms.AllControls(box).OfType<Button>().FirstOrDefault(x => x.Text == answer.ToString());
                         if (button != null)
                         {
                             button.PerformClick();
@@ -142,11 +142,6 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 action();
             }
             return texts;
-        }
-
-        private static IEnumerable<Control> AllControls(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
         }
 
         /// <summary>Mono's message box draws its text itself, keeping it in a private field.</summary>
@@ -206,7 +201,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 string shown = null;
                 ModalForms.WhenShown<PersonOperationWinForm>(card =>
                 {
-                    shown = string.Join("|", AllControls(card).Select(x => x.Text));
+                    shown = string.Join("|", ModalForms.AllControls(card).Select(x => x.Text));
                     card.Close();
                 });
                 ((IAbstractDataViewModel)form.DataViewModel).Bars[0].Commands.Single(x => x.Caption == "Операции лица").Execute(null);

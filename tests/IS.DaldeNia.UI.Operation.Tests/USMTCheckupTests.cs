@@ -214,7 +214,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
             {
                 try
                 {
-                    var grid = AllControls(form).OfType<DataGridControl>().Single();
+                    var grid = ModalForms.AllControls(form).OfType<DataGridControl>().Single();
                     var gridView = (GridView)grid.MainView;
                     string[] fields = { "Number", "WorkNumberText", "VINText", "EngineNumberText", "CarName", "IssueYear" };
                     for (int i = 0; i < gridView.RowCount; i++)
@@ -235,11 +235,6 @@ namespace IS.DaldeNia.UI.Operation.Tests
             Assert.Null(failed);
             Assert.Equal(new[] { "68 ТО 0001|" + _vin + "|VIN-1|ДВ-1|МТЗ-82|2011", "68 ТО 0002|" + _vin + "|VIN-2|ДВ-2|МТЗ-82|2018" }, rows);
             Assert.Equal(secondOwner, shown.Id);
-        }
-
-        private static IEnumerable<System.Windows.Forms.Control> AllControls(System.Windows.Forms.Control control)
-        {
-            return control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
         }
 
         [Fact]
