@@ -33,30 +33,11 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public AttractionCertificateTests()
         {
             Current.SignIn(1);
-            using (var uow = new UnitOfWork())
+            _personId = PersonJournal.NewPerson(new PhysicalPerson
             {
-                var person = uow.DbSet<PhysicalPerson>().Add(new PhysicalPerson
-                {
-                    Surname = "СПРАВКИН", Firstname = "ОЛЕГ", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
-                });
-                uow.SaveChanges();
-                _personId = person.Id;
-                uow.ExecuteCommand("update dbo.PersonSet set Number = Id where Id = {0}", _personId);
-            }
-            var control = new OperationDataWinControl();
-            _journal = new OperationDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(_personId));
-            control.ViewModel = _journal;
-        }
-
-        private MyCommand JournalCommand(string caption)
-        {
-            var next = ((IAbstractDataViewModel)_journal).Bars.SelectMany(b => b.Commands).ToList();
-            while (next.All(c => c.Caption != caption))
-            {
-                next = next.OfType<MyGroupInMenuCommand>().SelectMany(g => g.Commands)
-                    .Concat(next.OfType<MyGroupCommand>().SelectMany(g => g.Commands)).ToList();
-            }
-            return next.First(c => c.Caption == caption);
+                Surname = "СПРАВКИН", Firstname = "ОЛЕГ", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
+            });
+            _journal = PersonJournal.Open(_personId);
         }
 
         private static BaseEdit Editor(Form form, string field)
@@ -121,7 +102,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         /// <summary>Opens the form from the journal's command; <paramref name="fill"/> works it, then OK is clicked.</summary>
         private void Create(Action<AttractionIssueCertificateOfActionsEditForm> fill)
         {
-            OnForm(() => JournalCommand(Command).Execute(null), form =>
+            OnForm(() => PersonJournal.Command(_journal, Command).Execute(null), form =>
             {
                 fill(form);
                 Assert.Equal(0, Answered(form, () => ModalForms.ClickOk(form)));
@@ -214,7 +195,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public void ACertificateWithoutAFoundAttractionIsNotSaved()
         {
             int messages = 0;
-            OnForm(() => JournalCommand(Command).Execute(null), form => messages = Answered(form, () => ModalForms.ClickOk(form)));
+            OnForm(() => PersonJournal.Command(_journal, Command).Execute(null), form => messages = Answered(form, () => ModalForms.ClickOk(form)));
 
             Assert.Equal(1, messages);
             Assert.Empty(_journal.DataCollection.OfType<OperationView>());

@@ -33,38 +33,11 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public MedicalCertificateTests()
         {
             Current.SignIn(1);
-            using (var uow = new UnitOfWork())
+            _personId = PersonJournal.NewPerson(new PhysicalPerson
             {
-                var person = uow.DbSet<PhysicalPerson>().Add(new PhysicalPerson
-                {
-                    Surname = "СПРАВКИН", Firstname = "ИВАН", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
-                });
-                uow.SaveChanges();
-                _personId = person.Id;
-                uow.ExecuteCommand("update dbo.PersonSet set Number = Id where Id = {0}", _personId);
-            }
-            _journal = Journal(_personId);
-        }
-
-        private static OperationDataControlViewModel Journal(long personId)
-        {
-            var control = new OperationDataWinControl();
-            var journal = new OperationDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(personId));
-            control.ViewModel = journal;
-            return journal;
-        }
-
-        private static void RunCommand(OperationDataControlViewModel journal, string caption)
-        {
-            var all = new List<MyCommand>();
-            var next = ((IAbstractDataViewModel)journal).Bars.SelectMany(b => b.Commands).ToList();
-            while (next.Count > 0)
-            {
-                all.AddRange(next);
-                next = next.OfType<MyGroupInMenuCommand>().SelectMany(g => g.Commands)
-                    .Concat(next.OfType<MyGroupCommand>().SelectMany(g => g.Commands)).ToList();
-            }
-            all.First(c => c.Caption == caption).Execute(null);
+                Surname = "СПРАВКИН", Firstname = "ИВАН", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
+            });
+            _journal = PersonJournal.Open(_personId);
         }
 
         /// <summary>Makes the exam from the journal: the form is given to <paramref name="fill"/>, then OK is clicked.</summary>
@@ -75,7 +48,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 fill(form);
                 ModalForms.ClickOk(form);
             });
-            RunCommand(_journal, ExamCaption);
+            PersonJournal.Command(_journal, ExamCaption).Execute(null);
         }
 
         private static void FillCertificate(Form form, string number)
@@ -182,20 +155,13 @@ namespace IS.DaldeNia.UI.Operation.Tests
         [Fact]
         public void AJuridicalPersonsExamIsAnOrdinaryOperation()
         {
-            long juridicalId;
-            using (var uow = new UnitOfWork())
+            long juridicalId = PersonJournal.NewPerson(new JuridicalPerson
             {
-                var person = uow.DbSet<JuridicalPerson>().Add(new JuridicalPerson
-                {
-                    Fullname = "ООО СПРАВКА", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
-                });
-                uow.SaveChanges();
-                juridicalId = person.Id;
-                uow.ExecuteCommand("update dbo.PersonSet set Number = Id where Id = {0}", juridicalId);
-            }
-            var journal = Journal(juridicalId);
+                Fullname = "ООО СПРАВКА", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
+            });
+            var journal = PersonJournal.Open(juridicalId);
             ModalForms.WhenShown<OperationEditWinForm>(ModalForms.ClickOk);
-            RunCommand(journal, ExamCaption);
+            PersonJournal.Command(journal, ExamCaption).Execute(null);
             journal.DataCollection.MoveCurrentTo(journal.DataCollection.OfType<OperationView>().Single());
 
             bool ordinary = false;
@@ -266,7 +232,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 messages = AnswerYes(form, () => ModalForms.ClickOk(form));
                 form.Close();
             });
-            RunCommand(_journal, ExamCaption);
+            PersonJournal.Command(_journal, ExamCaption).Execute(null);
 
             Assert.Equal(1, messages);
             Assert.Equal(0L, OperationCount());

@@ -28,32 +28,11 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public OperationEditTests()
         {
             Current.SignIn(1);
-            using (var uow = new UnitOfWork())
+            _personId = PersonJournal.NewPerson(new PhysicalPerson
             {
-                var person = uow.DbSet<PhysicalPerson>().Add(new PhysicalPerson
-                {
-                    Surname = "ОПЕРАЦИЕВ", Firstname = "ПЁТР", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
-                });
-                uow.SaveChanges();
-                _personId = person.Id;
-                uow.ExecuteCommand("update dbo.PersonSet set Number = Id where Id = {0}", _personId);
-            }
-            var control = new OperationDataWinControl();
-            _journal = new OperationDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(_personId));
-            control.ViewModel = _journal;
-        }
-
-        private MyCommand Command(string caption)
-        {
-            var all = new List<MyCommand>();
-            var next = ((IAbstractDataViewModel)_journal).Bars.SelectMany(b => b.Commands).ToList();
-            while (next.Count > 0)
-            {
-                all.AddRange(next);
-                next = next.OfType<MyGroupInMenuCommand>().SelectMany(g => g.Commands)
-                    .Concat(next.OfType<MyGroupCommand>().SelectMany(g => g.Commands)).ToList();
-            }
-            return all.First(c => c.Caption == caption);
+                Surname = "ОПЕРАЦИЕВ", Firstname = "ПЁТР", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 1, CreatedInspectorate_Id = 1
+            });
+            _journal = PersonJournal.Open(_personId);
         }
 
         /// <summary>Runs the command; the operation form it opens is given to <paramref name="fill"/>, then OK is clicked.</summary>
@@ -64,7 +43,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 fill(form);
                 ModalForms.ClickOk(form);
             });
-            Command(caption).Execute(null);
+            PersonJournal.Command(_journal, caption).Execute(null);
         }
 
         private static string Caption(Form form, string caption)
@@ -218,7 +197,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
                 }
                 form.Close();
             });
-            Command("Рассмотрение претензий").Execute(null);
+            PersonJournal.Command(_journal, "Рассмотрение претензий").Execute(null);
 
             Assert.Equal(1, messages);
             Assert.Empty(_journal.DataCollection.OfType<OperationView>());

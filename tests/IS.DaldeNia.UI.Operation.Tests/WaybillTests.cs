@@ -36,19 +36,11 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public WaybillTests()
         {
             Current.SignIn(1);
-            using (var uow = new UnitOfWork())
+            _personId = PersonJournal.NewPerson(new JuridicalPerson
             {
-                var person = uow.DbSet<JuridicalPerson>().Add(new JuridicalPerson
-                {
-                    Fullname = "ООО \"БЛАНКТОРГ\"", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 2, CreatedInspectorate_Id = 2
-                });
-                uow.SaveChanges();
-                _personId = person.Id;
-                uow.ExecuteCommand("update dbo.PersonSet set Number = Id where Id = {0}", _personId);
-            }
-            var control = new OperationDataWinControl();
-            _journal = new OperationDataControlViewModel(control, new PersonViewDAO(new UnitOfWork()).GetById(_personId));
-            control.ViewModel = _journal;
+                Fullname = "ООО \"БЛАНКТОРГ\"", Number = 0, Version = 1, IsActive = true, Inspectorate_Id = 2, CreatedInspectorate_Id = 2
+            });
+            _journal = PersonJournal.Open(_personId);
         }
 
         public void Dispose()
@@ -79,15 +71,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
         private void Create(string number, Action<TradingOrganizationIssueWaybillEditWinForm> fill)
         {
-            var all = new List<MyCommand>();
-            var next = ((IAbstractDataViewModel)_journal).Bars.SelectMany(b => b.Commands).ToList();
-            while (next.Count > 0)
-            {
-                all.AddRange(next);
-                next = next.OfType<MyGroupInMenuCommand>().SelectMany(g => g.Commands)
-                    .Concat(next.OfType<MyGroupCommand>().SelectMany(g => g.Commands)).ToList();
-            }
-            Run(() => all.First(c => c.Caption == IssuePsm).Execute(null), form =>
+            Run(() => PersonJournal.Command(_journal, IssuePsm).Execute(null), form =>
             {
                 ModalForms.Type(form, "Number", number);
                 ModalForms.Type(form, "DocumentDate", new DateTime(2026, 3, 2));
