@@ -49,27 +49,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
         private static Guid NewMessages(params string[] xmls)
         {
-            Guid group = Guid.NewGuid();
-            using (var uow = new UnitOfWork())
-            {
-                foreach (string xml in xmls)
-                {
-                    uow.DbSet<USMTInformationMessage>().Add(new USMTInformationMessage
-                    {
-                        MessageId = group, MessageType = "I01", ObjectType = 8, CreatedOn = DateTime.Now, Text = "Техосмотр", ResultXml = xml
-                    });
-                }
-                uow.SaveChanges();
-            }
-            return group;
-        }
-
-        private static List<long?> LinkedObjects(Guid group)
-        {
-            using (var uow = new UnitOfWork())
-            {
-                return uow.ExecuteQuery<long?>("select USMTObject_Id from dbo.USMTInformationMessageSet where MessageId = {0} order by Id", group);
-            }
+            return USMTMessages.New("I01", 8, "Техосмотр", xmls);
         }
 
         private List<long> Rows(USMTCheckupOperationViewModel list)
@@ -122,7 +102,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             list.DownloadBase();
 
-            Assert.Equal(new long?[] { checkup, checkup }, LinkedObjects(group));
+            Assert.Equal(new long?[] { checkup, checkup }, USMTMessages.LinkedObjects(group));
             list.DataCollection.MoveCurrentTo(list.DataCollection.Cast<USMTCheckupOperationView>().Single(x => x.Id == checkup));
             list.ShowCommand.Execute(null);
             Assert.Equal(checkup, view.ShownMessage.USMTObject_Id);
@@ -138,8 +118,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             new USMTCheckupOperationViewModel(view).DownloadBase();
 
-            Assert.Equal(new long?[] { null }, LinkedObjects(broken));
-            Assert.Equal(new long?[] { checkup }, LinkedObjects(good));
+            Assert.Equal(new long?[] { null }, USMTMessages.LinkedObjects(broken));
+            Assert.Equal(new long?[] { checkup }, USMTMessages.LinkedObjects(good));
             Assert.Equal(2, view.Messages.Count);
         }
 
@@ -152,7 +132,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             new USMTCheckupOperationViewModel(view).DownloadBase();
 
-            Assert.Equal(new long?[] { null }, LinkedObjects(group));
+            Assert.Equal(new long?[] { null }, USMTMessages.LinkedObjects(group));
         }
 
         [Fact]

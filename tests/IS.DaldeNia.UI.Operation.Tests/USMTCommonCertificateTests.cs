@@ -58,16 +58,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         public void DownloadLinksTheI03MessageAndShowShowsIt()
         {
             long certificate = NewCertificate(DateTime.Today);
-            Guid group = Guid.NewGuid();
-            using (var uow = new UnitOfWork())
-            {
-                uow.DbSet<USMTInformationMessage>().Add(new USMTInformationMessage
-                {
-                    MessageId = group, MessageType = "I03", ObjectType = 10, CreatedOn = DateTime.Now, Text = "Удостоверение",
-                    ResultXml = "<Response><ObjectId>" + certificate + "</ObjectId></Response>"
-                });
-                uow.SaveChanges();
-            }
+            Guid group = USMTMessages.New("I03", 10, "Удостоверение", "<Response><ObjectId>" + certificate + "</ObjectId></Response>");
             var view = new FakeUSMTView<USMTCommonCertificateOperation>();
             var list = new USMTCommonCertificateOperationViewModel(view);
 

@@ -61,27 +61,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
         private static Guid NewMessages(params string[] xmls)
         {
-            Guid group = Guid.NewGuid();
-            using (var uow = new UnitOfWork())
-            {
-                foreach (string xml in xmls)
-                {
-                    uow.DbSet<USMTInformationMessage>().Add(new USMTInformationMessage
-                    {
-                        MessageId = group, MessageType = "I02", ObjectType = 9, CreatedOn = DateTime.Now, Text = "Снятие", ResultXml = xml
-                    });
-                }
-                uow.SaveChanges();
-            }
-            return group;
-        }
-
-        private static List<long?> LinkedObjects(Guid group)
-        {
-            using (var uow = new UnitOfWork())
-            {
-                return uow.ExecuteQuery<long?>("select USMTObject_Id from dbo.USMTInformationMessageSet where MessageId = {0} order by Id", group);
-            }
+            return USMTMessages.New("I02", 9, "Снятие", xmls);
         }
 
         private static List<CarDeregistrationOperation> Deregistrations(long carId)
@@ -154,7 +134,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             list.DownloadBase();
 
-            Assert.Equal(new long?[] { notice, notice }, LinkedObjects(group));
+            Assert.Equal(new long?[] { notice, notice }, USMTMessages.LinkedObjects(group));
             list.DataCollection.MoveCurrentTo(list.DataCollection.Cast<USMTCarDeregistrationOperationView>().Single(x => x.Id == notice));
             list.ShowCommand.Execute(null);
             Assert.Equal(notice, _view.ShownMessage.USMTObject_Id);
@@ -303,8 +283,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             new USMTCarDeregistrationOperationViewModel(_view).DownloadBase();
 
-            Assert.Equal(new long?[] { notice }, LinkedObjects(linked));
-            Assert.Equal(new long?[] { null }, LinkedObjects(without));
+            Assert.Equal(new long?[] { notice }, USMTMessages.LinkedObjects(linked));
+            Assert.Equal(new long?[] { null }, USMTMessages.LinkedObjects(without));
         }
 
         [Fact]
@@ -316,8 +296,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             new USMTCarDeregistrationOperationViewModel(_view).DownloadBase();
 
-            Assert.Equal(new long?[] { null }, LinkedObjects(broken));
-            Assert.Equal(new long?[] { notice }, LinkedObjects(good));
+            Assert.Equal(new long?[] { null }, USMTMessages.LinkedObjects(broken));
+            Assert.Equal(new long?[] { notice }, USMTMessages.LinkedObjects(good));
             Assert.Equal(2, _view.Messages.Count);
         }
     }
