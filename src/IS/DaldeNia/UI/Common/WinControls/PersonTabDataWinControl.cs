@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Columns;
 using IS.DaldeNia.UI.Common.ViewModels;
 
 namespace IS.DaldeNia.UI.Common.WinControls
@@ -18,10 +17,7 @@ namespace IS.DaldeNia.UI.Common.WinControls
         {
             _caption = caption;
             var gvData = new DataGridView();
-            for (int i = 0; i + 1 < columns.Length; i += 2)
-            {
-                gvData.Columns.Add(new GridColumn { FieldName = columns[i], Caption = columns[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            gvData.AddColumns(columns);
             gvData.OptionsBehavior.Editable = false;
             gvData.OptionsView.ShowGroupPanel = false;
             _gcData.MainView = gvData;

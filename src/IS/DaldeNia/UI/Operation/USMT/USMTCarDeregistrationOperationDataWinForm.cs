@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Consts;
@@ -59,10 +58,7 @@ namespace IS.DaldeNia.UI.Operation.USMT
                 "RegistrationDate", "Дата регистрации", "RegistrationRegionCode", "Регион", "RegistrationAgency", "Орган регистрации",
                 "Mark", "Марка", "RegistrationNumber", "Гос. номер", "PersonName", "Владелец", "Note", "Примечание"
             };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                _gvData.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            _gvData.AddColumns(fields);
             _gvData.RowStyle += (sender, e) =>
             {
                 var row = e.RowHandle > -1 ? (USMTCarDeregistrationOperationView)_gvData.GetRow(e.RowHandle) : null;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using IS.DaldeNia.Platform.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
@@ -69,10 +68,7 @@ namespace IS.DaldeNia.UI.Operation.USMT
             _gvData.OptionsBehavior.Editable = false;
             _gvData.OptionsView.ShowGroupPanel = false;
             string[] fields = { "CreatedOn", "Дата", "MessageType", "Тип", "Text", "Содержание", "InspectorateName", "Инспекция" };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                _gvData.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            _gvData.AddColumns(fields);
             _gvData.RowStyle += GvData_RowStyle;
 
             ClientSize = new Size(900, 550);

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.DAL.Common;
 using IS.DaldeNia.Platform.Core.Data.Enum;
@@ -48,10 +47,7 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             string[] fields = { "InspectorateCode", "Инсп.", "Name", "Владелец", "Address", "Адрес", "OperationTypeModuleName", "Раздел",
                                 "OperationTypeName", "Операция", "OperationDate", "Дата", "InspectorName", "Инспектор", "Price", "Сумма",
                                 "Paid", "Оплачено", "Rest", "Остаток", "Note", "Примечание" };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                gvData.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            gvData.AddColumns(fields);
             // Operations are not opened from the register (it has no edit form for them), so a double click does nothing.
             _gcData.RemoveDefaultDoubleClickEventHandler();
             _gcData.ContextMenuStrip.Items.Add("Удалить", null, (sender, e) => DataViewModel.DeleteCommand.Execute(null));

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DataGridView = IS.DaldeNia.UI.Common.WinControls.DataGridView;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Columns;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common;
@@ -43,10 +42,7 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             gvData.OptionsBehavior.Editable = false;
             gvData.OptionsView.ShowGroupPanel = false;
             string[] fields = { "Mark", "Марка", "FactoryNumber", "Заводской номер", "RegistrationNumber", "Гос. номер", "RegistrationDate", "Дата регистрации", "IsActive", "Зарегистрирована" };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                gvData.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            gvData.AddColumns(fields);
             ClientSize = new System.Drawing.Size(800, 500);
             Controls.Add(_gcData);
             Controls.Add(barDockControlTop);

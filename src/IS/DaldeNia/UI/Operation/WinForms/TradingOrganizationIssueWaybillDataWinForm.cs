@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Columns;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -36,10 +35,7 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             gvData.OptionsBehavior.Editable = false;
             gvData.OptionsView.ShowGroupPanel = false;
             string[] fields = { "Number", "Номер", "DocumentDate", "Дата накладной", "ReceivingPerson", "Получатель", "OperationDate", "Дата операции", "Note", "Примечание" };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                gvData.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            gvData.AddColumns(fields);
             ClientSize = new Size(800, 500);
             Controls.Add(_gcData);
             Controls.Add(barDockControlTop);

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using IS.DaldeNia.Core.Data;
 using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Common.ViewModels;
@@ -76,10 +75,7 @@ namespace IS.DaldeNia.UI.Operation.WinForms
             view.GridControl = BlocksGrid;
             view.OptionsBehavior.Editable = false;
             string[] fields = { "Subtype.Name", "Бланк", "Serie", "Серия", "StartNumber", "С номера", "EndNumber", "По номер", "Price", "Цена", "Note", "Примечание" };
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                view.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            view.AddColumns(fields);
             BlocksGrid.DataCollection = _waybillViewModel.Blocks;
             Controls.Add(BlocksGrid);
             _top += 156;

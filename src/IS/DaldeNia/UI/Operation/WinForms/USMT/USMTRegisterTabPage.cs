@@ -65,10 +65,7 @@ namespace IS.DaldeNia.UI.Operation.WinForms.USMT
             _gridView.GridControl = Grid;
             _gridView.OptionsBehavior.Editable = false;
             _gridView.OptionsView.ShowGroupPanel = false;
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                _gridView.Columns.Add(new GridColumn { FieldName = fields[i], Caption = fields[i + 1], Visible = true, VisibleIndex = i / 2 });
-            }
+            _gridView.AddColumns(fields);
             _gridView.Columns.Add(_status);
             _gridView.RowStyle += (sender, e) =>
             {
