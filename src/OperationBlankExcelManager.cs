@@ -47,6 +47,7 @@ namespace IS.DaldeNia.UI.Operation
             // error; otherwise the method quietly returns without printing.
             if (templatesType == "2" && objBook == null)
             {
+                ExcelHelper.ReleaseExcel(objAppExcel, objBook);
                 if (ExcelHelper.IsService)
                 {
                     throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
@@ -121,6 +122,7 @@ namespace IS.DaldeNia.UI.Operation
             // otherwise the method returns.
             if (templatesType == "2" && objBook == null)
             {
+                ExcelHelper.ReleaseExcel(objAppExcel, objBook);
                 if (ExcelHelper.IsService)
                 {
                     throw new Exception("Включена печать в Open Office. Не удалось загрузить шаблон!");
@@ -459,6 +461,7 @@ namespace IS.DaldeNia.UI.Operation
                     return name;
                 }
                 // When GetXlc did not produce a Workbook, nothing is saved and null is returned.
+                ExcelHelper.ReleaseExcel(appExcel, xlBook);
                 return null;
             }
             catch (Exception ex)
