@@ -12,7 +12,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
     /// </summary>
     public class GEPSMessageEditViewModel : AbstractEditViewModel<GEPSMessageView, GEPSMessageViewDAO, IGEPSMessageEditView>
     {
-        public GEPSMessageEditViewModel(ExecuteType executeType, GEPSMessageView item, IGEPSMessageEditView view) : base(ExecuteType.Edit, item, view)
+        public GEPSMessageEditViewModel(ExecuteType executeType, GEPSMessageView item, IGEPSMessageEditView view) : base(executeType, item, view)
         {
         }
 

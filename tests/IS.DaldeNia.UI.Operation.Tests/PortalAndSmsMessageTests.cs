@@ -43,6 +43,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
 
             var card = new GEPSMessageEditViewModel(ExecuteType.View, rows.Single(x => x.Id == today), view);
             Assert.Equal("ТЕСТ ГЕПС СЕГОДНЯ", card.Model.Subject);
+            Assert.True(card.IsReadOnly);
             var error = Assert.Throws<ApplicationException>(() => card.ShowSmevQuestion());
             Assert.Equal("Отсутствует запрос СМЭВ!", error.InnerException.Message);
             Assert.Null(view.ShownQuery);
