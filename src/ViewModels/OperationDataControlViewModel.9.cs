@@ -85,11 +85,13 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             Bars.Clear();
             Bars.Add(bar);
 
-            // ExamGroup, InstrumentalTechnicalTestGroup and SBOnEstimationResourseGroupCommand are
-            // not cleared here, so their command lists keep growing on every call to this method.
+            // Every group, including ExamGroup, InstrumentalTechnicalTestGroup and
+            // SBOnEstimationResourseGroupCommand, is cleared here before it is refilled.
             OperationGroupCommand.Commands.Clear();
             TechnicalTestGroup.Commands.Clear();
-            TechnicalTestGroup.Commands.Clear();
+            InstrumentalTechnicalTestGroup.Commands.Clear();
+            ExamGroup.Commands.Clear();
+            SBOnEstimationResourseGroupCommand.Commands.Clear();
             GiveTraidingCompanyGroup.Commands.Clear();
             InspectionCarGroup.Commands.Clear();
 
