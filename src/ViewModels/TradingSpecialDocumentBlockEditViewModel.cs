@@ -145,6 +145,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             bool IsAdditionalDocucmentAlloted = false;
             int count = 0;
             var properties = new List<OperationSpecialDocument>();
+            var existingPaidActions = _tradingOrganizationIssueWaybill.PaidAction.ToList();
             if (SelectedBlock == null)
             {
                 _view.ShowMessage("На складе отсутствуют бланки данного типа", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -238,7 +239,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 for (int i = 0; i < count; i++)
                 {
                     _tradingOrganizationIssueWaybill.PaidAction.Remove(
-                        _tradingOrganizationIssueWaybill.PaidAction.First());
+                        _tradingOrganizationIssueWaybill.PaidAction.First(x => !existingPaidActions.Contains(x)));
                 }
                 foreach (var prop in properties)
                 {
@@ -329,7 +330,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 // The range must be ordered and must lie inside the selected stock block, for
                 // example 5-18 inside a block numbered 1-100. Only the first failing check shows
                 // its message.
-                if (Model.StartNumber > Model.EndNumber)
+                if (Model.StartNumber == null || Model.EndNumber == null || Model.StartNumber > Model.EndNumber)
                 {
 
                     _view.ShowMessage("Ошибка начального или конечного номера бланков спецпродукции", MessageBoxButton.OK, MessageBoxImage.Hand);
@@ -364,7 +365,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             {
                 // Model.Id is passed so that, on update, the block being edited is not reported as
                 // clashing with itself.
-                TradingOrganizationIssueWaybill otherInvoce = Client.GetOtherIssueReceiptInvoiceWaybill(Model.Serie,
+                TradingOrganizationIssueWaybill otherInvoce = Client.GetOtherIssueReceiptInvoiceWaybill(SelectedBlock.Serie,
                     Model.StartNumber.Value,
                     Model.EndNumber.Value, Model.Subtype.Id, Model.Id);
                 if (otherInvoce != null)
@@ -456,6 +457,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                             // A start moved forward deletes the numbers from the old start up to,
                             // but not including, the new start. A start moved back issues the
                             // numbers from the new start to one before the old start.
+                            List<OperationSpecialDocument> listStartRemove = null;
                             if (_oldBlock.StartNumber != Model.StartNumber)
                             {
                                     if (_oldBlock.StartNumber < Model.StartNumber)    // ок, удаляем
@@ -484,8 +486,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
 
 
-                                        DeleteFromModel(
-                                            listOperationSpecialDocumentRemove);
+                                        listStartRemove = listOperationSpecialDocumentRemove;
                                     }
                                     else
                                     {
@@ -548,6 +549,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
                                     }
                                 }
+                                if (!isError && listStartRemove != null)
+                                {
+                                    DeleteFromModel(listStartRemove);
+                                }
                             
                             
                         }
@@ -584,7 +589,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 }
             }
             }
-            return true;
+            return !isError;
         }
         public override ICommand CancelCommand
         {

@@ -91,7 +91,7 @@ namespace IS.DaldeNia.UI.Operation.Tests
         }
 
         /// <summary>Opens the block form by the button, picks the stock block and the numbers, clicks OK.</summary>
-        private static void Block(Form form, string button, string serie, int start, int end)
+        private static void Block(Form form, string button, string serie, int start, int? end)
         {
             ModalForms.WhenShown<TradingSpecialDocumentBlockEditWinForm>(block =>
             {
@@ -326,7 +326,8 @@ namespace IS.DaldeNia.UI.Operation.Tests
         [Theory]
         [InlineData("ТВ", 15, 25, "Ошибка конечного!В блоке конечного номер 20.")]
         [InlineData("ТА", 40, 39, "Ошибка начального или конечного номера бланков спецпродукции")]
-        public void ARangeOutsideItsStockBlockOrReversedIsRefused(string serie, int start, int end, string message)
+        [InlineData("ТА", 40, null, "Ошибка начального или конечного номера бланков спецпродукции")]
+        public void ARangeOutsideItsStockBlockOrReversedIsRefused(string serie, int start, int? end, string message)
         {
             List<string> messages = null;
 
