@@ -236,12 +236,11 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // show a hint.
             if (SelectedItem.Note != USMTCarFoundTextConst.FoundMoreThanOne && SelectedItem.Note != USMTCarFoundTextConst.FoundMoreThanOneShortFound)
             {
-                // InspectionDate is read with .Value, so a record with no inspection date throws
-                // here.
+                // A record with no inspection date looks for the machines registered by now.
                 var uc = GetDAO<CarViewForUSMTDAO>().GetCarByWorkNumberOrSvr(SelectedItem.VIN,
                                             SelectedItem.CertificateSeries,
                                             SelectedItem.CertificateNumber,
-                                            SelectedItem.InspectionDate.Value);
+                                            SelectedItem.InspectionDate ?? DateTime.Now);
 
                 // With exactly one match the owner is opened only when that car has a person;
                 // otherwise nothing is shown.
@@ -302,7 +301,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // certificate series and number, inspection date, flag.
             _view.USMTCarFoundDataWinForm.Execute(DataFormExecuteType.Edit, null, new object[] {
                 PlatformOperationTypeConsts.CheckupOperation, SelectedItem.VIN, SelectedItem.CertificateSeries,
-                SelectedItem.CertificateNumber, SelectedItem.InspectionDate, isShortFound });
+                SelectedItem.CertificateNumber, SelectedItem.InspectionDate ?? DateTime.Now, isShortFound });
         }
     }
 }

@@ -166,6 +166,11 @@ namespace IS.DaldeNia.UI.Operation.Tests
             list.ShowPersonCommand.Execute(null);
 
             Assert.Equal(personId, shown.Id);
+
+            shown = null;
+            ((USMTCheckupOperationView)list.DataCollection.CurrentItem).InspectionDate = null;
+            list.ShowPersonCommand.Execute(null);
+            Assert.Equal(personId, shown.Id);
         }
 
         [Fact]
