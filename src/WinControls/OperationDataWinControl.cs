@@ -138,9 +138,9 @@ namespace IS.DaldeNia.UI.Operation.WinControls
 			if (disposing && (components != null))
 				components.Dispose();
 
-			// The control owns the bound view model and disposes it with itself, even when Dispose
-			// runs from a finalizer with disposing false.
-			if (_viewModel != null)
+			// The control owns the bound view model and disposes it with itself when Dispose is
+			// called explicitly; a finalizer run with disposing false leaves it alone.
+			if (disposing && _viewModel != null)
 				_viewModel.Dispose();
 
 			base.Dispose(disposing);
