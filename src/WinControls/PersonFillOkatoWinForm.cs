@@ -439,7 +439,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
                 cbOKATO.Properties.DataSource = okatoBindingSource;
                 if(selected != null)
                 {
-                    colInspectorateCode.FilterInfo = new ColumnFilterInfo("[InspectorateCode] = {0}", (cbInspection.GetSelectedDataRow() as Platform.Core.Data.Inspectorate).Code);
+                    colInspectorateCode.FilterInfo = new ColumnFilterInfo(string.Format("[InspectorateCode] = '{0}'", Convert.ToString((cbInspection.GetSelectedDataRow() as Platform.Core.Data.Inspectorate).Code).Replace("'", "''")));
                 }
                 else
                 {
