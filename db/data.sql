@@ -32,7 +32,7 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (200, '1'),                             -- RegionOption.IsEpgu: portal statements are made from the person register
     (313, '0');                             -- warn when the person has no INN
 
--- Person register (issue 8): an inspector of the regional inspectorate (code 0), for whom the register keeps the chosen
+-- Person register: an inspector of the regional inspectorate (code 0), for whom the register keeps the chosen
 -- inspectorate across starts (App.config InspectorId = 2 signs in as him).
 insert into dbo.InspectorSet (Id, Inspectorate_Id, InitialsName, Post, IsUserDeleted, IsSA) values
     (2, 1, 'Смирнов С.С.', 'Главный государственный инженер-инспектор', false, false);
@@ -41,7 +41,7 @@ insert into dbo.InspectorRightSet (Inspector_Id, Code) values
     (2, 'UP'),
     (2, 'DL');
 
--- Person register (issue 8): the group tree (Id = PersonGroupType), kinds of activity, identity document types
+-- Person register: the group tree (Id = PersonGroupType), kinds of activity, identity document types
 -- (1 is IdentityDocumentTypeConsts.PassportRF).
 insert into dbo.PersonGroupSet (Id, Name, PersonGroupType, ParentPersonGroupType) values
     (0, 'Все лица', 0, null),
@@ -62,7 +62,7 @@ insert into dbo.IdentityDocumentTypeSet (Id, Name) values
     (3, 'Паспорт иностранного гражданина'),
     (4, 'Вид на жительство');
 
--- Notifications, portal (GEPS) message templates (issue 18): the notification types and the templates with the
+-- Notifications, portal (GEPS) message templates: the notification types and the templates with the
 -- parameters each may use.
 insert into dbo.NotificationTypeSet (Id, Name) values
     (1, 'Информационное'),
@@ -84,7 +84,7 @@ insert into dbo.GEPSTemplateParamSet (GEPSTemplate_Id, ParamName) values
     (2, 'ФИО'), (2, 'Машина'), (2, 'Дата'), (2, 'Номер'),
     (3, 'ФИО'), (3, 'Дата'), (3, 'Причина');
 
--- Import of physical persons from Excel (issue 19): countries, and Tambov's neighbour regions. The import compares
+-- Import of physical persons from Excel: countries, and Tambov's neighbour regions. The import compares
 -- region names in upper case (PersonExcelProvider.cs:348), so these are kept the way its files write them.
 insert into dbo.CountrySet (Id, FullName, CountryCode) values
     (1, 'Российская Федерация', 643),
@@ -100,7 +100,7 @@ insert into dbo.RegionSet (Id, Name, Code, KladrCode, IsActive) values
     (5, 'ПЕНЗЕНСКАЯ ОБЛАСТЬ', 58, '5800000000000', true),
     (6, 'САРАТОВСКАЯ ОБЛАСТЬ', 64, '6400000000000', true);
 
--- SMEV queries (issue 16): a piece of the KLADR classifier of the region (code 68) for the Rosreestr request dialog:
+-- SMEV queries: a piece of the KLADR classifier of the region (code 68) for the Rosreestr request dialog:
 -- districts, cities, localities, streets and houses (with housings) of Tambov and the Tambov district.
 insert into dbo.KladrSet (Code, Name, Abbreviation, PostIndex) values
     ('6801500000000', 'Мичуринский', 'р-н', null),
@@ -126,7 +126,7 @@ insert into dbo.HouseSet (Kladr_Code, HouseNumber, Housing, PostIndex) values
     ('68021000001000100', '1', null, '392524'),
     ('68021000001000100', '2', null, '392524');
 
--- Organisational forms of juridical persons (person card, issue 10); a person without one is shown as Id 1.
+-- Organisational forms of juridical persons (person card); a person without one is shown as Id 1.
 insert into dbo.JuridicalPersonOrganizationTypeSet (Id, Name) values
     (1, 'Общество с ограниченной ответственностью'),
     (2, 'Акционерное общество'),
@@ -134,7 +134,7 @@ insert into dbo.JuridicalPersonOrganizationTypeSet (Id, Name) values
     (4, 'Государственное унитарное предприятие'),
     (5, 'Муниципальное унитарное предприятие');
 
--- Operation types the person's operation journal makes (issue 10; PlatformOperationTypeConsts and the bare ids the code
+-- Operation types the person's operation journal makes (PlatformOperationTypeConsts and the bare ids the code
 -- names), with the group the journal shows.
 insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
     (23, 'Выдача акта о запрещении эксплуатации машин и оборудования', 'Выдача документов'),
@@ -199,7 +199,7 @@ insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
     (153, 'Выдача бланка ПСМ ЕАС предприятию-изготовителю или торгующей организации', 'Выдача бланков'),
     (154, 'Выдача бланка "Транзит" предприятию-изготовителю или торгующей организации', 'Выдача бланков');
 
--- Person register's context actions (issue 9): the portal (EPGU) services of the region (code 68; one of another
+-- Person register's context actions: the portal (EPGU) services of the region (code 68; one of another
 -- region, 77, which the menu does not offer) by ServiceGroupType, and the territory codes (OKTMO) of the inspectorates.
 insert into dbo.EPGUServiceTypeSet (Id, ServiceGroup, RegionCode, IsPhysical, IsJuridical, ShortDescription) values
     (1, 1, 68, true, true, 'Регистрация самоходной машины'),
@@ -222,7 +222,7 @@ insert into dbo.OKATOSet (Id, Code, Name, Inspectorate_Id) values
     (3, '68640000', 'Тамбовский муниципальный округ', 1),
     (4, '68704000', 'город Мичуринск', 1);
 
--- Fees of the operation forms (issue 11): a state duty and a Gostekhnadzor fee per technical test and inspection, a fee
+-- Fees of the operation forms: a state duty and a Gostekhnadzor fee per technical test and inspection, a fee
 -- per exam, a state duty per engine power unit for the estimation fees, the exam flags' fees (ActionType_Id 1 ПДД,
 -- 2 вождение, 3 устройство, 4 безопасность), and the notice of refusal's tax and state duty entered by hand.
 insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationType_Id, ActionType_Id, PaymentGroup_Id)
@@ -246,7 +246,7 @@ insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationTyp
     (901, 'Налог (уведомление об отказе)', 'Налог', 0, '18210604011021000110', null, null, 2),
     (902, 'Госпошлина (уведомление об отказе)', 'Госпошлина', 0, '00010807142011000110', null, null, 2);
 
--- USMT exchange (issue 14): checkups done in other regions (I01) with their incoming messages, for a try.
+-- USMT exchange: checkups done in other regions (I01) with their incoming messages, for a try.
 insert into dbo.USMTCheckupOperationCarSet (Id, Inspectorate_Id, CreatedOn, Note, VIN, EngineNumber, CertificateSeries, CertificateNumber,
     InspectionDate, IsPassedTechnicalInspection, InspectionCertificateSeries, InspectionCertificateNumber, InspectionAgency,
     InspectionRegionCode, InspectionActNumber, HasOperation) values
@@ -270,7 +270,7 @@ insert into dbo.USMTInformationMessageSet (MessageId, MessageType, ObjectType, U
     ('00000000-0000-0000-0000-000000000301', 'I03', 10, null, now() - interval '1 day', 'Удостоверение СА 654321 выдано в Рязанской области',
      '<Response><ObjectId>1</ObjectId><ResponseText>Удостоверение СА 654321 выдано в Рязанской области</ResponseText></Response>');
 
--- SMEV service check (issue 17): addresses of the agencies' SMEV services (SMEVAgent.GetGisGmpInfo); the SMEV service
+-- SMEV service check: addresses of the agencies' SMEV services (SMEVAgent.GetGisGmpInfo); the SMEV service
 -- stand-in (stubs/SmevService) answers their ?wsdl while it runs.
 insert into dbo.RegionOptionSet (Id, ValueData) values
     (69, 'http://127.0.0.1:8791/mvd'),
@@ -278,7 +278,7 @@ insert into dbo.RegionOptionSet (Id, ValueData) values
     (71, 'http://127.0.0.1:8793/rosobrnadzor'),
     (72, 'http://127.0.0.1:8794/rosaccreditation');
 
--- USMT unavailable documents and written-off or stolen special documents (issue 14, jobs 6-7), for a try.
+-- USMT unavailable documents and written-off or stolen special documents, for a try.
 insert into dbo.USMTUnavailableDocumentsSet (Id, Inspectorate_Id, Inspector_Id, CreateDate, DocumentType, DocumentSeries, DocumentNumber,
     DocumentDate, Reason, ClaimComment, Status, ResultText) values
     (914001, 2, 1, now() - interval '3 days', 'Свидетельство о регистрации', 'ВЕ', '914001', now() - interval '2 years',
@@ -301,7 +301,7 @@ insert into dbo.USMTExcludeDateFromTheRegistrySet (Id, Inspectorate_Id, Inspecto
     (914002, 2, 1, now() - interval '2 days', 2, '914-2-1', now() - interval '3 days', 'ОМВД по г. Тамбову', 'Бланк найден',
      'Свидетельство ВЕ 914101', 2, 'Принято УСМТ'),
     (914003, 1, 2, now() - interval '1 day', 3, '914-3-2', null, null, 'Ограничение отменено', 'Удостоверение СВ 914003', null, null);
--- USMT deregistration (issue 14, job 3): the deregistration operation type, the mark groups the engine power check
+-- USMT deregistration: the deregistration operation type, the mark groups the engine power check
 -- spares (3, 4, 10 and their subgroups), and for a try an owner with machines and notices (I02) with their incoming
 -- messages: a machine free to deregister, one in leasing (refused), one listed as stolen (stopped by the stolen-list
 -- check), and a notice whose machine was found twice.
@@ -339,7 +339,7 @@ insert into dbo.USMTInformationMessageSet (MessageId, MessageType, ObjectType, U
      '<Response><ObjectId>912003</ObjectId><ResponseText>СН-2003 зарегистрирована в Пензенской области</ResponseText></Response>'),
     ('00000000-0000-0000-0000-000000912004', 'I02', 9, null, now() - interval '1 day', 'СН-2004 зарегистрирована в Саратовской области',
      '<Response><ObjectId>912004</ObjectId><ResponseText>СН-2004 зарегистрирована в Саратовской области</ResponseText></Response>');
--- USMT register of information messages (issue 14, job 8): two requests of the Tambov inspectorate, one answered, for a try.
+-- USMT register of information messages: two requests of the Tambov inspectorate, one answered, for a try.
 insert into dbo.USMTInformationMessageSet (Id, MessageId, MessageType, QueryType, Inspectorate_Id, CreatedOn, Text, RequestXml, ResultXml) values
     (915001, '00000000-0000-0000-0000-000000915001', 'Запрос', 1, 2, now() - interval '3 days',
      'Запрос сведений о самоходной технике и прицепах по ПСМ' || chr(10) || 'Серия ПСМ: ВЕ' || chr(10) || 'Номер ПСМ: 123456',
@@ -348,7 +348,7 @@ insert into dbo.USMTInformationMessageSet (Id, MessageId, MessageType, QueryType
     (915002, '00000000-0000-0000-0000-000000915002', 'Запрос', 2, 2, now() - interval '1 day',
      'Запрос сведений о самоходной технике и прицепах по ГРЗ' || chr(10) || 'Гос. рег. знак: 1234 АВ 68',
      '<Request Type="ByGRZ"><RegistrationNumber>1234 АВ 68</RegistrationNumber></Request>', null);
--- Certificate of registration actions on an attraction (issue 11): its fees (ActionType_Id 5), the attraction
+-- Certificate of registration actions on an attraction: its fees (ActionType_Id 5), the attraction
 -- operation types, and for a try one attraction (factory number КР-2015-07) of an owner, registered with its plate
 -- and registration certificate, then moved to another place.
 insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
@@ -381,7 +381,7 @@ insert into dbo.OperationSpecialDocumentSet (Id, Operation_Id, SpecialDocumentTy
     (911002, 911001, 911002, 911002),
     (911003, 911002, 911001, 911001),
     (911004, 911002, 911002, 911002);
--- Blank issue to a manufacturer or trading organisation (issue 12): the blank state types (1 and 2 are the code's
+-- Blank issue to a manufacturer or trading organisation: the blank state types (1 and 2 are the code's
 -- "received by the region" / "received by an inspectorate", 916001 "issued" is written by the waybill's save), the forms
 -- of blanks (59 is the PSM EAS form the code names; it is not the PSM form offered first, so not IsAllowIssue), the
 -- blocks in stock of the Tambov inspectorate (Id 2) with their blanks received by its inspector, and a fee a blank.
@@ -414,7 +414,7 @@ insert into dbo.PaidActionTypeSet (Id, Name, ShortName, Price, KBK, OperationTyp
     (916202, 'Плата за бланк ПСМ', 'Бланк ПСМ', 100, '83211301990020000130', 152, null, 3),
     (916203, 'Плата за бланк ПСМ ЕАС', 'Бланк ПСМ ЕАС', 100, '83211301990020000130', 153, null, 3),
     (916204, 'Плата за бланк "Транзит"', 'Бланк "Транзит"', 50, '83211301990020000130', 154, null, 3);
--- USMT registration restrictions (issue 14, job 5): requests as the exchange left them (processed, with errors, in
+-- USMT registration restrictions: requests as the exchange left them (processed, with errors, in
 -- processing) and one exclusion request, for a try of the list and its colours.
 insert into dbo.USMTCarRestrictionAboutRegistrationSet (Id, Inspectorate_Id, Inspector_Id, CreateDate, ClaimLossDate, VehicleType,
     VehicleModel, WorkNumber, VehicleVin, PassportSeries, PassportNumber, Status, ResultText) values
@@ -425,7 +425,7 @@ insert into dbo.USMTExcludeDateFromTheRegistrySet (Id, Inspectorate_Id, Inspecto
     ClaimFoundWhom, ClaimStatus, Status, ResultText) values
     (913001, 2, 1, now() - interval '1 day', 1, '913001', now() - interval '1 day', 'ОМВД по г. Тамбову', 'Машина найдена', 2, 'Принято');
 
--- Registers of operations (issue 13): the registration operations the registers' Delete routes by type (the code names
+-- Registers of operations: the registration operations the registers' Delete routes by type (the code names
 -- 5, 14, 25, 33, 34 by number and the rest by PlatformOperationTypeConsts); another branch may bring some of them too.
 insert into dbo.OperationTypeSet (Id, Name, ModuleName) values
     (5, 'Регистрация залога (темпоральный)', 'Регистрация'),
@@ -446,7 +446,7 @@ insert into dbo.CarSet (Id, Person_Id, Mark, FactoryNumber, RegistrationNumber, 
     (920002, 912001, 'Т-40', 'ЗВ-1002', '68 ТА 3002', now() - interval '2 years', true),
     (920003, 911001, 'Т-40', 'ЗВ-1002', '68 ТА 3003', now() - interval '1 year', true);
 
--- The try machines' VIN, engine number and year of issue (issue 29), which tell apart the machines a USMT notice finds.
+-- The try machines' VIN, engine number and year of issue, which tell apart the machines a USMT notice finds.
 update dbo.CarSet c set VINText = v.VIN, EngineNumberText = v.EngineNumber, IssueYear = v.IssueYear
 from (values (912001, 'Y4R820000Z0912001', 'Д-243 912001', 2012),
              (912002, 'X9D075000Z0912002', 'А-41 912002', 2010),
@@ -458,7 +458,7 @@ from (values (912001, 'Y4R820000Z0912001', 'Д-243 912001', 2012),
              (920003, 'X9V040000Z0920003', 'Д-144 920003', 2018)) v (Id, VIN, EngineNumber, IssueYear)
 where c.Id = v.Id;
 
--- The driver's licence of СНЯТОВ (issue 28), so "Печать" of the declaration on his theory exam with a medical
+-- The driver's licence of СНЯТОВ, so "Печать" of the declaration on his theory exam with a medical
 -- certificate finds his active certificate.
 insert into dbo.CommonCertificateOperationSet (Id, Person_Id, Serie, Number, Categories, IssueDate, ValidDate, Inspectorate_Id) values
     (928001, 912001, 'СВ', '680001', 'B, C, D', now() - interval '4 years', now() + interval '6 years', 2);

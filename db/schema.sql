@@ -104,7 +104,7 @@ create table dbo.PersonSet
     Kpp text
 );
 
--- Person register's context actions (issue 9): deprivations on GIBDD materials and bans on using machines by the
+-- Person register's context actions: deprivations on GIBDD materials and bans on using machines by the
 -- FSSP (in force from BeginDate until EndDate or with no EndDate), guard control, portal (EPGU) statements,
 -- territory codes (OKTMO) of the inspectorates.
 create table dbo.GibddDeprivationSet
@@ -270,7 +270,7 @@ create table dbo.SubmittedDocumentTypeSet
     Name text not null
 );
 
--- Person register (issue 8): the group tree, kinds of activity, identity document types.
+-- Person register: the group tree, kinds of activity, identity document types.
 -- PersonGroupType is the key of a node of the group tree (0 all persons, 1 physical, 2 juridical, as PersonGroup_Id).
 create table dbo.PersonGroupSet
 (
@@ -298,7 +298,7 @@ alter table dbo.PersonSet
     add foreign key (ActivityType_Id) references dbo.ActivityTypeSet,
     add foreign key (IdentityDocumentType_Id) references dbo.IdentityDocumentTypeSet;
 
--- Notifications, portal (GEPS) messages and templates, SMS messages (issue 18).
+-- Notifications, portal (GEPS) messages and templates, SMS messages.
 -- A notification is written as one row for each addressee (Inspector_Id) and one row without an addressee: the
 -- sender's copy, whose Id is the Group_Id of the addressees' rows. The register (dbo.NotificationView) shows an
 -- inspector (Owner_Id) the rows addressed to them and their copies of those they sent (IsSent).
@@ -424,7 +424,7 @@ create table dbo.EPGUServiceTypeSet
     ShortDescription text
 );
 
--- Import of physical persons from Excel (issue 19): countries, matched by FullName (citizenship column), 643 the default.
+-- Import of physical persons from Excel: countries, matched by FullName (citizenship column), 643 the default.
 create table dbo.CountrySet
 (
     Id bigserial primary key,
@@ -432,7 +432,7 @@ create table dbo.CountrySet
     CountryCode integer not null
 );
 
--- SMEV queries (issue 16): Type is SMEVQuestionTypeEnum; the SMEV service (stubs/SmevService stands in) records the
+-- SMEV queries: Type is SMEVQuestionTypeEnum; the SMEV service (stubs/SmevService stands in) records the
 -- queries its contract has operations for and writes ResultText when the answer comes; the program records the others.
 create table dbo.SMEVQuestionSet
 (
@@ -447,7 +447,7 @@ create table dbo.SMEVQuestionSet
     IsShowed boolean not null default false
 );
 
--- KLADR address classifier (issue 16, the Rosreestr request dialog): places have 13-digit codes SS RRR GGG PPP AA,
+-- KLADR address classifier (the Rosreestr request dialog): places have 13-digit codes SS RRR GGG PPP AA,
 -- streets 17 digits (the place's first 11, UUUU, AA); houses belong to a street or a locality (Kladr_Code).
 create table dbo.KladrSet
 (
@@ -467,7 +467,7 @@ create table dbo.HouseSet
     PostIndex text
 );
 
--- Person card (issue 10): the audit log of looking at data, images of records, organisational forms of juridical persons,
+-- Person card: the audit log of looking at data, images of records, organisational forms of juridical persons,
 -- and the lists of other modules shown on the card's tabs (a row per person's record, keyed by Person_Id).
 create table dbo.LogSelectSet
 (
@@ -703,10 +703,10 @@ create table dbo.PersonRestrictionSet
     Note text
 );
 
--- The person's operation journal (issue 10): operation types, operations and their paid actions (what is to be paid
+-- The person's operation journal: operation types, operations and their paid actions (what is to be paid
 -- and what of it is paid); the journal's view (dbo.OperationView: the sums, HasRest / IsFullPaid colour the rows) and
 -- the report "Операции по лицу" (dbo.fnReportPersonOperation). PaidActionType_Id names a paid action type of the
--- operation forms (issue 11).
+-- operation forms.
 create table dbo.OperationTypeSet
 (
     Id bigserial primary key,
@@ -776,7 +776,7 @@ language sql stable as $$
     where v.PersonNumber = $1 and ($2 is null or v.OperationDate >= $2) and ($3 is null or v.OperationDate <= $3)
 $$;
 
--- Operation forms (issue 11): the portal statement an operation was made from, the fee waiver, and the kinds of fees
+-- Operation forms: the portal statement an operation was made from, the fee waiver, and the kinds of fees
 -- with their prices: seeded for a new operation of a type (OperationType_Id) or added by an exam flag (ActionType_Id);
 -- PaymentGroup_Id 2 is the state duty, 3 the Gostekhnadzor fee.
 alter table dbo.OperationSet add column EPGUStatement_Id text;
@@ -795,7 +795,7 @@ create table dbo.PaidActionTypeSet
     PaymentGroup_Id bigint not null
 );
 
--- USMT exchange (issue 14): messages I01/I02/I03 and the lists built from them.
+-- USMT exchange: messages I01/I02/I03 and the lists built from them.
 create table dbo.USMTInformationMessageSet
 (
     Id bigserial primary key,
@@ -876,7 +876,7 @@ create table dbo.USMTCommonCertificateOperationSet
 create view dbo.USMTCommonCertificateOperationView as
 select * from dbo.USMTCommonCertificateOperationSet;
 
--- SMEV persons and query register (issue 17). The register names the FNS kinds by the registry asked (ЕГРЮЛ for a legal
+-- SMEV persons and query register. The register names the FNS kinds by the registry asked (ЕГРЮЛ for a legal
 -- entity, ЕГРИП for a sole proprietor; "Полные" for the full extract); the query's SMEV identifier is the number the
 -- SMEV service gave it (its Id).
 create view dbo.SMEVQueryView as
@@ -914,7 +914,7 @@ from dbo.SMEVQuestionSet q
 join dbo.PersonView p on p.Id = q.Person_Id
 left join dbo.InspectorSet ins on ins.Id = q.Inspector_Id;
 
--- USMT registration restrictions and the exclusion requests (issue 14, job 5; the exclusion table serves jobs 6-7 too).
+-- USMT registration restrictions and the exclusion requests (the exclusion table serves the unavailable and written-off documents too).
 -- Status: null not sent, 0 marked for sending, 1 in processing, 2 processed, 3 processed with errors.
 create table dbo.USMTExcludeDateFromTheRegistrySet
 (
@@ -988,7 +988,7 @@ from dbo.USMTCarRestrictionAboutRegistrationSet r
 left join dbo.InspectorSet ins on ins.Id = r.Inspector_Id
 left join dbo.InspectorateSet i on i.Id = r.Inspectorate_Id;
 
--- USMT unavailable documents and written-off or stolen special documents (issue 14, jobs 6-7): documents the
+-- USMT unavailable documents and written-off or stolen special documents: documents the
 -- inspectorate reports to the USMT register, with the state of the sending (Status 0 marked for sending, 1 in
 -- processing, 2 processed, 3 processed with errors, none: other).
 create table dbo.USMTUnavailableDocumentsSet
@@ -1037,7 +1037,7 @@ select d.*, i.Code as InspectorateCode, ins.InitialsName as FullNameInspector,
 from dbo.USMTWrittenOrStealingSpecialDocumentSet d
 left join dbo.InspectorateSet i on i.Id = d.Inspectorate_Id
 left join dbo.InspectorSet ins on ins.Id = d.Inspector_Id;
--- USMT deregistration (issue 14, job 3): notices (I02) that a machine registered here was registered in another region,
+-- USMT deregistration: notices (I02) that a machine registered here was registered in another region,
 -- the deregistrations made from them, and what the deregistration checks read on the machine (pledge, leasing,
 -- restriction, registered theft, mark group, engine power).
 create table dbo.MarkGroupSet
@@ -1085,7 +1085,7 @@ left join dbo.PersonView p on p.Id = c.Person_Id;
 alter table dbo.OperationSet add column if not exists Car_Id bigint references dbo.CarSet;
 alter table dbo.OperationSet add column Reason text;
 alter table dbo.OperationSet add column IsFromInformationMessage boolean not null default false;
--- USMT register of information messages (issue 14, job 8): an outgoing request is a message with its kind
+-- USMT register of information messages: an outgoing request is a message with its kind
 -- (QueryType), the XML sent and the inspectorate that sent it; its answer comes into ResultXml. Notices to the whole
 -- region have no inspectorate.
 alter table dbo.USMTInformationMessageSet add column QueryType bigint;
@@ -1095,7 +1095,7 @@ alter table dbo.USMTInformationMessageSet add column Inspectorate_Id bigint refe
 create view dbo.USMTInformationMessageView as
 select m.*, i.Code as InspectorateCode, i.Name as InspectorateName
 from dbo.USMTInformationMessageSet m left join dbo.InspectorateSet i on i.Id = m.Inspectorate_Id;
--- Theory exam with a medical certificate (issue 11): a MedicalCertificateOperation is a row of dbo.OperationSet with
+-- Theory exam with a medical certificate: a MedicalCertificateOperation is a row of dbo.OperationSet with
 -- OperationKind 1 and the certificate's number, issuer and date; the certificate of the person (the declaration print)
 -- records where, when and why it was issued and on which medical certificate.
 alter table dbo.OperationSet add column if not exists OperationKind bigint;
@@ -1109,10 +1109,10 @@ alter table dbo.CommonCertificateOperationSet add column if not exists MedicalCe
 alter table dbo.CommonCertificateOperationSet add column if not exists MedicalCertificateIssued text;
 alter table dbo.CommonCertificateOperationSet add column if not exists MedicalCertificateIssueDate timestamp;
 alter table dbo.CommonCertificateOperationSet add column if not exists CertificateFinally text;
--- Certificate of registration actions on an attraction (issue 11): attractions with their marks, groups (type and
+-- Certificate of registration actions on an attraction: attractions with their marks, groups (type and
 -- subtype) and places; a registration action on an attraction is an operation (dbo.OperationSet) with the attraction
 -- and its factory number (WorkNumber); the certificate is an operation of type 150 naming the action it was found by.
--- The special documents of an operation (plate, certificate) are shared with the blank issue (issue 12): made here
+-- The special documents of an operation (plate, certificate) are shared with the blank issue: made here
 -- only if missing.
 create table dbo.AttractionMarkGroupSet
 (
@@ -1146,7 +1146,7 @@ alter table dbo.OperationSet add column AttractionInstallationPosition_Id bigint
 alter table dbo.OperationSet add column AttractionOperation_Id bigint references dbo.OperationSet;
 alter table dbo.OperationSet add column AttractionInformation text;
 
--- Blank issue to a manufacturer or trading organisation (issue 12). A waybill is an operation (types 151-154) with its
+-- Blank issue to a manufacturer or trading organisation. A waybill is an operation (types 151-154) with its
 -- number, date and receiver; its blocks of blanks; the stock: subtypes (forms) of special document types, blocks held
 -- by an inspectorate, their blanks and the blanks' states (1 received by the region, 2 received by an inspectorate,
 -- 916001 issued by an operation); the blanks an operation books.
@@ -1218,7 +1218,7 @@ create table dbo.OperationSpecialDocumentSet
     SpecialDocumentType_Id bigint
 );
 
--- Attractions (issue 11), after the blanks they hold (issue 12). An action on an attraction as the certificate lists it;
+-- Attractions, after the blanks they hold. An action on an attraction as the certificate lists it;
 -- Id is the attraction's Id. Plate: document type 911001, registration certificate: 911002 (PlatformSpecialDocumentTypeConsts.GrzAttraction, Drat).
 create view dbo.AttractionOperationViewIssueCertificate as
 select a.Id,
@@ -1247,7 +1247,7 @@ left join dbo.AttractionMarkGroupSet g on g.Id = m.AttractionMarkGroup_Id
 left join dbo.AttractionMarkGroupSet pg on pg.Id = g.ParentAttractionMarkGroup_Id
 left join dbo.AttractionInstallationPositionSet ip on ip.Id = o.AttractionInstallationPosition_Id;
 
--- Registers of operations (issue 13): the machine of a registration operation (Car_Id: checkups, changes of a
+-- Registers of operations: the machine of a registration operation (Car_Id: checkups, changes of a
 -- machine's registration) and the machines under a pledge (mortgage), deleted with the pledge.
 alter table dbo.OperationSet add column if not exists Car_Id bigint references dbo.CarSet;
 

@@ -14,7 +14,7 @@ using Xunit;
 namespace IS.DaldeNia.UI.Operation.Tests
 {
     /// <summary>
-    /// The USMT lists of unavailable documents and of written-off or stolen special documents (issue 14, jobs 6-7), each
+    /// The USMT lists of unavailable documents and of written-off or stolen special documents, each
     /// with its tab of exclusion requests (kind 3 and kind 2), through their forms.
     /// </summary>
     public class USMTDocumentsTests
