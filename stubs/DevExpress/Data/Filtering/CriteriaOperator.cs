@@ -1,7 +1,6 @@
 // Stand-in for DevExpress DevExpress.Data.Filtering.CriteriaOperator (commercial, not served): a filter in the criteria
 // language, in the two forms the grid's column filters are written in: "[Field] = value" and
-// "Contains([Field], 'text')" (case-insensitive). A value is a 'quoted text' ('' for a quote), a number, or {0},
-// standing for the value given with the criteria.
+// "Contains([Field], 'text')" (case-insensitive). A value is a 'quoted text' ('' for a quote) or a number.
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -10,7 +9,7 @@ namespace DevExpress.Data.Filtering
 {
     public sealed class CriteriaOperator
     {
-        private const string Operand = @"\s*(?:'(?<text>(?:[^']|'')*)'|\{(?<parameter>\d+)\}|(?<number>-?\d+(?:\.\d+)?))\s*";
+        private const string Operand = @"\s*(?:'(?<text>(?:[^']|'')*)'|(?<number>-?\d+(?:\.\d+)?))\s*";
         private static readonly Regex Equality = new Regex(@"^\s*\[(?<field>[^\]]+)\]\s*=" + Operand + "$");
         private static readonly Regex Contains = new Regex(@"^\s*Contains\s*\(\s*\[(?<field>[^\]]+)\]\s*," + Operand + @"\)\s*$", RegexOptions.IgnoreCase);
 
@@ -27,7 +26,7 @@ namespace DevExpress.Data.Filtering
             _contains = contains;
         }
 
-        public static CriteriaOperator Parse(string criteria, params object[] parameters)
+        public static CriteriaOperator Parse(string criteria)
         {
             if (string.IsNullOrWhiteSpace(criteria))
             {
@@ -44,7 +43,6 @@ namespace DevExpress.Data.Filtering
                 throw new FormatException("Unsupported criteria: " + criteria);
             }
             object value = match.Groups["text"].Success ? match.Groups["text"].Value.Replace("''", "'")
-                : match.Groups["parameter"].Success ? parameters[int.Parse(match.Groups["parameter"].Value, CultureInfo.InvariantCulture)]
                 : (object)decimal.Parse(match.Groups["number"].Value, CultureInfo.InvariantCulture);
             return new CriteriaOperator(criteria, match.Groups["field"].Value, value, contains);
         }

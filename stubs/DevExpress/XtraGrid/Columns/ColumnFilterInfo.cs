@@ -1,6 +1,6 @@
 // Stand-in for DevExpress DevExpress.XtraGrid.Columns.ColumnFilterInfo (commercial, not served): the filter of a grid
-// column, a criteria string such as "[Field] = '1'" or "Contains([Name], 'text')"; {0} in it stands for the value
-// given with it. An empty filter lets every row through.
+// column, a criteria string such as "[Field] = '1'" or "Contains([Name], 'text')". An empty filter lets every row
+// through.
 using DevExpress.Data.Filtering;
 
 namespace DevExpress.XtraGrid.Columns
@@ -12,14 +12,9 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public ColumnFilterInfo(string filterString)
-            : this(filterString, null)
-        {
-        }
-
-        public ColumnFilterInfo(string filterString, object value)
         {
             FilterString = filterString;
-            Criteria = CriteriaOperator.Parse(filterString, value);
+            Criteria = CriteriaOperator.Parse(filterString);
         }
 
         public string FilterString { get; }
