@@ -189,9 +189,9 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                             informationMessageNull = informationMessageDAO.GetByMessageIdAndObjectIdNull(guid);
                             if (objectId.HasValue)
                             {
-                                foreach (USMTInformationMessage informationMessageSequal in informationMessageNull)
+                                foreach (USMTInformationMessage messageWithoutObject in informationMessageNull)
                                 {
-                                    informationMessageSequal.USMTObject_Id = objectId;
+                                    messageWithoutObject.USMTObject_Id = objectId;
                                     // Saves after each message, so a failure partway through keeps
                                     // the links already written.
                                     _context.SaveChanges();
@@ -356,12 +356,12 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 Trace.Assert(person_Id.HasValue);
                 using (UnitOfWork context = new UnitOfWork())
                 {
-                    string montage = new AdministrativeViolationDAO(context).CheckPersonViolations(person_Id.Value);
-                    if (!string.IsNullOrEmpty(montage))
+                    string violationsMessage = new AdministrativeViolationDAO(context).CheckPersonViolations(person_Id.Value);
+                    if (!string.IsNullOrEmpty(violationsMessage))
                     {
                         // Violations shown here are only a warning. The user can still continue
                         // with Yes.
-                        var res = _view.ShowMessage(montage + Environment.NewLine + "Продолжить?", MessageBoxButton.YesNo, MessageBoxImage.Warning);
+                        var res = _view.ShowMessage(violationsMessage + Environment.NewLine + "Продолжить?", MessageBoxButton.YesNo, MessageBoxImage.Warning);
                         if (res == MessageBoxResult.No)
                         {
                             return false;

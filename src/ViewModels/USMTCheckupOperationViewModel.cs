@@ -149,16 +149,16 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         // A non-null result means the group already has a message linked to an
                         // object, and that object Id is reused.
                         USMTInformationMessage infoMessage = usmtInformationMessageDAO.CheckIsNullObjectIdForGroup(id);
-                        List<USMTInformationMessage> infoMessageIss = null;
+                        List<USMTInformationMessage> messagesWithoutObject = null;
                         
                         if (infoMessage == null)
                         {
                             infoMessage = usmtInformationMessageDAO.GetByMessageId(id);
 
-                            USMTQueryInfo qr = new USMTQueryInfo();
+                            USMTQueryInfo queryInfo = new USMTQueryInfo();
                             // Otherwise the object Id is read from the response XML of the group's
                             // message and stored on it only when one was found.
-                            qr.ResponseTextInformationMessage(infoMessage.ResultXml, ref _responseTextInformationMessage,
+                            queryInfo.ResponseTextInformationMessage(infoMessage.ResultXml, ref _responseTextInformationMessage,
                                                              ref _objectId);
 
                             if (_objectId.HasValue)
@@ -175,15 +175,15 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         }
 
                         ////пишем в бд пропавшие сообщения 
-                        infoMessageIss = usmtInformationMessageDAO.GetByMessageIdAndObjectIdNull(id);
+                        messagesWithoutObject = usmtInformationMessageDAO.GetByMessageIdAndObjectIdNull(id);
                    
                         // Messages of the group still lacking an object are linked to the same
                         // object; with no object Id they remain unlinked.
                         if (_objectId.HasValue)
                         {
-                            foreach (var messageIs in infoMessageIss)
+                            foreach (var messageWithoutObject in messagesWithoutObject)
                             {
-                                messageIs.USMTObject_Id = _objectId;
+                                messageWithoutObject.USMTObject_Id = _objectId;
                                 _context.SaveChanges();
                             }
                         }
@@ -237,23 +237,23 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             if (SelectedItem.Note != USMTCarFoundTextConst.FoundMoreThanOne && SelectedItem.Note != USMTCarFoundTextConst.FoundMoreThanOneShortFound)
             {
                 // A record with no inspection date looks for the machines registered by now.
-                var uc = GetDAO<CarViewForUSMTDAO>().GetCarByWorkNumberOrSvr(SelectedItem.VIN,
+                var foundCars = GetDAO<CarViewForUSMTDAO>().GetCarByWorkNumberOrSvr(SelectedItem.VIN,
                                             SelectedItem.CertificateSeries,
                                             SelectedItem.CertificateNumber,
                                             SelectedItem.InspectionDate ?? DateTime.Now);
 
                 // With exactly one match the owner is opened only when that car has a person;
                 // otherwise nothing is shown.
-                if (uc.Count == 1)
+                if (foundCars.Count == 1)
                 {
-                    if (uc[0].Person_Id.HasValue)
+                    if (foundCars[0].Person_Id.HasValue)
                     {
-                        Trace.Assert(uc[0].Person_Id.HasValue);
-                        ShowPersonCallback.CallbackEventHandler(GetDAO<PersonViewDAO>().GetById(uc[0].Person_Id.Value),
+                        Trace.Assert(foundCars[0].Person_Id.HasValue);
+                        ShowPersonCallback.CallbackEventHandler(GetDAO<PersonViewDAO>().GetById(foundCars[0].Person_Id.Value),
                                                                 OperationType);
                     }
                 }
-                else if (uc.Count > 1)
+                else if (foundCars.Count > 1)
                 {
                     // Several matches open the search result form, flagged so its title says more
                     // than one car was found.

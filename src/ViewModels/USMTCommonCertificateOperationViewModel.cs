@@ -88,16 +88,16 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         // A message of this group already linked to an object supplies the object
                         // Id for the rest.
                         USMTInformationMessage infoMessage = usmtInformationMessageDAO.CheckIsNullObjectIdForGroup(id);
-                        List<USMTInformationMessage> infoMessageIss = null;
+                        List<USMTInformationMessage> messagesWithoutObject = null;
                         
                         if (infoMessage == null)
                         {
                             infoMessage = usmtInformationMessageDAO.GetByMessageId(id);
 
-                            USMTQueryInfo qr = new USMTQueryInfo();
+                            USMTQueryInfo queryInfo = new USMTQueryInfo();
                             // When no linked message exists, the object Id is parsed from the
                             // response XML; without one nothing is linked.
-                            qr.ResponseTextInformationMessage(infoMessage.ResultXml, ref _responseTextInformationMessage,
+                            queryInfo.ResponseTextInformationMessage(infoMessage.ResultXml, ref _responseTextInformationMessage,
                                                              ref _objectId);
 
                             if (_objectId.HasValue)
@@ -114,15 +114,15 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         }
 
                         //пишем в бд пропавшие сообщения 
-                        infoMessageIss = usmtInformationMessageDAO.GetByMessageIdAndObjectIdNull(id);
+                        messagesWithoutObject = usmtInformationMessageDAO.GetByMessageIdAndObjectIdNull(id);
 
                         // Messages of the group with no object are linked to the same object and
                         // saved one at a time.
                         if (_objectId.HasValue)
                         {
-                            foreach (var messageIs in infoMessageIss)
+                            foreach (var messageWithoutObject in messagesWithoutObject)
                             {
-                                messageIs.USMTObject_Id = _objectId;
+                                messageWithoutObject.USMTObject_Id = _objectId;
                                 _context.SaveChanges();
                             }
                         }

@@ -22,7 +22,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
     /// </summary>
     public class USMTRegisterInformationViewModel : AbstractDataViewModel<USMTInformationMessageView, USMTInformationMessage, USMTRegisterInformationViewDAO, IUSMTInformationMessageView>
     {
-        private bool isNotInitialize = false;        
+        private bool isInitialized = false;        
         private MyGroupCommand AddQueryGroupCommand = new MyGroupCommand { Caption = "", LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/view_32.png"), SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons16/view_16.png") };
         private MyGroupCommand ColorGroupCommand = new MyGroupCommand { Caption = "", LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/palette_32.png"), SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons32/palette_32.png") };
 
@@ -47,7 +47,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // The first refresh only sets the default one-month period and leaves the collection
             // untouched. Every later refresh queries the messages for the selected inspection and
             // the current StartDate/EndDate.
-            if (isNotInitialize == false)
+            if (isInitialized == false)
             {
                 InitializeForQuery();
             }
@@ -70,7 +70,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             EndDate = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 23, 59, 59, 59);
             // After this the flag is true for the life of the view model, so the defaults are set
             // only once and user-edited dates are never reset by a later refresh.
-            isNotInitialize = true;
+            isInitialized = true;
         }
 
         /// <summary>
