@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                             {
                                 groupId = MdiManager.AddNotification(
                                                                 inspectorate.Id,
-                                                                this.Model.Text.ToString(),
+                                                                this.Model.Text,
                                                                 this.Model.NotificationType_Id.Value,
                                                                 Platform.Core.Data.Consts.NotificationTypeForGroupingConst.ForInspection,
                                                                 DateTime.Now,
@@ -79,7 +79,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                             {
                                 MdiManager.AddNotification(
                                                                 inspectorate.Id,
-                                                                this.Model.Text.ToString(),
+                                                                this.Model.Text,
                                                                 this.Model.NotificationType_Id.Value,
                                                                 Platform.Core.Data.Consts.NotificationTypeForGroupingConst.ForInspection,
                                                                 DateTime.Now,

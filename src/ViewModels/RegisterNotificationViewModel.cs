@@ -68,14 +68,12 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             get
             {
                 // The command is enabled only if the user holds the "IN" right on Notification.
-                var command = new MyCommand(AddNotification, UserHasRights<Notification>("IN"))
+                return new MyCommand(AddNotification, UserHasRights<Notification>("IN"))
                 {
                     Caption = "Добавить уведомление",
                     LargeGlyph = BarIconHelper.GetGlyph("/Images/Icons32/add2_32.png"),
                     SmallGlyph = BarIconHelper.GetGlyph("/Images/Icons16/add2_16.png")
                 };
-
-                return command;
             }
         }
 

@@ -87,9 +87,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     // car operation; otherwise nothing happens.
                     if (count == 0)
                     {
-                        MessageBoxResult result = _view.ShowMessage("Активные машины в залоге отсутствуют, вы хотите удалить залог?",
-                            MessageBoxButton.YesNo, MessageBoxImage.Exclamation);
-                        if (result == MessageBoxResult.Yes)
+                        if (_view.ShowMessage("Активные машины в залоге отсутствуют, вы хотите удалить залог?",
+                            MessageBoxButton.YesNo, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
                         {
                             GetDAO<DAL.Registration.MortgageOperationDAO>().DeleteAndCommit(SelectedItem.Id);
                             RefreshCollection();
@@ -112,10 +111,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 {
                     using (var unitOfWork = new UnitOfWork(false))
                     {
-                        var dAO = new DAL.Registration.CarOperationDAO(unitOfWork);
+                        var dao = new DAL.Registration.CarOperationDAO(unitOfWork);
                         // Machine operations are removed through DeleteChangeOperation instead of
                         // a plain delete.
-                        dAO.DeleteChangeOperation(dAO.GetById(SelectedItem.Id));
+                        dao.DeleteChangeOperation(dao.GetById(SelectedItem.Id));
 
                         RefreshCollection();
                     }
@@ -126,8 +125,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     {
                         // Card operations (type 14) are deleted through the deregistration
                         // operation DAO.
-                        var dAO = new DAL.Registration.CarDeregistrationOperationDAO(unitOfWork);
-                        dAO.DeleteAndCommit(SelectedItem.Id);
+                        var dao = new DAL.Registration.CarDeregistrationOperationDAO(unitOfWork);
+                        dao.DeleteAndCommit(SelectedItem.Id);
                         RefreshCollection();
                     }
                 }

@@ -62,7 +62,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
             //  Панели
             BarModel bar = new BarModel(); Bars.Add(bar);
-            bar.Commands.Add((MyCommand)ShowPersonCommand);
+            bar.Commands.Add(ShowPersonCommand);
             bar.Commands.Add(PrintCommand);
         }
 
@@ -176,10 +176,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         protected override void Print()
         {
             var list = new List<IS.DaldeNia.Core.Data.OperationView>();
-            var dc = DataCollection.GetForPrint();
-            for (int i = 0; i < dc.Count; i++)
+            var dataCollection = DataCollection.GetForPrint();
+            for (int i = 0; i < dataCollection.Count; i++)
             {
-                list.Add(dc.GetItemAt(i) as IS.DaldeNia.Core.Data.OperationView);
+                list.Add(dataCollection.GetItemAt(i) as IS.DaldeNia.Core.Data.OperationView);
             }
 
             OperationBlankExcelManager.PrintForRegisterOperationOtherInspectorate(list, StartDate, EndDate, Current.Inspectorate.Name, ClientOptionManager.TemplatesType);

@@ -361,8 +361,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     {
                         // Violations shown here are only a warning. The user can still continue
                         // with Yes.
-                        var res = _view.ShowMessage(violationsMessage + Environment.NewLine + "Продолжить?", MessageBoxButton.YesNo, MessageBoxImage.Warning);
-                        if (res == MessageBoxResult.No)
+                        if (_view.ShowMessage(violationsMessage + Environment.NewLine + "Продолжить?", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.No)
                         {
                             return false;
                         }

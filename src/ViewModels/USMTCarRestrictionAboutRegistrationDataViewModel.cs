@@ -335,7 +335,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 if (SelectedUSMTExclude != null)
                 {
                     // Show mode passes no callback, so nothing is reloaded after viewing.
-                    _view.EditExcludeForm.Execute(ExecuteType.Show, (USMTExcludeDateFromTheRegistry)SelectedUSMTExclude, null, null);
+                    _view.EditExcludeForm.Execute(ExecuteType.Show, SelectedUSMTExclude, null, null);
                 }
             }
 
