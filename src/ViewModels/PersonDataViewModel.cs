@@ -278,7 +278,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     return;
                 }
                 // On the physical persons tab, records whose group is not 1 are ignored.
-                if (TabNumber == 1 && person.PersonGroup_Id != 1)//Если на закладке физических лиц и группа лица не физическое лицо
+                if (TabNumber == 1 && person.PersonGroup_Id != (long)PersonGroupType.Physical)//Если на закладке физических лиц и группа лица не физическое лицо
                 {
                     return;
                 }
@@ -528,17 +528,17 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 {
                     #region DAO
                     // The main record keeps its number and gets the top version; merged records
-                    // take versions from swap upward. Example: main version 2, three others with
+                    // take versions from firstVersion upward. Example: main version 2, three others with
                     // none already numbered mainPersonNumber, gives the main record version 3 + 2
                     // = 5 and the others 2, 3, 4.
-                    int swap = SelectedItem.Version ?? 1;
+                    int firstVersion = SelectedItem.Version ?? 1;
                     long? personNumber = SelectedItem.Number;
                     // A missing number gets a fresh one from PersonDAO.
                     long mainPersonNumber = personNumber == null ? new PersonDAO(new UnitOfWork()).GetPersonNumber() : (SelectedItem.Number == null ? new PersonDAO(new UnitOfWork()).GetPersonNumber() : personNumber.Value);
                     // Records already carrying the main number are not renumbered, so they are
                     // subtracted from the count that sets the main record's version.
                     int updateCount = listPeople.Count(x => x.Number == mainPersonNumber);
-                    Client.ChangePersonNumberVersion(SelectedItem.Id, mainPersonNumber, ((listPeople.Count() - updateCount) + swap), SelectedItem.IsActive);
+                    Client.ChangePersonNumberVersion(SelectedItem.Id, mainPersonNumber, ((listPeople.Count() - updateCount) + firstVersion), SelectedItem.IsActive);
                     // listPeople is a deferred query over DataCollection, so each Count() and
                     // ElementAt re-evaluates it; the loop assumes the IsChecked flags and
                     // SelectedItem do not change while renumbering.
@@ -547,7 +547,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     {
                         // Every merged record is saved as inactive, so only the main record keeps
                         // its own active state.
-                        Client.ChangePersonNumberVersion(listWithOutMain.ElementAt(index).Id, mainPersonNumber, index + swap, false);
+                        Client.ChangePersonNumberVersion(listWithOutMain.ElementAt(index).Id, mainPersonNumber, index + firstVersion, false);
                     }
                     #endregion
                     try
@@ -625,12 +625,12 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             || (Current.IsUniversal && ((Current.IsOnlineClient || Current.IsMain) && Options.CheckAllowEditPersonToUnivInspectionsInOnlineMode))) || (Current.IsMain && Options.CheekEditReceivership))
         {
             // Group 1 is a physical person, group 2 a juridical one; other groups throw.
-            if (SelectedItem.PersonGroup_Id == 1)
+            if (SelectedItem.PersonGroup_Id == (long)PersonGroupType.Physical)
             {
                 _view.PhysicalPersonEditForm.Execute(ExecuteType.PartialEdit, new PhysicalPerson() { Id = SelectedItem.Id },
                     item => RefreshCollectionById(item));
             }
-            else if (SelectedItem.PersonGroup_Id == 2)
+            else if (SelectedItem.PersonGroup_Id == (long)PersonGroupType.Juridical)
             {
                 _view.JuridicalPersonEditForm.Execute(ExecuteType.PartialEdit, new JuridicalPerson() { Id = SelectedItem.Id },
                     item => RefreshCollectionById(item));
@@ -646,11 +646,11 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
     protected override void Show()
     {
-        if (SelectedItem.PersonGroup_Id == 1)
+        if (SelectedItem.PersonGroup_Id == (long)PersonGroupType.Physical)
         {
             _view.PhysicalPersonEditForm.Execute(ExecuteType.ReadOnly, new PhysicalPerson() { Id = SelectedItem.Id });
         }
-        else if (SelectedItem.PersonGroup_Id == 2)
+        else if (SelectedItem.PersonGroup_Id == (long)PersonGroupType.Juridical)
         {
             _view.JuridicalPersonEditForm.Execute(ExecuteType.ReadOnly, new JuridicalPerson() { Id = SelectedItem.Id });
         }
@@ -707,8 +707,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
         using (var uow = new UnitOfWork())
         {
-            var pw = new PersonViewDAO(uow).GetById(item.Id);
-            DataCollection.RefreshItem(pw);
+            DataCollection.RefreshItem(new PersonViewDAO(uow).GetById(item.Id));
             OnRefreshParent();
             OnCollectionRefreshed();
         }
@@ -935,23 +934,23 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         }
     }
 
-    private void FillGuardControl(GuardControl guardControl, PersonView x)
+    private void FillGuardControl(GuardControl guardControl, PersonView person)
     {
-        if (x.IsPhysical)
+        if (person.IsPhysical)
         {
-            guardControl.IsPhysicalPerson = x.IsPhysical;
-            guardControl.Name = x.Name;
+            guardControl.IsPhysicalPerson = person.IsPhysical;
+            guardControl.Name = person.Name;
         }
         else
         {
-            guardControl.INN = x.Inn;
+            guardControl.INN = person.Inn;
         }
         // The guard record belongs to the user's inspectorate, not the person's.
         guardControl.Inspectorate_Id = Current.Inspectorate_Id;
         // Name is set for both groups, so the assignment above for physical persons is repeated
         // here.
-        guardControl.Name = x.Name;
-        guardControl.BirthDate = x.BirthDate;
+        guardControl.Name = person.Name;
+        guardControl.BirthDate = person.BirthDate;
     }
 
     #endregion

@@ -59,10 +59,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         {
             if (inspectorate_Id.HasValue)
             {
-                OkatoCodeCollection = new ListCollectionView((IList)GetDAO<OkatoDAO>().GetByInspectorateId(inspectorate_Id.Value));
+                OkatoCodeCollection = new ListCollectionView(GetDAO<OkatoDAO>().GetByInspectorateId(inspectorate_Id.Value));
             }
             else
-                OkatoCodeCollection = new ListCollectionView((IList)GetDAO<OkatoDAO>().GetAll());
+                OkatoCodeCollection = new ListCollectionView(GetDAO<OkatoDAO>().GetAll());
         }
 
         private void CheckAll()

@@ -67,7 +67,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             #endregion выбранное лицо в глобальную область памяти
             // Only group 2 counts as non-physical for IsPhysicalPerson. Other checks in this class
             // use Model.IsPhysical instead.
-            IsPhysicalPerson = Model.PersonGroup_Id != 2;
+            IsPhysicalPerson = Model.PersonGroup_Id != (long)PersonGroupType.Juridical;
             OperationDataViewModel = new OperationDataControlViewModel(_view.OperationDataView, Model);
             // With no properties the form opens on the owner tab, which is index 2. Otherwise
             // properties[0] must be a PersonOperationPage.
@@ -479,8 +479,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return PersonSummuryView;
             else
             {
-                var t = new PersonSummuryView();
-                return t;
+                return new PersonSummuryView();
             }
         }
         private void ShowPersonGISGMPIdentifier()
@@ -491,8 +490,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         {
             // The summary is taken as of the current moment, using the number captured at
             // construction.
-            PersonSummuryView item = Client.GetSummury(_personNumber, System.DateTime.Now);
-            SetPersonSummuryView(item);
+            SetPersonSummuryView(Client.GetSummury(_personNumber, System.DateTime.Now));
         }
 
         #endregion Методы
@@ -571,7 +569,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             {
                 // Only group 1 counts as a private person. PersonGroup_Id must have a value when
                 // Model is set.
-                return Model != null ? Model.PersonGroup_Id.Value == 1 : false;
+                return Model != null ? Model.PersonGroup_Id.Value == (long)PersonGroupType.Physical : false;
             }
         }
         public void UpdateTabLabel()

@@ -97,8 +97,8 @@ namespace IS.DaldeNia.UI.Operation.WinControls
 
 				_viewModel = value;
 
-				gcData.ViewModel = (IAbstractDataViewModel) value;
-				bmData.ViewModel = (IAbstractDataViewModel) value;
+				gcData.ViewModel = value;
+				bmData.ViewModel = value;
 			}
 		}
 

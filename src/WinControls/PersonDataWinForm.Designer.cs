@@ -1122,7 +1122,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             this.btShowGroup.Size = new System.Drawing.Size(31, 25);
             this.btShowGroup.TabIndex = 36;
             this.btShowGroup.Text = "<<";
-            this.btShowGroup.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btShowGroup.Click += new System.EventHandler(this.btShowGroup_Click);
             // 
             // panelControl4
             // 
@@ -1328,7 +1328,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             this.btShowPanel.Size = new System.Drawing.Size(25, 562);
             this.btShowPanel.TabIndex = 39;
             this.btShowPanel.Text = "<<";
-            this.btShowPanel.Click += new System.EventHandler(this.simpleButton1_Click_1);
+            this.btShowPanel.Click += new System.EventHandler(this.btShowPanel_Click);
             // 
             // PersonDataWinForm
             // 

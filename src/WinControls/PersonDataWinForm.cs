@@ -225,7 +225,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             // The online service submenu appears only when the region option is "1", the user is
             // not Current.IsSA and an owner is selected, because each entry needs the selected
             // owner's physical or juridical kind.
-            if (new RegionOptionDAO(new UnitOfWork(false)).Get((long)RegionOption.IsEpgu).ValueData == "1" && !Current.IsSA
+            if (new RegionOptionDAO(new UnitOfWork(false)).Get(RegionOption.IsEpgu).ValueData == "1" && !Current.IsSA
                 && _viewModel.SelectedItem != null)
             {
                 var itemCount = gcData.contextMenu.Items.Count;
@@ -247,56 +247,56 @@ namespace IS.DaldeNia.UI.Operation.WinControls
                 };
 				epguMenu.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.gosuslugi_16;
 
-                var et = new EPGUServiceTypeDAO(new UnitOfWork(false));
+                var serviceTypeDao = new EPGUServiceTypeDAO(new UnitOfWork(false));
                 // A group entry is added only if at least one service type in this group and
                 // region fits the selected owner: physical services for individuals, juridical
                 // services for organisations.
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarRegistration, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarRegistration, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarRegistration, "Регистрация СМ", CreateEpguRegistration, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarCheckup, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarCheckup, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarCheckup, "Техосмотры", CreateEpguCheckup, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarMortgage, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarMortgage, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarMortgage, "Залог", CreateEpguMortgage, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarCertificate, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarCertificate, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarCertificate, "Удостоверения", CreateEpguCertificate, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarTempCertificate, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarTempCertificate, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarTempCertificate, "Временные удостоверения", CreateEpguTempCertificate, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarTimeResolution, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarTimeResolution, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarTimeResolution, "Временные разрешения", CreateEpguTimeResolution, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarEducationLicense, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarEducationLicense, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarEducationLicense, "Выдача свидетельств обр. уч.", CreateEpguEducationLicenseStatement, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarTechnicalEstimation, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarTechnicalEstimation, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarTechnicalEstimation, "Оценка технического состояния", CreateEpguTechnicalEstimation, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarPretensionComission, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarPretensionComission, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarPretensionComission, "Участие в комиссиях по рассм. претензий", CreateEpguPretensionComission, epguMenu);
                 }
-                if (et.GetByGroupAndRegion((long)ServiceGroupType.CarIssueBlankToManufacturer, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
+                if (serviceTypeDao.GetByGroupAndRegion((long)ServiceGroupType.CarIssueBlankToManufacturer, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode).Any(x =>
                          x.IsPhysical == _viewModel.SelectedItem.IsPhysical || x.IsJuridical == !_viewModel.SelectedItem.IsPhysical))
                 {
                     AddMenuItem((int)ServiceGroupType.CarIssueBlankToManufacturer, "Выдача бланков ПСМ изготовителям техники", CreateEpguIssueBlankToManufacturer, epguMenu);
@@ -314,36 +314,36 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             {
                 Text = menuItemName
             };
-            var lst = new List<EPGUServiceType>();
+            var serviceTypes = new List<EPGUServiceType>();
 
-            using (var er = new UnitOfWork(false))
+            using (var unitOfWork = new UnitOfWork(false))
             {
-                var ar = new EPGUServiceTypeDAO(er);
-                lst = ar.GetByGroupAndRegion(typeCode, (int)IS.DaldeNia.Platform.DAL.Common.Current.RegionCode);
+                var serviceTypeDao = new EPGUServiceTypeDAO(unitOfWork);
+                serviceTypes = serviceTypeDao.GetByGroupAndRegion(typeCode, IS.DaldeNia.Platform.DAL.Common.Current.RegionCode);
             }
 
             var  childrensPhys = new List<System.Windows.Forms.ToolStripMenuItem>();
             var childrensJur = new List<System.Windows.Forms.ToolStripMenuItem>();
-            foreach (var est in lst)
+            foreach (var serviceType in serviceTypes)
             {
-                // Service types are split by owner kind; the click handler passes est.Id and the
+                // Service types are split by owner kind; the click handler passes serviceType.Id and the
                 // kind flag, and reads SelectedItem at click time rather than at build time.
-                if (_viewModel != null && _viewModel.SelectedItem != null && _viewModel.SelectedItem.IsPhysical && est.IsPhysical)
+                if (_viewModel != null && _viewModel.SelectedItem != null && _viewModel.SelectedItem.IsPhysical && serviceType.IsPhysical)
                 {
                     var mi = new System.Windows.Forms.ToolStripMenuItem()
                     {
-                        Text = est.ShortDescription
+                        Text = serviceType.ShortDescription
                     };
-                    mi.Click += (a, b) => clickDelegate(est.Id, true, _viewModel.SelectedItem);
+                    mi.Click += (a, b) => clickDelegate(serviceType.Id, true, _viewModel.SelectedItem);
                     childrensPhys.Add(mi);
                 }
-                else if (_viewModel != null && _viewModel.SelectedItem != null && !_viewModel.SelectedItem.IsPhysical && est.IsJuridical)
+                else if (_viewModel != null && _viewModel.SelectedItem != null && !_viewModel.SelectedItem.IsPhysical && serviceType.IsJuridical)
                 {
                     var mi = new System.Windows.Forms.ToolStripMenuItem()
                     {
-                        Text = est.ShortDescription
+                        Text = serviceType.ShortDescription
                     };
-                    mi.Click += (a, b) => clickDelegate(est.Id, false, _viewModel.SelectedItem);
+                    mi.Click += (a, b) => clickDelegate(serviceType.Id, false, _viewModel.SelectedItem);
                     childrensJur.Add(mi);
                 }
             }
@@ -538,81 +538,81 @@ namespace IS.DaldeNia.UI.Operation.WinControls
         /// </summary>
         private void InitToolStripMenu()
         {
-            var mi2 = new System.Windows.Forms.ToolStripMenuItem()
+            var gibddDeprivationMenuItem = new System.Windows.Forms.ToolStripMenuItem()
             {
                 Text = "Лишение по материалам ГИБДД",
                 Enabled = _viewModel.GetUserRights<GibddDeprivation>("IN")
             };
 
-            mi2.Click += delegate(object a, EventArgs b) 
+            gibddDeprivationMenuItem.Click += delegate(object a, EventArgs b) 
             {
                 SetGibddDeprivation();
             };
-            mi2.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.warning;
+            gibddDeprivationMenuItem.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.warning;
 
-            System.Windows.Forms.ToolStripMenuItem mi3 = new System.Windows.Forms.ToolStripMenuItem()
+            System.Windows.Forms.ToolStripMenuItem utmLimitationMenuItem = new System.Windows.Forms.ToolStripMenuItem()
             {
                 Text = "Запрет пользования УТМ",
                 Enabled = _viewModel.GetUserRights<UTMLimitationByFSSP>("IN")
             };
 
-            mi3.Click += delegate(object a, EventArgs b)
+            utmLimitationMenuItem.Click += delegate(object a, EventArgs b)
             {
                 SetUtmLimitationByFSSP();
             };
-            mi3.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.warning;
+            utmLimitationMenuItem.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.warning;
 
-            System.Windows.Forms.ToolStripMenuItem mi4 = new System.Windows.Forms.ToolStripMenuItem()
+            System.Windows.Forms.ToolStripMenuItem guardControlMenuItem = new System.Windows.Forms.ToolStripMenuItem()
             {
                 Text = "Сторожевой контроль",
                 Enabled = _viewModel.GetUserRights<GuardControl>("IN")
             };
 
-            mi4.Click += delegate(object a, EventArgs b) 
+            guardControlMenuItem.Click += delegate(object a, EventArgs b) 
             {
                 _viewModel.SetGuard();
             };
-            mi4.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.warning;
+            guardControlMenuItem.Image = global::IS.DaldeNia.UI.Common.Properties.Resources.warning;
 
-            var mi6 = new System.Windows.Forms.ToolStripMenuItem()
+            var changeGroupMenuItem = new System.Windows.Forms.ToolStripMenuItem()
             {
                 Text = "Сменить группу лица",
                 Enabled = _viewModel.GetUserRights<IS.DaldeNia.Platform.Core.Data.Person>("IN")
             };
-            mi6.Click += delegate(object a, EventArgs b) 
+            changeGroupMenuItem.Click += delegate(object a, EventArgs b) 
             {
                 ChangeGroupPerson();
             };
 
-            var mi7 = new System.Windows.Forms.ToolStripMenuItem()
+            var smevQuestionMenuItem = new System.Windows.Forms.ToolStripMenuItem()
             {
                 Text = "Запросы СМЭВ",
                 Enabled = _viewModel.GetUserRights<SMEVQuestion>("IN")
             };
-            mi7.Click += delegate(object a, EventArgs b) 
+            smevQuestionMenuItem.Click += delegate(object a, EventArgs b) 
             {
                 SMEVQuestion();
             };
 
-            var mi8 = new System.Windows.Forms.ToolStripMenuItem()
+            var mergePeopleMenuItem = new System.Windows.Forms.ToolStripMenuItem()
             {
                 Text = "Объединение лиц",
                 Enabled = _viewModel.GetUserRights<IS.DaldeNia.Platform.Core.Data.Person>("UP")
             };
-            mi8.Click += delegate (object a, EventArgs b)
+            mergePeopleMenuItem.Click += delegate (object a, EventArgs b)
             {
                 MergePeople();
             };
             // The merge item must stay the last item added; DataGridControl_ShowGridMenu uses its
             // position to spot and remove a leftover submenu.
-            _mergePeopleMenuItem = mi8;
+            _mergePeopleMenuItem = mergePeopleMenuItem;
 
-            gcData.ContextMenuStrip.Items.Add(mi2);
-            gcData.ContextMenuStrip.Items.Add(mi3);
-            gcData.ContextMenuStrip.Items.Add(mi4);
-            gcData.ContextMenuStrip.Items.Add(mi6);
-            gcData.ContextMenuStrip.Items.Add(mi7);
-            gcData.ContextMenuStrip.Items.Add(mi8);
+            gcData.ContextMenuStrip.Items.Add(gibddDeprivationMenuItem);
+            gcData.ContextMenuStrip.Items.Add(utmLimitationMenuItem);
+            gcData.ContextMenuStrip.Items.Add(guardControlMenuItem);
+            gcData.ContextMenuStrip.Items.Add(changeGroupMenuItem);
+            gcData.ContextMenuStrip.Items.Add(smevQuestionMenuItem);
+            gcData.ContextMenuStrip.Items.Add(mergePeopleMenuItem);
         }
         #endregion
 
@@ -631,7 +631,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             this.gcData.ViewModel = _viewModel;
             this.bmData.ViewModel = _viewModel;
             this.gcActivityType.DataCollection = _viewModel.ActivityTypeCollection;
-            this.tlPersonGroup.DataCollection = (System.Windows.Data.ListCollectionView)_viewModel.PersonGroupCollection;
+            this.tlPersonGroup.DataCollection = _viewModel.PersonGroupCollection;
 
             inspectorateBindingSource.DataSource = _viewModel.InspectorateList;
 
@@ -787,10 +787,10 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             _viewModel.SMEVQuestion();
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btShowGroup_Click(object sender, EventArgs e)
         {
             // Narrows or restores the left group panels to 33 or 206 pixels. _isShowGroup is also
-            // flipped by simpleButton1_Click_1, so the two toggles share one state.
+            // flipped by btShowPanel_Click, so the two toggles share one state.
             if (_isShowGroup)
             {
                 tlPersonGroup.Width = 33;
@@ -828,7 +828,7 @@ namespace IS.DaldeNia.UI.Operation.WinControls
             gvData.ActiveFilter.Clear();
         }
 
-        private void simpleButton1_Click_1(object sender, EventArgs e)
+        private void btShowPanel_Click(object sender, EventArgs e)
         {
             if (_isShowGroup)
             {
@@ -893,12 +893,12 @@ namespace IS.DaldeNia.UI.Operation.WinControls
 
         private void gvActivityType_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
-            var fieldValue = gvActivityType.GetRow(e.FocusedRowHandle) as ActivityType;
+            var activityType = gvActivityType.GetRow(e.FocusedRowHandle) as ActivityType;
             // A missing row or an activity type with Id 0 removes the activity type filter.
-            if (fieldValue == null || fieldValue.Id == 0)
+            if (activityType == null || activityType.Id == 0)
                 colActivityType_Id.FilterInfo = new ColumnFilterInfo();
             else
-                colActivityType_Id.FilterInfo = new ColumnFilterInfo("[ActivityType_Id] = '" + fieldValue.Id + "'");
+                colActivityType_Id.FilterInfo = new ColumnFilterInfo("[ActivityType_Id] = '" + activityType.Id + "'");
         }
 
         private void gvData_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)

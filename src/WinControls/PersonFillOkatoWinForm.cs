@@ -147,7 +147,6 @@ namespace IS.DaldeNia.UI.Operation.WinControls
 
         private void ChangeGroupPerson()
         {
-            var personView = _viewModel.SelectedItem;
             _viewModel.ChangePersonGroup();
         }
 
@@ -300,10 +299,10 @@ namespace IS.DaldeNia.UI.Operation.WinControls
                 {
                     if (_viewModel.DataCollection.CurrentItem != null)
                     {
-                        var ss = gvData.GetRow(e.RowHandle) as PersonView;
-                        if (ss != null)
+                        var person = gvData.GetRow(e.RowHandle) as PersonView;
+                        if (person != null)
                         {
-                            ss.IsChecked = (bool)(e.Value);
+                            person.IsChecked = (bool)(e.Value);
                         }
                     }
                 }
@@ -399,14 +398,14 @@ namespace IS.DaldeNia.UI.Operation.WinControls
         private void btnFillOkato_Click(object sender, EventArgs e)
         {
             string message = "";
-            // c counts ticked persons whose current code would be overwritten. It is joined into
+            // filledOkatoCount counts ticked persons whose current code would be overwritten. It is joined into
             // the text directly, while {0} is left for the total ticked count below.
-            int c = (_viewModel.DataCollection.SourceCollection as List<PersonView>).Where(x => x.IsChecked == true && !string.IsNullOrEmpty(x.OKATOCode)).Count();
+            int filledOkatoCount = (_viewModel.DataCollection.SourceCollection as List<PersonView>).Where(x => x.IsChecked == true && !string.IsNullOrEmpty(x.OKATOCode)).Count();
             if (cbOKATO.EditValue != null)
             {
-                if (c > 0)
+                if (filledOkatoCount > 0)
                 {
-                    message = "Отмечено {0} записей. Количество лиц с заполненным ОКТМО: " + c + ". Данная операция изменит ОКТМО у всех выбранных лиц. Вы действительно хотите продолжить?";
+                    message = "Отмечено {0} записей. Количество лиц с заполненным ОКТМО: " + filledOkatoCount + ". Данная операция изменит ОКТМО у всех выбранных лиц. Вы действительно хотите продолжить?";
                 }
                 else
                 {
