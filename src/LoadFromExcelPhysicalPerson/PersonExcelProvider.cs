@@ -49,21 +49,21 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
             }
 
             List<PersonFromExcel> toReturn = new List<PersonFromExcel>();
-            using(ExcelReader exel = new ExcelReader())
+            using(ExcelReader excel = new ExcelReader())
             {
-                exel.OpenBook(FilePath);
+                excel.OpenBook(FilePath);
                 // Columns A to AA match the fields read in CreatePersonFromExcel; there is one
                 // extra row beyond CountRow.
-                exel.LoadRange("A1", "AA" + (exel.CountRow + 1));
+                excel.LoadRange("A1", "AA" + (excel.CountRow + 1));
                 // Первые две строки в файле - шапка
-                for (int i = 3; i < exel.CountRow + 1; i++)
+                for (int i = 3; i < excel.CountRow + 1; i++)
                 {
-                    PersonFromExcel person = CreatePersonFromExcel(i, exel);
+                    PersonFromExcel person = CreatePersonFromExcel(i, excel);
                     toReturn.Add(person);
                     
                     // The total is re-read on every row so the progress event always reports the
                     // current count; a null count is reported as 0.
-                    RowCoutTotal = exel.CountRow.HasValue ? exel.CountRow.Value: 0;
+                    RowCoutTotal = excel.CountRow.HasValue ? excel.CountRow.Value: 0;
                     CurrentRowProgress = i;
                     // Обновление прогресба в визуализации на форме
                     if (rowReadedEvent != null)
@@ -77,43 +77,43 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
         }
 
         /// <summary>
-        /// Создает PersonFromExcel из exel строки
+        /// Создает PersonFromExcel из excel строки
         /// </summary>
-        public PersonFromExcel CreatePersonFromExcel(int i, ExcelReader exel)
+        public PersonFromExcel CreatePersonFromExcel(int i, ExcelReader excel)
         {
             PersonFromExcel result = new PersonFromExcel();
 
-            result.Surname = exel.GetValueFromRange("A", i);
-            result.FirstName = exel.GetValueFromRange("B", i);
-            result.LastName = exel.GetValueFromRange("C", i);
-            result.SexString = exel.GetValueFromRange("D", i);
+            result.Surname = excel.GetValueFromRange("A", i);
+            result.FirstName = excel.GetValueFromRange("B", i);
+            result.LastName = excel.GetValueFromRange("C", i);
+            result.SexString = excel.GetValueFromRange("D", i);
 
-            result.BirthDateString = exel.GetValueFromRange("E", i);
+            result.BirthDateString = excel.GetValueFromRange("E", i);
 
-            result.Citizenship = exel.GetValueFromRange("F", i);
+            result.Citizenship = excel.GetValueFromRange("F", i);
             // Columns G to K are joined with commas even when they are empty, so a row with all
             // five empty becomes ",,,,".
-            result.BirthPlace = exel.GetValueFromRange("G", i) + ","
-                + exel.GetValueFromRange("H", i) + ","
-                + exel.GetValueFromRange("I", i) + ","
-                + exel.GetValueFromRange("J", i) + ","
-                + exel.GetValueFromRange("K", i);
-            result.ZipCode = exel.GetValueFromRange("L", i);
-            result.Region = exel.GetValueFromRange("M", i);
-            result.RegionDistrict = exel.GetValueFromRange("N", i);
-            result.City = exel.GetValueFromRange("O", i);
-            result.CityDistrict = exel.GetValueFromRange("P", i);
-            result.RuralSettlement = exel.GetValueFromRange("Q", i);
-            result.Village = exel.GetValueFromRange("R", i);
-            result.Street = exel.GetValueFromRange("S", i);
-            result.HouseNumber = exel.GetValueFromRange("T", i);
-            result.Building = exel.GetValueFromRange("U", i);
-            result.ApartmentNumber = exel.GetValueFromRange("V", i);
-            result.IdentityDocumentType = exel.GetValueFromRange("W", i);
-            result.IdentityDocumentNumber = exel.GetValueFromRange("X", i);
-            result.IdentityDocumentIssued = exel.GetValueFromRange("Y", i);
-            result.IdentityDocumentIssueDateString = exel.GetValueFromRange("Z", i);
-            result.PhoneNumber = exel.GetValueFromRange("AA", i);
+            result.BirthPlace = excel.GetValueFromRange("G", i) + ","
+                + excel.GetValueFromRange("H", i) + ","
+                + excel.GetValueFromRange("I", i) + ","
+                + excel.GetValueFromRange("J", i) + ","
+                + excel.GetValueFromRange("K", i);
+            result.ZipCode = excel.GetValueFromRange("L", i);
+            result.Region = excel.GetValueFromRange("M", i);
+            result.RegionDistrict = excel.GetValueFromRange("N", i);
+            result.City = excel.GetValueFromRange("O", i);
+            result.CityDistrict = excel.GetValueFromRange("P", i);
+            result.RuralSettlement = excel.GetValueFromRange("Q", i);
+            result.Village = excel.GetValueFromRange("R", i);
+            result.Street = excel.GetValueFromRange("S", i);
+            result.HouseNumber = excel.GetValueFromRange("T", i);
+            result.Building = excel.GetValueFromRange("U", i);
+            result.ApartmentNumber = excel.GetValueFromRange("V", i);
+            result.IdentityDocumentType = excel.GetValueFromRange("W", i);
+            result.IdentityDocumentNumber = excel.GetValueFromRange("X", i);
+            result.IdentityDocumentIssued = excel.GetValueFromRange("Y", i);
+            result.IdentityDocumentIssueDateString = excel.GetValueFromRange("Z", i);
+            result.PhoneNumber = excel.GetValueFromRange("AA", i);
 
             return result;
         }
@@ -172,7 +172,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
 
                 // ToUpper is called on most text fields, so a null cell value there throws instead
                 // of being logged.
-                PhysicalPerson pp = new PhysicalPerson()
+                PhysicalPerson physicalPerson = new PhysicalPerson()
                                         {
                                             Surname = item.Surname.ToUpper(),
                                             Firstname = item.FirstName.ToUpper(),
@@ -206,43 +206,43 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
                                         };
 
                 // Проверка заполнения полей
-                if (string.IsNullOrWhiteSpace(pp.Firstname) || string.IsNullOrWhiteSpace(pp.Surname))
+                if (string.IsNullOrWhiteSpace(physicalPerson.Firstname) || string.IsNullOrWhiteSpace(physicalPerson.Surname))
                 {
                     _logger.Write("Ошибка! Лицо не создано. Не указаны фамилия или имя лица в строке " + rowIndex);
                     // isError is never reset between rows. After the first bad row, no later rows
                     // are added, and the caller receives only the rows that came before it.
                     isError = true;
                 }
-                if (pp.Region_Id == null)
+                if (physicalPerson.Region_Id == null)
                 {
                     _logger.Write("Ошибка! Лицо не создано. Не указан или некорректно указан регион в строке " + rowIndex);
                     isError = true;
                 }
-                if (pp.Citizenship_Id == null)
+                if (physicalPerson.Citizenship_Id == null)
                 {
                     _logger.Write("Ошибка! Лицо не создано. Не указана или некорректно указана страна гражданства в строке " + rowIndex);
                     isError = true;
                 }
-                if (pp.IdentityDocumentType_Id == null)
+                if (physicalPerson.IdentityDocumentType_Id == null)
                 {
                     _logger.Write("Ошибка! Лицо не создано. Не указан или некорректно указан вид удостоверения личности в строке " + rowIndex);
                     isError = true;
                 }
-                if (pp.BirthDate == null)
+                if (physicalPerson.BirthDate == null)
                 {
                     _logger.Write("Ошибка! Лицо не создано. Не указана или некорректно указана дата рождения в строке " + rowIndex);
                     isError = true;
                 }
-                if (pp.IdentityDocumentIssued == null || pp.IdentityDocumentIssueDate == null || pp.IdentityDocumentNumber == null)
+                if (physicalPerson.IdentityDocumentIssued == null || physicalPerson.IdentityDocumentIssueDate == null || physicalPerson.IdentityDocumentNumber == null)
                 {
                     _logger.Write("Ошибка! Лицо не создано. Не указаны или некорректно указаны паспортные данные лица в строке " + rowIndex);
                     isError = true;
                 }
-                if (pp.IdentityDocumentNumber != null && pp.IdentityDocumentType_Id == IS.DaldeNia.Core.Data.Consts.IdentityDocumentTypeConsts.PassportRF)
+                if (physicalPerson.IdentityDocumentNumber != null && physicalPerson.IdentityDocumentType_Id == IS.DaldeNia.Core.Data.Consts.IdentityDocumentTypeConsts.PassportRF)
                 {
                     // The pattern is not anchored, so any 8 digits in a row pass. For example,
                     // "1234 567890" with spaces removed becomes ten digits and is accepted.
-                    if (!Regex.IsMatch(pp.IdentityDocumentNumber.Replace(" ", ""), "[0-9]{8}"))
+                    if (!Regex.IsMatch(physicalPerson.IdentityDocumentNumber.Replace(" ", ""), "[0-9]{8}"))
                     {
                         _logger.Write("Ошибка! Лицо не создано. Неверный формат серии/номера паспорта гражданина РФ в строке " + rowIndex + ". Паспорт гражданина РФ должен состоять из 8 цифр");
                         isError = true;
@@ -250,7 +250,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
                 }
                 if (!isError)
                 {
-                    resultList.Add(pp);
+                    resultList.Add(physicalPerson);
                 }
             }
 
@@ -314,14 +314,14 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
             List<Region> siblingRegionList = source.Where(val => val.Name == searchingFragment && val.IsActive == true).ToList();
 
             // Проверка на наличие двойников в регионах, например "Костромская область" и "Костромская область г.Кострома", удалим второе
-            foreach (Region reg2 in siblingRegionList.ToList())
+            foreach (Region region in siblingRegionList.ToList())
             {
                 // Any name that appears more than once is removed in every copy, not just one. So
                 // exact matches that are duplicated give zero results and fall through to the
                 // prefix search.
-                if (siblingRegionList.FindAll(x => x.Name == reg2.Name).Count > 1)
+                if (siblingRegionList.FindAll(x => x.Name == region.Name).Count > 1)
                 {
-                    siblingRegionList.Remove(reg2);
+                    siblingRegionList.Remove(region);
                 }
             }
 
@@ -347,11 +347,11 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
             // fragment, so only names stored in upper case can match here.
             siblingRegionList = source.Where(val => val.Name.Contains(searchingFragment) && val.IsActive == true).ToList();
 
-            foreach (Region reg2 in siblingRegionList.ToList())
+            foreach (Region region in siblingRegionList.ToList())
             {
-                if (siblingRegionList.FindAll(x => x.Name == reg2.Name).Count > 1)
+                if (siblingRegionList.FindAll(x => x.Name == region.Name).Count > 1)
                 {
-                    siblingRegionList.Remove(reg2);
+                    siblingRegionList.Remove(region);
                 }
             }
 
@@ -373,9 +373,9 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson
                 if (siblingRegionList.Count < 4)
                 {
                     errorText += ": ";
-                    foreach (Region reg2 in siblingRegionList)
+                    foreach (Region region in siblingRegionList)
                     {
-                        errorText = errorText + reg2.Name + "; ";
+                        errorText = errorText + region.Name + "; ";
                     }
                 }
                 else

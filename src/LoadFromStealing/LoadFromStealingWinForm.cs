@@ -23,8 +23,8 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
     /// </summary>
     public class LoadFromStealingWinForm : AbstractWinForm, IExecutableDataForm<object>, IExecutableDataForm
     {
-        Thread thread;
-        Thread thread2;
+        Thread loaderThread;
+        Thread watcherThread;
         IList list;
         public LoadFromStealingViewModel _viewModel;
 
@@ -41,7 +41,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
         {
             // Closing is blocked only while both threads are alive; once the watcher thread has
             // ended, the form can close even if the loader is still running.
-            if (thread != null && thread.IsAlive && thread2 != null && thread2.IsAlive)
+            if (loaderThread != null && loaderThread.IsAlive && watcherThread != null && watcherThread.IsAlive)
             {
                 e.Cancel = true;
             }
@@ -141,13 +141,13 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
         /// OK stays disabled until the load finishes, so a second click cannot start a second pair
         /// of threads over the shared fields.
         /// </summary>
-        private void btnOk_Click(object a, EventArgs b)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             try
             {
                 editFormButtonsControl1.btnOk.Enabled = false;
 
-                thread = new Thread(() =>
+                loaderThread = new Thread(() =>
                 {
                   // The flag is read once here and once again during the refresh; both reads must
                   // agree, or the list will be handed to the wrong view model.
@@ -163,14 +163,14 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
                   // AbortRequested beside it), which the watcher waits for.
                   Thread.CurrentThread.Abort();
                 });
-                thread2 = new Thread(new ThreadStart(() =>
+                watcherThread = new Thread(new ThreadStart(() =>
                 {
                   bool search = true;
                    
                   // Busy-wait with no sleep: this keeps one core busy for the whole load.
                   while (search)
                   {
-                    if ((thread.ThreadState & ThreadState.Stopped) != 0)
+                    if ((loaderThread.ThreadState & ThreadState.Stopped) != 0)
                     {
                       // Progress-bar and grid changes are marshalled through Invoke because
                       // controls may only be touched from the UI thread.
@@ -198,15 +198,15 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
 
                 // Background threads do not keep the process alive if the application exits during
                 // a long load.
-                thread.IsBackground = true;
-                thread2.IsBackground = true;
+                loaderThread.IsBackground = true;
+                watcherThread.IsBackground = true;
 
-                thread.Start();
+                loaderThread.Start();
 
                 // The watcher must start after the loader. Checking ThreadState on a thread that
                 // has not started gives Unstarted, not Stopped, so the order is not otherwise
                 // critical.
-                thread2.Start();
+                watcherThread.Start();
                 progressBarControl1.Enabled = true;
             }
             catch
@@ -215,21 +215,21 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
             }
         }
 
-        void btnCancel_Click(object a, EventArgs b)
+        void btnCancel_Click(object sender, EventArgs e)
         { 
             try
             {
                 // The watcher is aborted first, so it cannot Invoke onto a form that is closing
                 // while the loader is being torn down.
-                if (thread2 != null && thread2.IsAlive)
+                if (watcherThread != null && watcherThread.IsAlive)
                 {
-                    thread2.Abort();
-                    thread2.Join();
+                    watcherThread.Abort();
+                    watcherThread.Join();
                 }
-                if (thread != null && thread.IsAlive)
+                if (loaderThread != null && loaderThread.IsAlive)
                 {
-                    thread.Abort();
-                    thread.Join();
+                    loaderThread.Abort();
+                    loaderThread.Join();
                 }
             }
             catch (ThreadAbortException)

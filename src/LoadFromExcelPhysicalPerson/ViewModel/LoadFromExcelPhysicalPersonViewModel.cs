@@ -208,7 +208,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
 
                 textLogger.Write("Окончание обработки строк в Excel");
                 //список для рассматриваемого события
-                var list1 = new List<PhysicalPerson>();
+                var newPersonList = new List<PhysicalPerson>();
                 //список для дублей
                 var duplicateList = new List<PhysicalPerson>();
 
@@ -315,7 +315,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
                                     // Stops the same person appearing twice in the file from being
                                     // created twice. An empty middle name in the file matches any
                                     // middle name.
-                                    if (list1.Where(x => x.Firstname == person.Firstname &&
+                                    if (newPersonList.Where(x => x.Firstname == person.Firstname &&
                                                  (x.Middlename == person.Middlename ||
                                                   person.Middlename == null || person.Middlename == string.Empty) &&
                                                  x.Surname == person.Surname &&
@@ -326,7 +326,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
                                     }
                                     else
                                     {
-                                        list1.Add(person);
+                                        newPersonList.Add(person);
                                         textLogger.Write("Создание нового лица из строки " + index);
                                     }
                                 }
@@ -396,14 +396,14 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
 
                         // New persons are saved first, then new versions. The boolean flags differ
                         // between the two calls.
-                        new PhysicalPersonDAO(uow).SavePhysicalList(list1, true, false);
-                        textLogger.Write("В базу перенесено " + list1.Count() + " новых лиц ");
+                        new PhysicalPersonDAO(uow).SavePhysicalList(newPersonList, true, false);
+                        textLogger.Write("В базу перенесено " + newPersonList.Count() + " новых лиц ");
                         new PhysicalPersonDAO(uow).SavePhysicalList(duplicateList, false, true);
                         textLogger.Write("В базу перенесено " + duplicateList.Count() + " новых версий существующих лиц ");
                         // The skipped count is every processed row minus what was stored. It
                         // includes rows skipped as duplicates or as ambiguous matches, not only
                         // rows with errors.
-                        textLogger.Write("Не обработано лиц из-за ошибок: " + (index - list1.Count() - duplicateList.Count() - 2));
+                        textLogger.Write("Не обработано лиц из-за ошибок: " + (index - newPersonList.Count() - duplicateList.Count() - 2));
                         textLogger.Write("Сохранение лиц в базу завершено");
 
                         if (PersonsSavedEvent != null)
@@ -449,9 +449,9 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
         private class TextLogger : IPhysicalPersonImportLogger
         {
             /// <summary>
-            /// Path file
+            /// The folder of the log files
             /// </summary>
-            private string filePath;
+            private string logFolderPath;
             /// <summary>
             /// File stream. Mechanism based on bytes
             /// </summary>
@@ -460,12 +460,12 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
             /// Stream writer. Mechanism based on string lines
             /// </summary>
             StreamWriter streamWriter;
-            private string queryFilepath;
+            private string queryFileName;
 
-            public TextLogger(string _filePath, string _queryFilePath)
+            public TextLogger(string _logFolderPath, string _queryFileName)
             {
-                filePath = _filePath;
-                queryFilepath = _queryFilePath;
+                logFolderPath = _logFolderPath;
+                queryFileName = _queryFileName;
             }
 
             public bool IsActive
@@ -479,11 +479,11 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
                 {
                     // The name combines the import file name, the date and the time. Colons are
                     // replaced by dots because they are not allowed in Windows file names.
-                    filename = @"\personImportFromExcel_" + queryFilepath + "_" +  DateTime.Now.ToShortDateString() + "_"
+                    filename = @"\personImportFromExcel_" + queryFileName + "_" +  DateTime.Now.ToShortDateString() + "_"
                                          + DateTime.Now.ToShortTimeString().Replace(':','.') + ".txt";
                     // CreateNew throws if the file already exists, so two imports of the same file
                     // within the same minute fail at this point.
-                    filestream = new FileStream(filePath + filename, FileMode.CreateNew);
+                    filestream = new FileStream(logFolderPath + filename, FileMode.CreateNew);
                     streamWriter = new StreamWriter(filestream);
                 }
                 catch (Exception e)
@@ -519,7 +519,7 @@ namespace IS.DaldeNia.UI.Operation.LoadFromExcelPhysicalPerson.ViewModel
 
             public string GetLogfileNameWithPath()
             {
-                return filePath + filename;
+                return logFolderPath + filename;
             }
         }
     }
