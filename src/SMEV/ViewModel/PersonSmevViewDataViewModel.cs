@@ -314,8 +314,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.ViewModel
             if (SelectedItem != null)
             {
                 // Opens the person's operations form on the SMEV question-and-answer page.
-                var operation = PersonOperationPage.SMEVQuestionAndAnswer;
-                _view.PersonOperationForm.Execute(ExecuteType.View, GetDAO<PersonViewDAO>().GetById(SelectedItem.Id,0), null, operation);
+                _view.PersonOperationForm.Execute(ExecuteType.View, GetDAO<PersonViewDAO>().GetById(SelectedItem.Id,0), null, PersonOperationPage.SMEVQuestionAndAnswer);
             }
         }
 
@@ -328,11 +327,11 @@ namespace IS.DaldeNia.UI.Operation.SMEV.ViewModel
             // Group 1 opens the physical-person form and group 2 the juridical-person form; any
             // other group throws instead of opening a form. SelectedItem is not checked for null
             // here.
-            if (SelectedItem.PersonGroup_Id == 1L)
+            if (SelectedItem.PersonGroup_Id == (long)PersonGroupType.Physical)
             {
                 _view.PhysicalPersonEditForm.Execute(ExecuteType.View, new PhysicalPerson { Id = SelectedItem.Id });
             }
-            else if (SelectedItem.PersonGroup_Id == 2L)
+            else if (SelectedItem.PersonGroup_Id == (long)PersonGroupType.Juridical)
             {
                 _view.JuridicalPersonEditForm.Execute(ExecuteType.View, new JuridicalPerson { Id = SelectedItem.Id });
             }

@@ -189,7 +189,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForm
             this.btnCheck.Size = new System.Drawing.Size(172, 23);
             this.btnCheck.TabIndex = 141;
             this.btnCheck.Text = "Запустить проверку";
-            this.btnCheck.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnCheck.Click += new System.EventHandler(this.btnCheck_Click);
             // 
             // TestSMEVServicesWinForm
             // 

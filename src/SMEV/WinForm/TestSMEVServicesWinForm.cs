@@ -48,7 +48,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForm
         /// An empty address logs the load failure without any request. Progress moves in steps of
         /// 20 across the five services.
         /// </summary>
-        private void btnOk_Click(object sender, EventArgs e)
+        private void btnCheck_Click(object sender, EventArgs e)
         {
             if (!IsInProcess)
             {
@@ -148,7 +148,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForm
                 fnsUri = result.FnsServiceUri;
                 rosobrUri = result.EducationalSupervisionServiceUri;
                 rosaccrUri = result.AccreditationServiceUri;
-                smevUri = new RegionOptionDAO(new UnitOfWork(false)).Get(68L).ValueData;
+                smevUri = new RegionOptionDAO(new UnitOfWork(false)).Get(SMEVAgent.ServiceAddressOption).ValueData;
                 mvdLink.Text = string.IsNullOrEmpty(mvdUri) ? "URI не был найден" : mvdUri;
                 fnsLink.Text = string.IsNullOrEmpty(fnsUri) ? "URI не был найден" : fnsUri;
                 rosobrLink.Text = string.IsNullOrEmpty(rosobrUri) ? "URI не был найден" : rosobrUri;

@@ -39,9 +39,8 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
             _cityDistrictDAOClient = new IS.DaldeNia.DAL.NSI.CityDistrictDAO(new IS.DaldeNia.DAL.Common.UnitOfWork(false));
             _ruralSettlementDAOClient = new IS.DaldeNia.DAL.NSI.RuralSettlementDAO(new IS.DaldeNia.DAL.Common.UnitOfWork(false));
 
-            // cbRegion holds the current Region object, not a combo; every region-level classifier
-            // query uses its KladrCode.
-            cbRegion = IS.DaldeNia.Platform.DAL.Common.Current.Region;
+            // Every region-level classifier query uses the current region's KladrCode.
+            currentRegion = IS.DaldeNia.Platform.DAL.Common.Current.Region;
 
             // Кнопка очистки для списков типов
             var deleteButton = new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete);
@@ -1076,7 +1075,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
             var regionDist = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbRegionDistrict.Properties).Items;
             // Districts are read from the classifier for the current region's code and sorted by
             // name.
-            var list = _kladrClient.GetRegionDictrict(cbRegion.KladrCode).OrderBy(x => x.Name).ToArray();
+            var list = _kladrClient.GetRegionDictrict(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
             regionDist.AddRange(list);
 
             FillKladrComboBox(cbRegionDistrict, comboText);
@@ -1168,7 +1167,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         private void FillCityFromRegion()
         {
             var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbCity.Properties).Items;
-            var list = _kladrClient.GetCity(cbRegion.KladrCode).OrderBy(x => x.Name).ToArray();
+            var list = _kladrClient.GetCity(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
             city.AddRange(list);
         }
 
@@ -1237,9 +1236,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// </summary>
         private void FillVillageFromRegion()
         {
-            var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
-            var list = _kladrClient.GetVillage(cbRegion.KladrCode).OrderBy(x => x.Name).ToArray();
-            city.AddRange(list);
+            var village = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
+            var list = _kladrClient.GetVillage(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
+            village.AddRange(list);
         }
 
         /// <summary>
@@ -1249,9 +1248,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbRegionDistrict.SelectedIndex > -1)
             {
-                var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
+                var village = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
                 var list = _kladrClient.GetVillage(((IS.DaldeNia.Core.Data.Kladr)cbRegionDistrict.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
-                city.AddRange(list);
+                village.AddRange(list);
             }
         }
 
@@ -1321,9 +1320,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// </summary>
         private void FillStreatFromRegion()
         {
-            var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
-            var list = _kladrClient.GetStreet(cbRegion.KladrCode).OrderBy(x => x.Name).ToArray();
-            city.AddRange(list);
+            var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+            var list = _kladrClient.GetStreet(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
+            street.AddRange(list);
         }
 
         /// <summary>
@@ -1333,9 +1332,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbRegionDistrict.SelectedIndex > -1)
             {
-                var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+                var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
                 var list = _kladrClient.GetStreet(((IS.DaldeNia.Core.Data.Kladr)cbRegionDistrict.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
-                city.AddRange(list);
+                street.AddRange(list);
             }
         }
 
@@ -1346,9 +1345,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbVillage.SelectedIndex > -1)
             {
-                var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+                var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
                 var list = _kladrClient.GetStreet(((IS.DaldeNia.Core.Data.Kladr)cbVillage.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
-                city.AddRange(list);
+                street.AddRange(list);
             }
         }
 
@@ -1444,13 +1443,13 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 list = _kladrClient.GetHouse(((IS.DaldeNia.Core.Data.Kladr)cbVillage.SelectedItem).Code, false, house.HouseNumber).OrderBy(x => x.Housing).ToList();
             }
 
-            foreach (IS.DaldeNia.Core.Data.House ss in list)
+            foreach (IS.DaldeNia.Core.Data.House houseRecord in list)
             {
                 // The query already filters by house number; this check repeats it, and records
                 // with no corpus are skipped.
-                if (ss.Housing != null && house.HouseNumber == ss.HouseNumber)
+                if (houseRecord.Housing != null && house.HouseNumber == houseRecord.HouseNumber)
                 {
-                    ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHousing.Properties).Items.Add(ss.Housing);
+                    ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHousing.Properties).Items.Add(houseRecord.Housing);
                 }
             }
         }
@@ -1551,7 +1550,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
 
         #region Поля
 
-        private IS.DaldeNia.Platform.Core.Data.Region cbRegion;
+        private IS.DaldeNia.Platform.Core.Data.Region currentRegion;
 
         /// <summary>
         /// Признак инициализации формы

@@ -19,7 +19,7 @@ namespace IS.DaldeNia.DAL.SMEV
     public class SMEVAgent
     {
         /// <summary>Region option holding the SMEV service's address.</summary>
-        private const long ServiceAddressOption = 68;
+        internal const long ServiceAddressOption = 68;
 
         /// <summary>
         /// Whether the SMEV service answers at its address (GET ?wsdl gives 200). The service tells nothing more about
