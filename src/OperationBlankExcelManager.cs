@@ -63,28 +63,28 @@ namespace IS.DaldeNia.UI.Operation
 
             // One array row per operation and 11 columns. For an empty list the array has Length
             // 0, and the bulk write below is skipped.
-            object[,] temp = new object[collectionForPrint.Count, 11];
+            object[,] cellValues = new object[collectionForPrint.Count, 11];
 
             for (int i = 0; i < collectionForPrint.Count; i++)
             {
                 OperationView elem = collectionForPrint[i];
-                temp[i, 0] = elem.InspectorateCode;
-                temp[i, 1] = elem.Name;
-                temp[i, 2] = elem.Address;
-                temp[i, 3] = elem.OperationTypeModuleName;
-                temp[i, 4] = elem.OperationTypeName;
-                temp[i, 5] = string.Format("{0:dd.MM.yyyy}", elem.OperationDate);
-                temp[i, 6] = elem.InspectorName;
-                temp[i, 7] = elem.Price;
-                temp[i, 8] = elem.Paid;
-                temp[i, 9] = elem.Rest;
-                temp[i, 10] = elem.Note;
+                cellValues[i, 0] = elem.InspectorateCode;
+                cellValues[i, 1] = elem.Name;
+                cellValues[i, 2] = elem.Address;
+                cellValues[i, 3] = elem.OperationTypeModuleName;
+                cellValues[i, 4] = elem.OperationTypeName;
+                cellValues[i, 5] = string.Format("{0:dd.MM.yyyy}", elem.OperationDate);
+                cellValues[i, 6] = elem.InspectorName;
+                cellValues[i, 7] = elem.Price;
+                cellValues[i, 8] = elem.Paid;
+                cellValues[i, 9] = elem.Rest;
+                cellValues[i, 10] = elem.Note;
             }
-            if (temp.Length > 0)
+            if (cellValues.Length > 0)
             {
                 // Data starts at row 6, so rows 6 through Count + 5 are filled. For example, 3
                 // operations fill rows 6 to 8.
-                ExcelHelper.SetCellValues(objSheet, 6, 1, collectionForPrint.Count + 6 - 1, 11, temp);
+                ExcelHelper.SetCellValues(objSheet, 6, 1, collectionForPrint.Count + 6 - 1, 11, cellValues);
             }
             ExcelHelper.MakeTableAtRange(objSheet, 6, 1, collectionForPrint.Count + 6 - 1, 11, false);
 
@@ -136,27 +136,27 @@ namespace IS.DaldeNia.UI.Operation
             ExcelHelper.SetCell(objSheet, 1, 1, string.Format("Реестр операций c {0:dd.MM.yyyy} по {1:dd.MM.yyyy}", startDate, endDate));
             ExcelHelper.SetCell(objSheet, 2, 1, string.Format("{0}", inspectorateName));
 
-            object[,] temp = new object[collectionForPrint.Count, 11];
+            object[,] cellValues = new object[collectionForPrint.Count, 11];
 
             for (int i = 0; i < collectionForPrint.Count; i++)
             {
                 OperationView elem = collectionForPrint[i];
-                temp[i, 0] = elem.InspectorateCode;
-                temp[i, 1] = elem.Name;
-                temp[i, 2] = elem.Address;
-                temp[i, 3] = elem.OperationTypeModuleName;
-                temp[i, 4] = elem.OperationTypeName;
-                temp[i, 5] = string.Format("{0:dd.MM.yyyy}", elem.OperationDate);
-                temp[i, 6] = elem.InspectorName;
-                temp[i, 7] = elem.Price;
-                temp[i, 8] = elem.Paid;
-                temp[i, 9] = elem.Rest;
-                temp[i, 10] = elem.Note;
+                cellValues[i, 0] = elem.InspectorateCode;
+                cellValues[i, 1] = elem.Name;
+                cellValues[i, 2] = elem.Address;
+                cellValues[i, 3] = elem.OperationTypeModuleName;
+                cellValues[i, 4] = elem.OperationTypeName;
+                cellValues[i, 5] = string.Format("{0:dd.MM.yyyy}", elem.OperationDate);
+                cellValues[i, 6] = elem.InspectorName;
+                cellValues[i, 7] = elem.Price;
+                cellValues[i, 8] = elem.Paid;
+                cellValues[i, 9] = elem.Rest;
+                cellValues[i, 10] = elem.Note;
             }
             // Same range rule as the register above: rows 6 through Count + 5.
-            if (temp.Length > 0)
+            if (cellValues.Length > 0)
             {
-                ExcelHelper.SetCellValues(objSheet, 6, 1, collectionForPrint.Count + 6 - 1, 11, temp);
+                ExcelHelper.SetCellValues(objSheet, 6, 1, collectionForPrint.Count + 6 - 1, 11, cellValues);
             }
             ExcelHelper.MakeTableAtRange(objSheet, 6, 1, collectionForPrint.Count + 6 - 1, 11, false);
 
@@ -223,41 +223,41 @@ namespace IS.DaldeNia.UI.Operation
                 ExcelHelper.SetCell(objSheet, 1, 1, string.Format("Операции лица: {0}", personName));
                 ExcelHelper.SetCell(objSheet, 2, 1, string.Format("с {0:dd.MM.yyyy}г. по {1:dd.MM.yyyy}г.", dateTimeFrom, dateTimeTo));
 
-                object[,] temp = new object[collectionForPrint.Count, 19];
+                object[,] cellValues = new object[collectionForPrint.Count, 19];
 
                 for (int i = 0; i < collectionForPrint.Count; i++)
                 {
                     ReportPersonOperationView elem = collectionForPrint[i];
 
                     // Column 0 is a 1-based running number, not a stored value.
-                    temp[i, 0] = i + 1;
-                    temp[i, 1] = elem.OperationName;
-                    temp[i, 2] = string.Format("{0:dd.MM.yyyy}", elem.OperationDate);
-                    temp[i, 3] = elem.Price.GetValueOrDefault();
-                    temp[i, 4] = elem.Paid.GetValueOrDefault();
-                    temp[i, 5] = elem.PaymentDocumentText;
-                    temp[i, 6] = elem.InspectorateCode;
-                    temp[i, 7] = elem.PSM;
-                    temp[i, 8] = elem.SVR;
-                    temp[i, 9] = elem.GRZ;
-                    temp[i, 10] = elem.AggregateText;
-                    temp[i, 11] = elem.Certificate;
-                    temp[i, 12] = elem.Checkup;
-                    temp[i, 13] = elem.OtherDocument;
-                    temp[i, 14] = elem.PrevGRZ;
-                    temp[i, 15] = elem.Mark;
-                    temp[i, 16] = elem.CarName;
+                    cellValues[i, 0] = i + 1;
+                    cellValues[i, 1] = elem.OperationName;
+                    cellValues[i, 2] = string.Format("{0:dd.MM.yyyy}", elem.OperationDate);
+                    cellValues[i, 3] = elem.Price.GetValueOrDefault();
+                    cellValues[i, 4] = elem.Paid.GetValueOrDefault();
+                    cellValues[i, 5] = elem.PaymentDocumentText;
+                    cellValues[i, 6] = elem.InspectorateCode;
+                    cellValues[i, 7] = elem.PSM;
+                    cellValues[i, 8] = elem.SVR;
+                    cellValues[i, 9] = elem.GRZ;
+                    cellValues[i, 10] = elem.AggregateText;
+                    cellValues[i, 11] = elem.Certificate;
+                    cellValues[i, 12] = elem.Checkup;
+                    cellValues[i, 13] = elem.OtherDocument;
+                    cellValues[i, 14] = elem.PrevGRZ;
+                    cellValues[i, 15] = elem.Mark;
+                    cellValues[i, 16] = elem.CarName;
                     // The leading apostrophe makes Excel store the value as text, so leading zeros
                     // and long digit runs are kept instead of being turned into numbers.
-                    temp[i, 17] = "'" + elem.WorkNumber;
-                    temp[i, 18] = "'" + elem.EngineNumber;
+                    cellValues[i, 17] = "'" + elem.WorkNumber;
+                    cellValues[i, 18] = "'" + elem.EngineNumber;
                 }
 
-                if (temp.Length > 0)
+                if (cellValues.Length > 0)
                 {
                     // Data starts at row 5, so rows 5 through Count + 4 are filled. For example, 3
                     // operations fill rows 5 to 7.
-                    ExcelHelper.SetCellValues(objSheet, 5, 1, collectionForPrint.Count + 5 - 1, 19, temp);
+                    ExcelHelper.SetCellValues(objSheet, 5, 1, collectionForPrint.Count + 5 - 1, 19, cellValues);
                 }
 
                 // Runs even for an empty list, giving a range that ends at row 4.
@@ -311,11 +311,11 @@ namespace IS.DaldeNia.UI.Operation
                 xlBook = ExcelHelper.GetXlc(@"ГИС ГМП\Выгрузка операций в ЕЦИС.xlt", ref appExcel);
                 xlSheet = ExcelHelper.GetSheet(xlBook, 1);
 
-                // This is the number of rows, one per dictionary entry, not a column count.
-                int colCount = ecisExportDictionary.Count;
+                // One row per dictionary entry.
+                int rowCount = ecisExportDictionary.Count;
 
                 //Создаем список для выгрузки, так как нам нужно одноверменно выгружать и юр.лиц и физ.лиц, соот-но типы ответов разные, то приходится так "извращаться"
-                string[,] exportList = new string[colCount, 26];
+                string[,] exportList = new string[rowCount, 26];
                 using (EcisHelper helper = new EcisHelper())
                 {
                     //Формируем список
@@ -391,10 +391,10 @@ namespace IS.DaldeNia.UI.Operation
                                     // rather than empty.
                                     if (documentTypeCode.HasValue)
                                     {
-                                        int? exportSerNum = helper.GetMatchingEcisCodeWithoutException(documentTypeCode.Value);
+                                        int? ecisDocumentTypeCode = helper.GetMatchingEcisCodeWithoutException(documentTypeCode.Value);
                                         // The matched code is padded to two digits, e.g. 1 becomes
                                         // "01". With no match, the column is left empty.
-                                        exportList[i, 20] = !exportSerNum.HasValue ? string.Empty : string.Format("{0:00}", exportSerNum);
+                                        exportList[i, 20] = !ecisDocumentTypeCode.HasValue ? string.Empty : string.Format("{0:00}", ecisDocumentTypeCode);
                                         if (phys.IdentityDocumentType?.Id == IdentityDocumentTypeConsts.PassportRF)
                                         {
                                             string serieNumber = phys.IdentityDocumentNumber?.ToUpperInvariant();
@@ -436,15 +436,15 @@ namespace IS.DaldeNia.UI.Operation
                         }
                     }
                 }//Выгружаем в Excel. (синхронизируем из списка в таблицу)
-                // Data is written to rows 2 through colCount + 1, 26 columns wide. For example, 3
+                // Data is written to rows 2 through rowCount + 1, 26 columns wide. For example, 3
                 // entries fill rows 2 to 4.
-                ExcelHelper.SetCellValues(xlSheet, 2, 1, colCount + 2 - 1, 26, exportList);
+                ExcelHelper.SetCellValues(xlSheet, 2, 1, rowCount + 2 - 1, 26, exportList);
 
                 if (xlBook is Workbook)
                 {
                     //Формирование имени файла на кодовой странице OEM
                     string name = $"{currentInspectorateCode?.ToString().PadLeft(2, '0')}{DateTime.Now:ddMMyyyyHHmm}";
-                    string saveas = string.Format(".csv");
+                    string extension = string.Format(".csv");
 
                     // Restores the saved reference style before the workbook is saved and
                     // released.
@@ -455,7 +455,7 @@ namespace IS.DaldeNia.UI.Operation
 
                     // The ".csv" string goes to ReleaseExcel as the save extension, with name as
                     // the file name.
-                    ExcelHelper.ReleaseExcel(appExcel, xlBook, saveas, name);
+                    ExcelHelper.ReleaseExcel(appExcel, xlBook, extension, name);
 
                     // The name is returned without the extension.
                     return name;

@@ -167,10 +167,10 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // The ride from the saved operation wins over the one found by search. If neither
             // exists, the existing list is printed as it is.
             var AttractionIdFromOperation = Model.AttractionOperation?.Attraction_Id;
-            var AttractionIdFromSearch = AttractionIdFromOperation ?? founditem?.Id;
-            if (AttractionIdFromSearch.HasValue)
+            var attractionId = AttractionIdFromOperation ?? founditem?.Id;
+            if (attractionId.HasValue)
             {
-                ListAttractionOperations = GetDAO<AttractionOperationDAO>().GetAttractionOperationViewByAttractionId(AttractionIdFromOperation ?? AttractionIdFromSearch.Value);
+                ListAttractionOperations = GetDAO<AttractionOperationDAO>().GetAttractionOperationViewByAttractionId(AttractionIdFromOperation ?? attractionId.Value);
             }
             AttractionBlankWordManager.PrintCertificateOfActionsAttraction(ListAttractionOperations, Current.Inspectorate.LongPrintName, Current.Inspector.InitialsName, Current.Inspector.Post, Model, ClientOptionManager.TemplatesType);
         }

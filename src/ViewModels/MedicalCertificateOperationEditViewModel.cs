@@ -150,15 +150,15 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // medical certificate data for printing only; nothing here commits it.
             using (var uow = new DAL.Common.UnitOfWork(false))
             {
-                Core.Data.CommonCertificateOperation c = new DAL.Certificate.CommonCertificateOperationDAO(uow).GetActiveCertificate(person.Number.Value, true);
-                c.ReasonIssued = "В связи с окончанием срока лишения и сдачей экзамена по ПДД";
-                c.MedicalCertificateNumber = Model.Number;
-                c.MedicalCertificateIssued = Model.Issued;
-                c.MedicalCertificateIssueDate = Model.IssuedDate;
-                c.OperationDate = Model.OperationDate;
-                c.CertificateFinally = string.Empty;
+                Core.Data.CommonCertificateOperation declaration = new DAL.Certificate.CommonCertificateOperationDAO(uow).GetActiveCertificate(person.Number.Value, true);
+                declaration.ReasonIssued = "В связи с окончанием срока лишения и сдачей экзамена по ПДД";
+                declaration.MedicalCertificateNumber = Model.Number;
+                declaration.MedicalCertificateIssued = Model.Issued;
+                declaration.MedicalCertificateIssueDate = Model.IssuedDate;
+                declaration.OperationDate = Model.OperationDate;
+                declaration.CertificateFinally = string.Empty;
 
-                CertificateBlankWordManager.PrintDeclaration(c, commonCertificate, inspectorateName, person, Core.Data.Consts.Certificate.TypeCertificate.Main, Current.Inspectorate.ShortPrintName,
+                CertificateBlankWordManager.PrintDeclaration(declaration, commonCertificate, inspectorateName, person, Core.Data.Consts.Certificate.TypeCertificate.Main, Current.Inspectorate.ShortPrintName,
                     Current.Inspector.Post, Current.Inspector.InitialsName, ClientOptionManager.RemoveCommas, ClientOptionManager.TemplatesType);
             }
         }

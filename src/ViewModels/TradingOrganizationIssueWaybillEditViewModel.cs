@@ -197,17 +197,17 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     // Duplicates are found over the documents of the operation, not over the
                     // blocks list; a pair with the same number and the same block makes the save
                     // fail.
-                    var array = Model
+                    var specialDocuments = Model
                         .OperationSpecialDocument
                         .Select(x => x.SpecialDocument)
                         .ToList();
 
-                    foreach (var item in array)
+                    foreach (var item in specialDocuments)
                     {
 
                        // Each item compares against the whole list, so n documents cost n*n
                        // comparisons; the first repeat found stops the save.
-                       var records = array
+                       var records = specialDocuments
                             .Where(x => x.Number == item.Number && x.SpecialDocumentBlock == item.SpecialDocumentBlock)
                             .ToList();
 

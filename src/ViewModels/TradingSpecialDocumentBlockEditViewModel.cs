@@ -144,7 +144,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         {
             bool IsAdditionalDocucmentAlloted = false;
             int count = 0;
-            var properties = new List<OperationSpecialDocument>();
+            var addedDocuments = new List<OperationSpecialDocument>();
             var existingPaidActions = _tradingOrganizationIssueWaybill.PaidAction.ToList();
             if (SelectedBlock == null)
             {
@@ -156,7 +156,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // Holds the first and last numbers in the range that could not be issued; -1 means
             // none has been found yet. For example, begin 10 and end 15 with 12 and 14 unavailable
             // gives [12, 14], and the message reads "с 12 до 14".
-            List<int> ii = new List<int>() { -1, -1 };
+            List<int> unavailableRange = new List<int>() { -1, -1 };
            
            
             for (int i = begin; i <= end; i++)
@@ -164,7 +164,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             {
                 try
                 {
-                    Platform.Core.Data.SpecialDocument sf = blockDocuments.SingleOrDefault(x =>
+                    Platform.Core.Data.SpecialDocument freeDocument = blockDocuments.SingleOrDefault(x =>
                                                                    {
                                                                        // A form number counts as free to issue only if its
                                                                        // latest state (newest ChangeDate, ties broken by
@@ -179,7 +179,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                                                                    }
                                        );
 
-                if (sf != null)
+                if (freeDocument != null)
                 {
 
                     OperationSpecialDocument opSpecDoc = new OperationSpecialDocument()
@@ -194,14 +194,14 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         GetDAO<PaidActionTypeDAO>().GetByOperationTypeId(_tradingOrganizationIssueWaybill.OperationType_Id.Value);
                     if (paidActionTypes.Count > 0)
                     {
-                        foreach (PaidActionType paidAction in paidActionTypes)
+                        foreach (PaidActionType paidActionType in paidActionTypes)
                         {
                             (_parentViewModel as IAbstractOperationEditViewModel).AddPaidAction(_tradingOrganizationIssueWaybill, new PaidAction()
                                                                                                                                    {
-                                                                                                                                       Price = paidAction.Price,
+                                                                                                                                       Price = paidActionType.Price,
                                                                                                                                        PaidActionType_Id =
-                                                                                                                                           paidAction.Id,
-                                                                                                                                           KBK=paidAction.KBK
+                                                                                                                                           paidActionType.Id,
+                                                                                                                                           KBK=paidActionType.KBK
                                                                                                                                    },false);
                             count++;
                         }
@@ -210,18 +210,18 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
 
 
-                    opSpecDoc.SpecialDocument = sf;
+                    opSpecDoc.SpecialDocument = freeDocument;
                     _tradingOrganizationIssueWaybill.OperationSpecialDocument.Add(opSpecDoc);
-                    properties.Add((opSpecDoc));
+                    addedDocuments.Add((opSpecDoc));
                    
                 }
                 else
                 {
-                    if (ii[0] < 0)
+                    if (unavailableRange[0] < 0)
                     {
-                        ii[0] = i;
+                        unavailableRange[0] = i;
                     }
-                    ii[1] = i;
+                    unavailableRange[1] = i;
                     IsAdditionalDocucmentAlloted = true;
                 }
              }
@@ -234,16 +234,16 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // this call added, so the waybill is left as it was before the call.
             if (IsAdditionalDocucmentAlloted)
             {
-                _view.ShowMessage(string.Format(@"Бланки из диапазона с {0} до {1}  уже выданы,списаны или испорчены!", ii[0], ii[1]),
+                _view.ShowMessage(string.Format(@"Бланки из диапазона с {0} до {1}  уже выданы,списаны или испорчены!", unavailableRange[0], unavailableRange[1]),
                                   MessageBoxButton.OK, MessageBoxImage.Hand);
                 for (int i = 0; i < count; i++)
                 {
                     _tradingOrganizationIssueWaybill.PaidAction.Remove(
                         _tradingOrganizationIssueWaybill.PaidAction.First(x => !existingPaidActions.Contains(x)));
                 }
-                foreach (var prop in properties)
+                foreach (var addedDocument in addedDocuments)
                 {
-                    _tradingOrganizationIssueWaybill.OperationSpecialDocument.Remove(prop);
+                    _tradingOrganizationIssueWaybill.OperationSpecialDocument.Remove(addedDocument);
                 }
             }
 
