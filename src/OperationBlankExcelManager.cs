@@ -327,7 +327,7 @@ namespace IS.DaldeNia.UI.Operation
                         if (row.Key != null)
                         {
                             // personType is null when the operation has no person.
-                            int? personType = (int?)row.Key.Person?.GetPersonType();
+                            int? personType = row.Key.Person?.GetPersonType();
                             // 01 - дата
                             exportList[i, 0] = string.Format("{0:dd.MM.yyyy}", row.Key.OperationDate);
                             // 02 - уникальный идентификатор (Id в нашей БД)

@@ -126,7 +126,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         // the price list is still null.
                         for (int i = 0; i < PaidActionPrices.Count(); i++)
                         {
-                            (((CollectionView)PaidActionCollection).GetItemAt(i) as PaidAction).Price = PaidActionPrices[i];
+                            (PaidActionCollection.GetItemAt(i) as PaidAction).Price = PaidActionPrices[i];
                         }
                         PaidActionCollection_ListCollectionChanged();
                     }

@@ -39,13 +39,11 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             if (CheckGuardControlByPerson(_person_Id.Value))
                 return;
 
-            var dao = GetDAO<OperationDAO>();
-
             // Road-building, tractor, death-record and trailer tests may only be created on a
             // request from the public services portal. When the DAO refuses, the user is warned
             // and no edit form is opened. Keep this check after the guard check and before Execute
             // in all four of these methods.
-            if (!dao.CanCreateOperation())
+            if (!GetDAO<OperationDAO>().CanCreateOperation())
             {
                 _view.ShowMessage("Создание операции возможно только по заявлению с портала гос. услуг.", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
@@ -56,7 +54,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // whole list, so the new operation appears in the list after the form finishes.
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation) null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.RoadBuildingTechnicalTest,
                 _currentPerson, null
@@ -72,9 +70,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             if (CheckGuardControlByPerson(_person_Id.Value))
                 return;
 
-            var dao = GetDAO<OperationDAO>();
-
-            if (!dao.CanCreateOperation())
+            if (!GetDAO<OperationDAO>().CanCreateOperation())
             {
                 _view.ShowMessage("Создание операции возможно только по заявлению с портала гос. услуг.", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
@@ -82,7 +78,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TractorTechnicalTestAndEquipment,
                 _currentPerson, null
@@ -97,9 +93,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             if (CheckGuardControlByPerson(_person_Id.Value))
                 return;
 
-            var dao = GetDAO<OperationDAO>();
-
-            if (!dao.CanCreateOperation())
+            if (!GetDAO<OperationDAO>().CanCreateOperation())
             {
                 _view.ShowMessage("Создание операции возможно только по заявлению с портала гос. услуг.", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
@@ -107,7 +101,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.MortalityCause,
                 _currentPerson, null
@@ -122,9 +116,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             if (CheckGuardControlByPerson(_person_Id.Value))
                 return;
 
-            var dao = GetDAO<OperationDAO>();
-
-            if (!dao.CanCreateOperation())
+            if (!GetDAO<OperationDAO>().CanCreateOperation())
             {
                 _view.ShowMessage("Создание операции возможно только по заявлению с портала гос. услуг.", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                 return;
@@ -132,7 +124,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
 
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TrailerTechnicalTest,
                 _currentPerson, null
@@ -151,7 +143,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             // form creates. The other arguments are the same as in the portal-gated methods.
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TractorRoadBuildingInstrumentalTechnicalTest,
                 _currentPerson, null
@@ -164,7 +156,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation) null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TrailerForCarInstrumentalTechnicalTest,
                 _currentPerson,
@@ -178,7 +170,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TractorRoadBuildingInstrumentalTechnicalTestCreativity,
                 _currentPerson, null
@@ -191,7 +183,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TrailerForCarTechnicalTestCreativity,
                 _currentPerson, null
@@ -204,7 +196,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.CopyTractorTechnicalTest,
                 _currentPerson,
@@ -218,7 +210,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation) null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.CopyTrailerTechnicalTest,
                 _currentPerson, null
@@ -231,7 +223,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation) null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TractorRoadBuildingAfterRepeirTechnicalTest,
                 _currentPerson,
@@ -245,7 +237,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation) null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TrailerAfterRepeirTechnicalTest,
                 _currentPerson, null
@@ -260,7 +252,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         {
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation) null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.GaveHelpToPersonAboutRegisterAction,
                 _currentPerson, null
@@ -276,7 +268,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.TheoryExam,
                 _currentPerson,
@@ -293,7 +285,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 return;
             _view.OperationEditForm.Execute(
                 ExecuteType.Create,
-                (Platform.Core.Data.Operation)null,
+                null,
                 item => RefreshCollection(null),
                 PlatformOperationTypeConsts.PracticalExam,
                 _currentPerson,

@@ -147,7 +147,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             };
             #endregion
 
-            ((CollectionView)DataCollection).SortDescriptions.Add(new SortDescription(GetPropertyName(x => x.OperationDate), System.ComponentModel.ListSortDirection.Ascending));
+            DataCollection.SortDescriptions.Add(new SortDescription(GetPropertyName(x => x.OperationDate), System.ComponentModel.ListSortDirection.Ascending));
             // The person must be stored before RefreshCollection runs. The command handlers pass
             // _currentPerson to the edit form, and the refresh may depend on it as well.
             _currentPerson = currentPerson;

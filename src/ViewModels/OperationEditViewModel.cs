@@ -547,7 +547,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                         // to true.
                         for (int i = 0; i < PaidActionPrices.Count(); i++)
                         {
-                            ((PaidAction)((CollectionView)PaidActionCollection).GetItemAt(i)).Price = PaidActionPrices[i];
+                            ((PaidAction)PaidActionCollection.GetItemAt(i)).Price = PaidActionPrices[i];
                         }
                         PaidActionCollection_ListCollectionChanged();
                     }
