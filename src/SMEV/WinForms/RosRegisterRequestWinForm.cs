@@ -1068,11 +1068,11 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             // The current text is saved before Items.Clear, because clearing drops the selection;
             // FillKladrComboBox then restores it from this text.
-            string comboText = ((DevExpress.XtraEditors.ComboBoxEdit)cbRegionDistrict).Text;
+            string comboText = cbRegionDistrict.Text;
             
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbRegionDistrict.Properties).Items.Clear();
+            cbRegionDistrict.Properties.Items.Clear();
 
-            var regionDist = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbRegionDistrict.Properties).Items;
+            var regionDist = cbRegionDistrict.Properties.Items;
             // Districts are read from the classifier for the current region's code and sorted by
             // name.
             var list = _kladrClient.GetRegionDictrict(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
@@ -1119,9 +1119,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// <param name="e">Данные</param>
         private void cbCity_Enter(object sender, EventArgs e)
         {
-            string comboText = ((DevExpress.XtraEditors.ComboBoxEdit)cbCity).Text;
+            string comboText = cbCity.Text;
             
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbCity.Properties).Items.Clear();
+            cbCity.Properties.Items.Clear();
 
             // По РО/ГО
             if (cbRegionDistrict.SelectedIndex > -1)
@@ -1131,7 +1131,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 // has none.
                 FillCityFromRegionDistrict();
                 // По области
-                if (((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbCity.Properties).Items.Count <= 0)
+                if (cbCity.Properties.Items.Count <= 0)
                     FillCityFromRegion();
             }
             else
@@ -1153,7 +1153,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbRegionDistrict.SelectedIndex > -1)
             {
-                var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbCity.Properties).Items;
+                var city = cbCity.Properties.Items;
                 // The city list is narrowed by the chosen district's classifier code, so a
                 // district has to be picked before the district-level query can run.
                 var list = _kladrClient.GetCity(((IS.DaldeNia.Core.Data.Kladr)cbRegionDistrict.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
@@ -1166,7 +1166,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// </summary>
         private void FillCityFromRegion()
         {
-            var city = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbCity.Properties).Items;
+            var city = cbCity.Properties.Items;
             var list = _kladrClient.GetCity(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
             city.AddRange(list);
         }
@@ -1178,9 +1178,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// <param name="e">Данные</param>
         private void cbVillage_Enter(object sender, EventArgs e)
         {
-            string comboText = ((DevExpress.XtraEditors.ComboBoxEdit)cbVillage).Text;
+            string comboText = cbVillage.Text;
             
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items.Clear();
+            cbVillage.Properties.Items.Clear();
 
             // По городу
             if (cbCity.SelectedIndex > -1)
@@ -1189,10 +1189,10 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 // queried only when the narrower one added nothing.
                 FillVillageFromCity();
                 // По району области
-                if (((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items.Count <= 0)
+                if (cbVillage.Properties.Items.Count <= 0)
                     FillVillageFromRegionDistrict();
                 // По области
-                if (((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items.Count <= 0)
+                if (cbVillage.Properties.Items.Count <= 0)
                     FillVillageFromRegion();
             }
             else 
@@ -1202,7 +1202,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 {
                     FillVillageFromRegionDistrict();
                     // По области
-                    if (((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items.Count <= 0)
+                    if (cbVillage.Properties.Items.Count <= 0)
                         FillVillageFromRegion();
                 }
                 else
@@ -1223,7 +1223,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbCity.SelectedIndex > -1)
             {
-                var village = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
+                var village = cbVillage.Properties.Items;
                 // Localities are queried under the chosen city's code; district and region queries
                 // are used only as fallbacks.
                 var list = _kladrClient.GetVillage(((IS.DaldeNia.Core.Data.Kladr)cbCity.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
@@ -1236,7 +1236,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// </summary>
         private void FillVillageFromRegion()
         {
-            var village = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
+            var village = cbVillage.Properties.Items;
             var list = _kladrClient.GetVillage(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
             village.AddRange(list);
         }
@@ -1248,7 +1248,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbRegionDistrict.SelectedIndex > -1)
             {
-                var village = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbVillage.Properties).Items;
+                var village = cbVillage.Properties.Items;
                 var list = _kladrClient.GetVillage(((IS.DaldeNia.Core.Data.Kladr)cbRegionDistrict.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
                 village.AddRange(list);
             }
@@ -1261,9 +1261,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// <param name="e">Данные</param>
         private void cbStreet_Enter(object sender, EventArgs e)
         {
-            string comboText = ((DevExpress.XtraEditors.ComboBoxEdit)cbStreet).Text;
+            string comboText = cbStreet.Text;
             
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items.Clear();
+            cbStreet.Properties.Items.Clear();
             // Entering the street field clears the house text, so a house picked for another
             // street does not stay attached to the newly chosen one.
             teHouse.Text = "";
@@ -1276,7 +1276,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 // empty.
                 FillStreatFromVillage();
                 // По городу 
-                if (((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items.Count <= 0)
+                if (cbStreet.Properties.Items.Count <= 0)
                     FillStreatFromCity();
             }
             else 
@@ -1309,7 +1309,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbCity.SelectedIndex > -1)
             {
-                var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+                var street = cbStreet.Properties.Items;
                 var list = _kladrClient.GetStreet(((IS.DaldeNia.Core.Data.Kladr)cbCity.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
                 street.AddRange(list);
             }
@@ -1320,7 +1320,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// </summary>
         private void FillStreatFromRegion()
         {
-            var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+            var street = cbStreet.Properties.Items;
             var list = _kladrClient.GetStreet(currentRegion.KladrCode).OrderBy(x => x.Name).ToArray();
             street.AddRange(list);
         }
@@ -1332,7 +1332,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbRegionDistrict.SelectedIndex > -1)
             {
-                var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+                var street = cbStreet.Properties.Items;
                 var list = _kladrClient.GetStreet(((IS.DaldeNia.Core.Data.Kladr)cbRegionDistrict.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
                 street.AddRange(list);
             }
@@ -1345,7 +1345,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbVillage.SelectedIndex > -1)
             {
-                var street = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStreet.Properties).Items;
+                var street = cbStreet.Properties.Items;
                 var list = _kladrClient.GetStreet(((IS.DaldeNia.Core.Data.Kladr)cbVillage.SelectedItem).Code).OrderBy(x => x.Name).ToArray();
                 street.AddRange(list);
             }
@@ -1358,10 +1358,10 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// <param name="e">Данные</param>
         private void teHouse_Enter(object sender, EventArgs e)
         {
-            string comboText = ((DevExpress.XtraEditors.ComboBoxEdit)teHouse).Text;
+            string comboText = teHouse.Text;
             
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHouse.Properties).Items.Clear();
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHousing.Properties).Items.Clear();
+            teHouse.Properties.Items.Clear();
+            teHousing.Properties.Items.Clear();
             // The corpus list and text are reset whenever the house list reloads, because corpora
             // depend on the chosen house.
             teHousing.Text = "";
@@ -1386,7 +1386,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         {
             if (cbStreet.SelectedIndex > -1)
             {
-                var house = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHouse.Properties).Items;
+                var house = teHouse.Properties.Items;
                 // true is passed here and false for corpora with a house number; the meaning of
                 // that flag lives in KladrDAO.GetHouse.
                 var list = _kladrClient.GetHouse(((IS.DaldeNia.Core.Data.Street)cbStreet.SelectedItem).Code, true).OrderBy(x => x.HouseNumber).ToArray();
@@ -1395,7 +1395,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
             else
                 if (cbVillage.SelectedIndex > -1)
             {
-                var house = ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHouse.Properties).Items;
+                var house = teHouse.Properties.Items;
                 var list = _kladrClient.GetHouse(((IS.DaldeNia.Core.Data.Kladr)cbVillage.SelectedItem).Code, true).OrderBy(x => x.HouseNumber).ToArray();
                 house.AddRange(list);
             }
@@ -1408,9 +1408,9 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
         /// <param name="e">Данные</param>
         private void teHousing_Enter(object sender, EventArgs e)
         {
-            string comboText = ((DevExpress.XtraEditors.ComboBoxEdit)teHousing).Text;
+            string comboText = teHousing.Text;
             
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHousing.Properties).Items.Clear();
+            teHousing.Properties.Items.Clear();
             
             // Corpora are loaded only when a street is chosen, so the village branch inside
             // FillHousingFromStreet is never reached from this handler.
@@ -1432,7 +1432,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
             // object's default HouseNumber.
             House house = new House();
             if (teHouse.SelectedIndex > -1)
-                house = (House)((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHouse.Properties).Items[teHouse.SelectedIndex];
+                house = (House)teHouse.Properties.Items[teHouse.SelectedIndex];
             
             var list = new List<IS.DaldeNia.Core.Data.House>();
             if (cbStreet.SelectedIndex > -1)
@@ -1449,7 +1449,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 // with no corpus are skipped.
                 if (houseRecord.Housing != null && house.HouseNumber == houseRecord.HouseNumber)
                 {
-                    ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)teHousing.Properties).Items.Add(houseRecord.Housing);
+                    teHousing.Properties.Items.Add(houseRecord.Housing);
                 }
             }
         }
@@ -1472,7 +1472,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 new RosRegisterLocationType() { Name = "Сооружение", Abbreviation = "сооружение", HouseType = dLocationLevel1Type._10100700},
                 new RosRegisterLocationType() { Name = "Домовладение", Abbreviation = "двлд", HouseType = dLocationLevel1Type._10100800}
             };
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbHouseType.Properties).Items.AddRange(list.OrderBy(x => x.Name).ToArray());
+            cbHouseType.Properties.Items.AddRange(list.OrderBy(x => x.Name).ToArray());
         }
 
         private void cbHouseType_Enter(object sender, EventArgs e)
@@ -1497,7 +1497,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 new RosRegisterLocationType() { Name = "Сооружение", Abbreviation = "сооружение", HousingType = dLocationLevel2Type._10200700},
                 new RosRegisterLocationType() { Name = "Строение", Abbreviation = "строение", HousingType = dLocationLevel2Type._10200600}
             };
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbHousingType.Properties).Items.AddRange(list.OrderBy(x => x.Name).ToArray());
+            cbHousingType.Properties.Items.AddRange(list.OrderBy(x => x.Name).ToArray());
         }
 
         private void cbHousingType_Enter(object sender, EventArgs e)
@@ -1517,7 +1517,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 new RosRegisterLocationType() { Name = "Помещение", Abbreviation = "пом", ApartmentType = dApartmentType._Pomeschenie},
                 new RosRegisterLocationType() { Name = "Бокс", Abbreviation = "бокс", ApartmentType = dApartmentType._Boks}
             };
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbFlatType.Properties).Items.AddRange(list.OrderBy(x => x.Name).ToArray());
+            cbFlatType.Properties.Items.AddRange(list.OrderBy(x => x.Name).ToArray());
         }
 
         private void cbFlatType_Enter(object sender, EventArgs e)
@@ -1537,7 +1537,7 @@ namespace IS.DaldeNia.UI.Operation.SMEV.WinForms
                 new RosRegisterLocationType() { Name = "Блок", Abbreviation = "блок", StructureType = dLocationLevel3Type.Blok},
                 new RosRegisterLocationType() { Name = "Литера", Abbreviation = "литера", StructureType = dLocationLevel3Type.Litera}
             };
-            ((DevExpress.XtraEditors.Repository.RepositoryItemComboBox)cbStructureType.Properties).Items.AddRange(list.OrderBy(x => x.Name).ToArray());
+            cbStructureType.Properties.Items.AddRange(list.OrderBy(x => x.Name).ToArray());
         }
 
         private void cbStructureType_Enter(object sender, EventArgs e)
