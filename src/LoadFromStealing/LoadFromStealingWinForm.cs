@@ -8,6 +8,7 @@ using IS.DaldeNia.Platform.Core.Data.Enum;
 using IS.DaldeNia.UI.Operation.LoadFromStealing.ViewModel;
 
 using System.Threading;
+using IS.DaldeNia.Platform.Common;
 using IS.DaldeNia.UI.Operation.ViewModels;
 using System.Collections;
 using System.ComponentModel;
@@ -149,15 +150,28 @@ namespace IS.DaldeNia.UI.Operation.LoadFromStealing
 
                 loaderThread = new Thread(() =>
                 {
-                  // The flag is read once here and once again during the refresh; both reads must
-                  // agree, or the list will be handed to the wrong view model.
-                  if (_viewModel.LoadStealingRegisterOrPsm)
+                  try
                   {
-                    list = _viewModel.GetStealing();
+                    // The flag is read once here and once again during the refresh; both reads must
+                    // agree, or the list will be handed to the wrong view model.
+                    if (_viewModel.LoadStealingRegisterOrPsm)
+                    {
+                      list = _viewModel.GetStealing();
+                    }
+                    else
+                    {
+                      list = _viewModel.GetPsmStealing();
+                    }
                   }
-                  else
+                  catch (ThreadAbortException)
                   {
-                    list = _viewModel.GetPsmStealing();
+                    // Cancelled: the form is closing.
+                  }
+                  catch (Exception ex)
+                  {
+                    // A failed load is shown on the UI thread; the list is then refreshed empty.
+                    Invoke(new MethodInvoker(() => ShowMessage("Ошибка при загрузке: " + ExceptionHelper.GetFullMessage(ex),
+                      System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error)));
                   }
                   // The loader aborts itself, so its final state has the Stopped flag (Mono keeps
                   // AbortRequested beside it), which the watcher waits for.

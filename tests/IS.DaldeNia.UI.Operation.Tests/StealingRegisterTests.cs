@@ -148,6 +148,38 @@ namespace IS.DaldeNia.UI.Operation.Tests
             }
         }
 
+        [Fact]
+        public void AFailedLoadIsShownAndLeavesTheListEmpty()
+        {
+            using (var form = ShowList(false))
+            {
+                var uow = new UnitOfWork();
+                uow.ExecuteCommand("alter view dbo.CarView rename to CarViewAway");
+                int shown = 0;
+                try
+                {
+                    using (var timer = new Timer { Interval = 50 })
+                    {
+                        timer.Tick += (sender, e) =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(x => x.Modal && !(x is LoadFromStealingWinForm)).ToList())
+                            {
+                                box.Close();
+                                shown++;
+                            }
+                        };
+                        timer.Start();
+                        Assert.Empty(Load(form, true));
+                    }
+                }
+                finally
+                {
+                    uow.ExecuteCommand("alter view dbo.CarViewAway rename to CarView");
+                }
+                Assert.Equal(1, shown);
+            }
+        }
+
         private static IEnumerable<string> AllTexts(Control control)
         {
             yield return control.Text;
