@@ -175,18 +175,15 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                 {
                     var personHistory = string.Empty;
                     Client.Save(Model, Current.Inspector_Id, _executeType == ExecuteType.Edit, ref personHistory, PersonNumber, _paymentDocument_Id, charge_Id, oldCharge_Id, true);
-                    // A non-empty personHistory is shown in place of saving the images.
+                    // A non-empty personHistory is shown; the images are saved either way.
                     if (!string.IsNullOrEmpty(personHistory))
                     {
                         _view.ShowMessage(personHistory, MessageBoxButton.OK, MessageBoxImage.Asterisk);
                     }
-                    else
-                    {
-                        // The image control gets the id only after Client.Save, so a new record's
-                        // copies are attached to its assigned id.
-                        ImageControlModel.CurrentObjectId = Model.Id;
-                        ImageControlModel.SaveImages();
-                    }
+                    // The image control gets the id only after Client.Save, so a new record's
+                    // copies are attached to its assigned id.
+                    ImageControlModel.CurrentObjectId = Model.Id;
+                    ImageControlModel.SaveImages();
                     if (exit)
                     { RaiseExecutionFinishedEvent(Model); }
                     
