@@ -589,9 +589,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
             get
             {
                 // The first matching state wins, in this order: deprived, lost, overdue, invalid,
-                // then the FSSP limitation. IsDeprivation must have a value here, because .Value
-                // on an empty nullable throws.
-                if (Model.IsDeprivation.Value)
+                // then the FSSP limitation. A missing deprivation flag is treated as false.
+                if (Model.IsDeprivation.HasValue && Model.IsDeprivation.Value)
                 {
                     // The getter also sets ColorTabCertificate as a side effect. Read the label
                     // before the colour, or the colour reflects the previous state.
@@ -610,7 +609,7 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
                     ColorTabCertificate = "Red";
                     return "Удостоверение(Просрочено)";
                 }
-                if ((Model.IsNotValid || Model.IsInvalidDeprivation.Value))
+                if ((Model.IsNotValid || (Model.IsInvalidDeprivation.HasValue && Model.IsInvalidDeprivation.Value)))
                 {
                     ColorTabCertificate = "Red";
                     return "Удостоверение(Недействительно)";
