@@ -325,8 +325,8 @@ namespace IS.DaldeNia.UI.Operation.ViewModels
         {
             using (var uow = new UnitOfWork())
             {
-                // Throws if IsDeprivation is null.
-                return new PersonViewDAO(uow).GetById(pw.Id).IsDeprivation.Value;
+                // A missing deprivation flag counts as not deprived.
+                return new PersonViewDAO(uow).GetById(pw.Id).IsDeprivation.GetValueOrDefault();
             } 
         }
 
